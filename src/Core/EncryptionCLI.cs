@@ -1,0 +1,150 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Core
+{
+  /// <summary>
+  /// Output layout: 4-byte RSA key length, 4-byte IV length, RSA-encrypted AES key, IV, then the
+  /// AES-CBC ciphertext. Lengths use BitConverter, so they are in machine byte order.
+  /// </summary>
+  public class EncryptionCLI
+  {
+    private static bool _initialized = false;
+    private static string _publicKey = "<RSAKeyValue><Modulus>3wq4wvHVfq8qxf/QG6pQlzUMj6ABVJwpORMsjIlNd64siPpabzb9ayLP2kzNkIna8A0zsnq5uoN+dbp0cftiXTSYBW3vP1e30KyGAZ8/G3yWvpwIkqk+P/ouoCSAFejLDWSbECEcu/xgXoq0fQXO7XoLB88ozTW+oFmuxOMyaFE=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
+    private static string _encodedExtension = ".enc";
+    private static CspParameters _rsaParams = new CspParameters();
+    private static RSACryptoServiceProvider _rsa = new RSACryptoServiceProvider();
+
+    /// <summary>
+    /// Replaces the stream's content with the encrypted form. The stream must be seekable, readable
+    /// and writable, and it is left positioned at the end.
+    /// </summary>
+    public static void Encrypt(Stream stream) {
+      if (_initialized == false)
+      {
+        _initialize();
+      }
+      MemoryStream encryptedStream2;
+      RijndaelManaged aesYekFek;
+      byte[] fileAESKey;
+      byte[] fileAESKeyLength;
+      byte[] fileAESIVLength;
+      int blockBits;
+      byte[] blockBytes;
+      int readValue;
+      CryptoStream cs;
+      int SIZE_OF_INT = 4;
+      // A fresh random 256-bit (32-byte) key and IV are generated for each call. With the default
+      // 128-bit block, the IV is 16 bytes.
+      aesYekFek = new RijndaelManaged();
+      aesYekFek.KeySize = 256;
+      aesYekFek.Mode = CipherMode.CBC;
+      ICryptoTransform encryptor = aesYekFek.CreateEncryptor();
+      byte[] AESValue = aesYekFek.Key;
+      // false selects PKCS#1 v1.5 padding, so decryption must use the same padding.
+      fileAESKey = _rsa.Encrypt(AESValue, false);
+      fileAESKeyLength = new byte[SIZE_OF_INT];
+      fileAESIVLength = new byte[SIZE_OF_INT];
+      int fileAESKeyLengthValue = fileAESKey.Length;    
+      fileAESKeyLength = BitConverter.GetBytes(fileAESKeyLengthValue);
+      int fileAESIVLengthValue = aesYekFek.IV.Length;
+      fileAESIVLength = BitConverter.GetBytes(fileAESIVLengthValue);
+      encryptedStream2 = new MemoryStream();
+      encryptedStream2.Write(fileAESKeyLength, 0, SIZE_OF_INT);
+      encryptedStream2.Write(fileAESIVLength, 0, SIZE_OF_INT);
+      encryptedStream2.Write(fileAESKey, 0, fileAESKeyLengthValue);
+      encryptedStream2.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
+      cs = new CryptoStream(encryptedStream2, encryptor, CryptoStreamMode.Write);
+      // 128-bit block / 8 = 16 bytes read per pass.
+      blockBits = aesYekFek.BlockSize / 8;
+      blockBytes = new byte[blockBits];
+      stream.Seek(0, SeekOrigin.Begin);
+
+      // The last Read returns 0, and writing 0 bytes is a no-op, so the loop ends without extra
+      // data.
+      do
+      {
+        readValue = stream.Read(blockBytes, 0, blockBits);
+        cs.Write(blockBytes, 0, readValue);
+      } while (readValue > 0);
+      // Writes the final padded block. Without it the last partial block is lost.
+      cs.FlushFinalBlock();
+      encryptedStream2.Seek(0, SeekOrigin.Begin);
+      // The source is truncated only after all plaintext has been read and encrypted.
+      stream.SetLength(0);
+      encryptedStream2.CopyTo(stream);
+      cs.Close();
+      cs?.Dispose();
+      encryptedStream2?.Dispose();
+      aesYekFek?.Dispose();
+    }
+
+    public static void Encrypt(string @in, string @out)
+    {
+      if(_initialized == false)
+      {
+        _initialize();
+      }
+      RijndaelManaged aesYekFek;
+      FileStream outStream;
+      CryptoStream cs;
+      FileStream inStream;
+      byte[] fileAESKey;
+      byte[] fileAESKeyLength;
+      byte[] fileAESIVLength;
+      int blockBits;
+      byte[] blockBytes;
+      int readValue;
+      int SIZE_OF_INT = 4;
+      string fileNameNoEncoding = Path.GetFileNameWithoutExtension(@in);
+      string outFile = Path.Combine(@out, fileNameNoEncoding + _encodedExtension);
+      aesYekFek = new RijndaelManaged();
+      aesYekFek.KeySize = 256;
+      aesYekFek.Mode = CipherMode.CBC;
+      ICryptoTransform encryptor = aesYekFek.CreateEncryptor();
+      byte[] AESValue = aesYekFek.Key;
+      fileAESKey = _rsa.Encrypt(AESValue, false);
+      fileAESKeyLength = new byte[SIZE_OF_INT];
+      fileAESIVLength = new byte[SIZE_OF_INT];
+      int fileAESKeyLengthValue = fileAESKey.Length;
+      fileAESKeyLength = BitConverter.GetBytes(fileAESKeyLengthValue);
+      int fileAESIVLengthValue = aesYekFek.IV.Length;
+      fileAESIVLength = BitConverter.GetBytes(fileAESIVLengthValue);
+      outStream = new FileStream(outFile, FileMode.Create);
+      outStream.Write(fileAESKeyLength, 0, SIZE_OF_INT);
+      outStream.Write(fileAESIVLength, 0, SIZE_OF_INT);
+      outStream.Write(fileAESKey, 0, fileAESKeyLengthValue);
+      outStream.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
+      cs = new CryptoStream(outStream, encryptor, CryptoStreamMode.Write);
+      blockBits = aesYekFek.BlockSize / 8;
+      blockBytes = new byte[blockBits];
+      inStream = new FileStream(@in, FileMode.Open);
+
+      do
+      {
+        readValue = inStream.Read(blockBytes, 0, blockBits);
+        cs.Write(blockBytes, 0, readValue);
+      } while (readValue > 0);
+      inStream.Close();
+      inStream?.Dispose();
+      cs.FlushFinalBlock();
+      cs.Close();
+      cs?.Dispose();
+      outStream.Close();
+      outStream?.Dispose();
+      aesYekFek?.Dispose();
+    }
+
+    /// <summary>
+    /// Loads the public key once, on first use.
+    /// </summary>
+    private static void _initialize()
+    {
+      _rsa.FromXmlString(_publicKey);
+      _rsa.PersistKeyInCsp = true;
+      _initialized = true;
+    }
+  }
+}

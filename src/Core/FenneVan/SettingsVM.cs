@@ -1,0 +1,148 @@
+namespace Core.FenneVan {
+	public class SettingsVM : Core.SettingsVM
+	{
+		private SettingsManagerCLI _settingsManager;
+		
+		private NameConfigurationVM _nameConfigurationVM;
+		
+		private System.Windows.Input.ICommand _saveCommand;
+		
+		private System.Windows.Input.ICommand _cancelCommand;
+		
+		/// <summary>
+		/// Runs as the settings window closes. It asks only when the manager reports changes.
+		/// Cancel keeps the window open, Yes saves, and No reverts so the next opening starts from
+		/// the saved values.
+		/// </summary>
+		public void SettingsWindowClosing(object sender, System.ComponentModel.CancelEventArgs e) {
+			if (_settingsManager.Changes()) {
+				System.Windows.MessageBoxResult MessageBoxResultLocal = System.Windows.MessageBox.Show("Do you want to save your changes before you exit?", "Save Changes", System.Windows.MessageBoxButton.YesNoCancel);
+				if ((MessageBoxResultLocal == System.Windows.MessageBoxResult.Cancel)) {
+					e.Cancel = true;
+				}
+				else if ((MessageBoxResultLocal == System.Windows.MessageBoxResult.Yes)) {
+					_settingsManager.Save();
+				}
+				else if ((MessageBoxResultLocal == System.Windows.MessageBoxResult.No)) {
+					_settingsManager.Cancel();
+				}
+			}
+		}
+		
+		public System.Windows.Input.ICommand Save {
+			get {
+				return this._saveCommand;
+			}
+		}
+		
+		public System.Windows.Input.ICommand Cancel {
+			get {
+				return this._cancelCommand;
+			}
+		}
+		
+		public NameConfigurationVM NameConfigurationViewModel {
+			get {
+				return this._nameConfigurationVM;
+			}
+		}
+		
+		/// <summary>
+		/// These options read and write _settings cast to TeklaSettingsCLI. None of them raise a
+		/// property-change notification, so bound controls only see changes they made themselves.
+		/// </summary>
+		public bool ApplyBoltTolerance {
+			get {
+				var Settings = this._settings as TeklaSettingsCLI;
+				return Settings.ApplyBoltTolerance;
+			}
+			set {
+				var Settings = this._settings as TeklaSettingsCLI;
+				Settings.ApplyBoltTolerance = value;
+			}
+		}
+		
+		public bool CutHollowBooleanPartsAsSolids {
+			get {
+				var Settings = this._settings as TeklaSettingsCLI;
+				return Settings.CutHollowBooleanPartsAsSolids;
+			}
+			set {
+				var Settings = this._settings as TeklaSettingsCLI;
+				Settings.CutHollowBooleanPartsAsSolids = value;
+			}
+		}
+		
+		public bool WeepHoleFix {
+			get {
+				var Settings = this._settings as TeklaSettingsCLI;
+				return Settings.WeepHoleFix;
+			}
+			set {
+				var Settings = this._settings as TeklaSettingsCLI;
+				Settings.WeepHoleFix = value;
+			}
+		}
+		
+		public bool LogCutCount {
+			get {
+				var Settings = this._settings as TeklaSettingsCLI;
+				return Settings.LogCutCount;
+			}
+			set {
+				var Settings = this._settings as TeklaSettingsCLI;
+				Settings.LogCutCount = value;
+			}
+		}
+		
+		public bool IsNumberingEnabled {
+			get {
+				var Settings = this._settings as TeklaSettingsCLI;
+				return Settings.IsNumberingEnabled;
+			}
+			set {
+				var Settings = this._settings as TeklaSettingsCLI;
+				Settings.IsNumberingEnabled = value;
+			}
+		}
+		
+		public bool PromptBeforeNumbering {
+			get {
+				var Settings = this._settings as TeklaSettingsCLI;
+				return Settings.PromptBeforeNumbering;
+			}
+			set {
+				var Settings = this._settings as TeklaSettingsCLI;
+				Settings.PromptBeforeNumbering = value;
+			}
+		}
+		
+		public TeklaSettingsCLI _teklaSettings()
+		{
+			return this._settings as TeklaSettingsCLI;
+		}
+		
+		private bool _save_CanExecute(object parameter) {
+			return true;
+		}
+		
+		/// <summary>
+		/// Save or revert before closing. If closing reaches SettingsWindowClosing, it then finds
+		/// no pending changes to ask about.
+		/// </summary>
+		private void _save_Executed() {
+			// Save settings.
+			_settingsManager.Save();
+			this.raise_CloseEvent();
+		}
+		
+		private bool _cancel_CanExecute(object parameter) {
+			return true;
+		}
+		
+		private void _cancel_Executed() {
+			_settingsManager.Cancel();
+			this.raise_CloseEvent();
+		}
+	}
+}

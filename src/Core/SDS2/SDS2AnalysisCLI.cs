@@ -1,0 +1,141 @@
+using Core.Brep;
+using Core.Delegates;
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+
+namespace Core.SDS2
+{
+  public class SDS2AnalysisCLI : IDisposable
+  {
+    public bool Cancel = false;
+
+    public event MessageDelegate MessageUser;
+
+    unsafe private SDS2Analysis * _analysis;
+    private ProgressReporterCLI _reporter;
+
+    private ObservableCollection<PartVM> _parts;
+
+    unsafe public SDS2AnalysisCLI()
+    {
+      this._analysis = null;
+      this._parts = new ObservableCollection<PartVM>();
+    }
+
+    /// <summary>
+    /// Destroys and then frees the 112-byte native object. Nulling the pointer makes a second
+    /// Dispose a no-op.
+    /// </summary>
+    private void _release()
+    {
+      unsafe
+      {
+        if (this._analysis != null)
+        {
+          Module1.AnalysisDestructor((void*)this._analysis);
+          Module1.delete((void*)this._analysis, 112u);
+          this._analysis = null;
+        }
+        GC.KeepAlive(this);
+      }
+    }
+
+    public ObservableCollection<PartVM> Parts
+    {
+      get { return this._parts; }
+    }
+
+    protected void raise_MessageUser(string message)
+    {
+      MessageDelegate messageDelegate = this.MessageUser;
+      if (messageDelegate != null)
+      {
+        messageDelegate(message);
+      }
+    }
+
+    /// <summary>
+    /// Allocates 112 bytes and constructs the analysis in place. If the constructor throws, the
+    /// finally frees the raw block. A failed allocation leaves _analysis null.
+    /// </summary>
+    unsafe internal void InitData(SDS2ExportData * data)
+    {
+      SDS2Analysis * tempAnalysis = (SDS2Analysis *)Module1.@new(112ul);
+      bool _havePointer = false;
+      SDS2Analysis * beforeMove;
+      try
+      {
+        if (tempAnalysis != null)
+        {
+          beforeMove = Module1.AnalysisConstructor(tempAnalysis, data);
+          _havePointer = true;
+        }
+        else
+        {
+          beforeMove = null;
+          _havePointer = true;
+        }
+      }
+      finally
+      {
+        if (!_havePointer)
+        {
+          Module1.delete((void*)tempAnalysis, 112u);
+        }
+      }
+      this._analysis = beforeMove;
+      GC.KeepAlive(this);
+    }
+
+    unsafe internal SDS2Analysis * Analysis
+    {
+      get
+      {
+        return this._analysis;
+      }
+    }
+
+    /// <summary>
+    /// Once Cancel is set, merge errors are not reported.
+    /// </summary>
+    private void _mergeWorkComplete(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (this.Cancel)
+      {
+        return;
+      }
+      if (e.Cancelled || e.Error != null)
+      {
+        string message = "There was an error merging a material.";
+        // Serializes user messages raised from worker completions.
+        lock (this)
+        {
+          this.raise_MessageUser(message);
+        }
+      }
+    }
+
+    private void _onMessageUser(string message)
+    {
+      if (this.MessageUser != null)
+      {
+        this.MessageUser(message);
+      }
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose(bool disposing)
+    {
+      _release();
+    }
+
+    public void Dispose()
+    {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+      GC.KeepAlive(this);
+    }
+  }
+}

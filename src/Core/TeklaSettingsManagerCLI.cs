@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using Core;
+
+namespace Core
+{
+	public class SerializationCLI
+	{
+	}
+
+	/// <summary>
+	/// Holds two settings slots: index 0 is the working settings written to disk, index 1 is the
+	/// editable copy that dialogs change before Save or Cancel.
+	/// </summary>
+	public class TeklaSettingsManagerCLI : SettingsManagerCLI
+	{
+		public static TeklaSettingsManagerCLI Instance
+		{
+			get
+			{
+				// Lazily creates the single instance on first access; the check is not locked, so
+				// first access is expected from one thread.
+				if (_instance == null) _instance = new TeklaSettingsManagerCLI();
+				return _instance as TeklaSettingsManagerCLI;
+			}
+		}
+
+		public TeklaSettingsCLI Settings() => _state[0] as TeklaSettingsCLI;
+
+		// Provides a settings that will not be directly modified but modified through retrieve and save.
+		public TeklaSettingsCLI TempSettings() => _state[1] as TeklaSettingsCLI;
+
+		/// <summary>
+		/// Discards edits by copying the working settings back over the editable copy, then repairs
+		/// the naming configuration if the copy is invalid.
+		/// </summary>
+		public override void Cancel()
+		{
+			TeklaSettingsCLI currentSettings = _state[0] as TeklaSettingsCLI;
+			TeklaSettingsCLI tempSettings = _state[1] as TeklaSettingsCLI;
+			tempSettings.op_Assign(currentSettings);
+
+			if (!_validNamingConfiguration(tempSettings)) tempSettings.SetDefaultPartNameConfig();
+		}
+
+		/// <summary>
+		/// True when the editable copy differs from the working settings, meaning there are unsaved
+		/// edits.
+		/// </summary>
+		public override bool Changes() => (_state[1] as TeklaSettingsCLI).op_Inequality(_state[0] as TeklaSettingsCLI);
+
+		public override bool Save()
+		{
+			// The settings file lives beside the application binaries, so the same path is used by
+			// both load and save.
+			string settingsFilepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConstantsCLI.SettingsFileName);
+
+			// This is the working slot itself, not a new object, so the edits become live before
+			// serialization is attempted.
+			TeklaSettingsCLI modifiedSettingsCopy = _state[0] as TeklaSettingsCLI;
+			modifiedSettingsCopy.op_Assign(_state[1] as TeklaSettingsCLI);
+			// Ensure valid settings for naming convention.
+			if (!_validNamingConfiguration(modifiedSettingsCopy)) modifiedSettingsCopy.SetDefaultPartNameConfig();
+
+			TeklaSettingsCLI modifiedSettings = _state[0] as TeklaSettingsCLI;
+			// Serializes the working slot, which now holds the saved edits with a valid naming
+			// configuration.
+			bool toReturn = SerializationCLI.Serialize(settingsFilepath, modifiedSettings);
+
+			return toReturn;
+		}
+
+		public override string LocalVersion
+		{
+			get
+			{
+				// The version is fixed in code, so this yields "1.7".
+				ushort major = 1;
+				ushort minor = 7;
+				string toReturn = $"{major}.{minor}";
+
+				return toReturn;
+			}
+		}
+
+		public override string FullVersion => LocalVersion;
+
+		public override string AppUpdateURI => ConstantsCLI.TeklaUpdateURI;
+
+		public override string ServerVersionURI => ConstantsCLI.TeklaServerVersionURI;
+
+		private TeklaSettingsManagerCLI()
+		{
+			// Both slots must exist before loading, because the load reads the type of slot 0 and
+			// assigns into both slots.
+			_state = new SettingsCLI[2];
+
+			for (int i = 0; i < 2; ++i) _state[i] = new TeklaSettingsCLI();
+			_load();
+		}
+
+		private void _copy(TeklaSettingsCLI toOverwrite, TeklaSettingsCLI toCopy)
+		{
+			toOverwrite.op_Assign(toCopy);
+			if (!_validNamingConfiguration(toOverwrite)) toOverwrite.SetDefaultPartNameConfig();
+		}
+
+		/// <summary>
+		/// Loads the settings file into both slots; on failure both slots fall back to defaults
+		/// with the default part name configuration.
+		/// </summary>
+		private void _load()
+		{
+			string settingsFilepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConstantsCLI.SettingsFileName);
+			TeklaSettingsCLI deserializedObject = SerializationCLI.Deserialize(settingsFilepath, (_state[0] as TeklaSettingsCLI).GetType()) as TeklaSettingsCLI;
+
+			// A null result covers both a missing file and one that cannot be deserialized as
+			// these settings.
+			if (deserializedObject != null)
+            {
+				TeklaSettingsCLI workingSettings = _state[0] as TeklaSettingsCLI;
+				workingSettings.op_Assign(deserializedObject);
+				if (!_validNamingConfiguration(workingSettings)) workingSettings.SetDefaultPartNameConfig();
+				TeklaSettingsCLI copySettings = _state[1] as TeklaSettingsCLI;
+				copySettings.op_Assign(deserializedObject);
+				if (!_validNamingConfiguration(copySettings)) copySettings.SetDefaultPartNameConfig();
+			}
+			else
+            {
+				_state[0] = new TeklaSettingsCLI();
+				(_state[0] as TeklaSettingsCLI).SetDefaultPartNameConfig();
+				TeklaSettingsCLI copySettings = _state[1] as TeklaSettingsCLI;
+				copySettings.op_Assign(_state[0] as TeklaSettingsCLI);
+				if (!_validNamingConfiguration(copySettings)) copySettings.SetDefaultPartNameConfig();
+			}
+		}
+	}
+}
