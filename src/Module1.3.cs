@@ -7,9 +7,6 @@ using NativeInterop;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void delete(void* p0, ulong p1);
 
 	internal unsafe static void ReleasePolygonCutContainer(BooleanPartTree* tree)
 	{

@@ -4,9 +4,6 @@ using System.Security;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void delete(void* p0, ulong p1);
 
 	internal unsafe static bb.edgeCenterlinePair* PairVectorData(NativeInterop.PairVector* self)
 	{

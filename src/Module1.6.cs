@@ -11,8 +11,6 @@ using NativeInterop;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0, ulong p1);
 
 	/// <summary>
 	/// Runs the shape teardown first, then frees the 32-byte block only when bit 0 of flags is set.

@@ -21,7 +21,7 @@ namespace Core
 		/// <summary>
 		/// Errors container.
 		/// </summary>
-		private Dictionary<string, List<string>> _errors;
+		private Dictionary<string, List<string>> _errors = new Dictionary<string, List<string>>();
 		
 		/// <summary>
 		/// Occurs when the validation errors have changed for a property or for the entire entity.
@@ -50,6 +50,12 @@ namespace Core
 		/// Method is called to update ErrorsChanged events and re-invoke property validations.
 		/// </summary>
 		/// <param name="propertyName">The property name.</param>
+		public bool HasErrors {
+			get {
+				return this._errors.Count != 0;
+			}
+		}
+		
 		public void OnErrorsChanged(string propertyName) {
 			this.raise_ErrorsChanged(this, new System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
 		}

@@ -26,6 +26,14 @@ namespace Core
       GC.KeepAlive(this);
     }
 
+    /// <summary>
+    /// Writes the collected parts into the stream; false when nothing was written.
+    /// </summary>
+    public bool Write(System.IO.Stream stream)
+    {
+      throw new NotImplementedException("Write");
+    }
+
     public void Clear()
     {
       _toWrite.Clear();

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
-using Core.STL;
 using System.Windows;
 using Core.SDS2;
 using System.Timers;
@@ -402,7 +401,7 @@ namespace Core
             bool hasWritablePart = false;
             foreach (var part in Parts)
             {
-                if (part.Status.Type == Status.StatusType.Normal)
+                if ((int)part.Status.Type == (int)Status.StatusType.Normal)
                 {
                     hasWritablePart = true;
                     break;
@@ -422,7 +421,7 @@ namespace Core
 
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                gv.saveDatum data = new gv.saveDatum();
+                Saving.saveDatum data = new Saving.saveDatum();
                 data.FileName = sfd.FileName;
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += _saveWork;
@@ -466,7 +465,7 @@ namespace Core
 
         private void _saveWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var data = e.Result as gv.saveDatum;
+            var data = e.Result as Saving.saveDatum;
             // An empty stream means nothing was produced, so no file is written and no message is
             // shown.
             if (data != null && data.Stream.Length != 0)

@@ -61,7 +61,7 @@ namespace Core
 			bool saved = SerializationCLI.Serialize(outFile, ((SDS2SettingsCLI)_state[0]));
 			
 			// The native name formatter follows the new setting even when serialization fails.
-			NativeModule.SetNameFormatterUse(NativeModule.GetNameFormatter(), ((SDS2SettingsCLI)_state[0]).WritePieceMark);
+			Module1.SetNameFormatterUse(Module1.GetNameFormatter(), ((SDS2SettingsCLI)_state[0]).WritePieceMark);
 			
 			// These handlers run only after the new values are in _state[0].
 			if (analysisChange)
@@ -150,7 +150,7 @@ namespace Core
 			
 			// Applies the loaded piece-mark choice to the native formatter at startup, as Save
 			// does after saving.
-			NativeModule.SetNameFormatterUse(NativeModule.GetNameFormatter(), ((SDS2SettingsCLI)this._state[0]).WritePieceMark);
+			Module1.SetNameFormatterUse(Module1.GetNameFormatter(), ((SDS2SettingsCLI)this._state[0]).WritePieceMark);
 			
 			Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx12");
 		}

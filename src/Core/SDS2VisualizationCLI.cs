@@ -3,7 +3,7 @@ using static Tracing.Tracer;
 
 namespace Core
 {
-	public class SDS2VisualizationCLI : VisualizationCLI
+	public partial class SDS2VisualizationCLI : VisualizationCLI
 	{
 		private InitializedEvent _initializedEvent;
 		
@@ -62,8 +62,8 @@ namespace Core
 		private unsafe void _finalizeDispose() {
 			if ((this._visData != null)) {
 				SDS2VisData* visData = this._visData;
-				NativeModule.DestroyNativeBuffer((NativeInterop.NativeBuffer*)visData);
-				NativeModule.delete(visData, 24);
+				Module1.ReleaseNativeBuffer((NativeInterop.NativeBuffer*)visData);
+				Module1.delete(visData, 24);
 			}
 			// Cleared unconditionally, so repeated disposal never frees the buffer twice.
 			this._visData = null;

@@ -21,7 +21,35 @@ namespace Core
 
         #endregion
 
+        #region Constructors
+
+        /// <summary>
+        /// Models the Tekla part into a new, owned native part.
+        /// </summary>
+        public TeklaPartVM(Tekla.Structures.Model.Part part)
+        {
+            throw new System.NotImplementedException("TeklaPartVM");
+        }
+
+        /// <summary>
+        /// An owned deep copy with the same ID, so a fix can be tried apart from the original.
+        /// </summary>
+        public TeklaPartVM(TeklaPartVM toCopy)
+        {
+            throw new System.NotImplementedException("TeklaPartVM");
+        }
+
+        #endregion
+
         #region Properties
+
+        public ObservableCollection<FenneVan.ContourVM> Contours
+        {
+            get
+            {
+                return _contours;
+            }
+        }
 
         unsafe internal FenneVan.Part* TeklaPart()
         {
@@ -117,9 +145,9 @@ namespace Core
                 
                 if(owned != null)
                 {
-                    NativePart.Destroy(owned);
+                    Module1.ReleasePartHandles(owned);
 
-                    NativePart.Delete((void*)owned, 856ul);
+                    Module1.delete((void*)owned, 856ul);
                 }
             }
         }
@@ -127,6 +155,14 @@ namespace Core
         #endregion
 
         #region Overrides
+
+        /// <summary>
+        /// The name made of the enabled components of the part-name configuration.
+        /// </summary>
+        protected override string _name()
+        {
+            throw new System.NotImplementedException("_name");
+        }
 
         protected override int _id()
         {

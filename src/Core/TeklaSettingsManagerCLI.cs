@@ -6,6 +6,21 @@ namespace Core
 {
 	public class SerializationCLI
 	{
+		/// <summary>
+		/// Writes the settings to path; false when the file cannot be written.
+		/// </summary>
+		public static bool Serialize(string path, SettingsCLI obj)
+		{
+			throw new NotImplementedException("Serialize");
+		}
+
+		/// <summary>
+		/// Reads settings of type t from path; null for a missing or unreadable file.
+		/// </summary>
+		public static object Deserialize(string path, Type t)
+		{
+			throw new NotImplementedException("Deserialize");
+		}
 	}
 
 	/// <summary>

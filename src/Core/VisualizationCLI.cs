@@ -18,11 +18,11 @@ namespace Core
 			get {
 				if ((_instance == null))
 				{
-					if (ConstantsCLI.FrontEnd == FrontEndType.Tekla)
+					if (ConstantsCLI.FrontEnd == FrontEndTypeCLI.FenneVan)
 					{
-						return BaseInstance;
+						return TeklaVisualizationCLI.Instance;
 					}
-					return BaseInstance;
+					return SDS2VisualizationCLI.Instance;
 				}
 				return _instance;
 			}
@@ -38,11 +38,11 @@ namespace Core
 			if ((_viewInstance != null))
 			{
 				ViewInstance* oldInstance = _viewInstance;
-				NativeModule.DestroyViewInstance(oldInstance);
-				NativeModule.delete(oldInstance, 48);
+				Module1.DestroyViewInstance(oldInstance);
+				Module1.delete(oldInstance, 48);
 			}
 			
-			ViewInstance* vi = (ViewInstance*)NativeModule.@new(48);
+			ViewInstance* vi = (ViewInstance*)Module1.@new(48);
 			ViewInstance* initialized = null;
 			bool constructed = false;
 			// If construction throws, the raw block is freed here so it does not leak. On success
@@ -51,7 +51,7 @@ namespace Core
 			{
 				if ((vi != null))
 				{
-					initialized = NativeModule.ConstructViewInstance(vi, windowHandle.ToPointer());
+					initialized = Module1.ConstructViewInstance(vi, windowHandle.ToPointer());
 				}
 				constructed = true;
 			}
@@ -59,7 +59,7 @@ namespace Core
 			{
 				if (!constructed)
 				{
-					NativeModule.delete(vi, 48);
+					Module1.delete(vi, 48);
 				}
 			}
 			_viewInstance = initialized;
@@ -111,8 +111,8 @@ namespace Core
 		private unsafe void _finalizeDispose() {
 			if ((this._viewInstance != null)) {
 				ViewInstance* instance = this._viewInstance;
-				NativeModule.DestroyViewInstance(instance);
-				NativeModule.delete(instance, 48);
+				Module1.DestroyViewInstance(instance);
+				Module1.delete(instance, 48);
 				this._viewInstance = null;
 			}
 		}

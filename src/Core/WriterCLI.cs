@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Markup;
-using Core.Brep;
 
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
@@ -11,7 +10,6 @@ using Tekla.Structures.Geometry3d;
 
 using Core.Delegates;
 
-using Core.BTBrep;
 
 namespace Core
 {

@@ -15,6 +15,14 @@ namespace bb
 		private unsafe TopoDS_Wire* _centerline;
 
 		/// <summary>
+		/// Classifies Face into Result.
+		/// </summary>
+		public void Perform()
+		{
+			throw new NotImplementedException("Perform");
+		}
+
+		/// <summary>
 		/// Releases the native result; the other native pointers are not freed here.
 		/// </summary>
 		private void _destroy()

@@ -17,7 +17,7 @@ namespace Core.FenneVan
 
         unsafe Part* _target;
 
-        BoltGroup _boltGroup;
+        Tekla.Structures.Model.BoltGroup _boltGroup;
 
         Vector _boltOri;
 
@@ -165,15 +165,15 @@ namespace Core.FenneVan
         /// decides, so 4 walls rotate under EVEN and 3 under ODD.
         /// </summary>
         bool _isFirstSlotRotated(List<BoltedPartData> order,
-                                 BoltGroup.BoltRotateSlotsEnum rotateSlots)
+                                 Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum rotateSlots)
         {
             bool val = false;
 
-            if (rotateSlots != BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_PARALLEL)
+            if (rotateSlots != Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_PARALLEL)
             {
                 int num = _penetratedWallCount(order);
 
-                if (rotateSlots == BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_EVEN)
+                if (rotateSlots == Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_EVEN)
                 {
                     val = (num % 2 == 0);
                 }

@@ -19,7 +19,7 @@ namespace Core.FenneVan
     {
         public delegate void FilterCompleteDelegate(IList filteredParts);
 
-        private List<Part> _parts = new List<Part>();
+        private List<Tekla.Structures.Model.Part> _parts = new List<Tekla.Structures.Model.Part>();
 
         public event ProgressChangedDelegate FilterProgressChanged;
         public event FilterCompleteDelegate FilterComplete;
@@ -42,7 +42,7 @@ namespace Core.FenneVan
             // Doubles, so the ratio is not integer division; 3 of 4 objects gives 75 percent.
             double countOfSelectedObjects = 0;
             double count = 0;
-            Part part;
+            Tekla.Structures.Model.Part part;
 
             selected = selector.GetSelectedObjects();
 
@@ -64,7 +64,7 @@ namespace Core.FenneVan
                 do
                 {
                     count++;
-                    part = selected.Current as Part;
+                    part = selected.Current as Tekla.Structures.Model.Part;
                     if (part != null)
                     {
                         _parts.Add(part);

@@ -1,4 +1,3 @@
-using Core.Brep;
 
 using System;
 using System.Windows;
@@ -15,6 +14,11 @@ namespace Core.FenneVan
     private FilterStateType _state;
 
     private CollectionViewSource _cvs;
+
+    public FilterVM(CollectionViewSource cvs)
+    {
+      _cvs = cvs;
+    }
 
     /// <summary>
     /// Setting the current value again does nothing. Use Refresh to force the filter to be

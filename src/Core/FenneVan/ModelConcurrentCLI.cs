@@ -66,7 +66,7 @@ namespace Core.FenneVan
 				_partCount = count;
 				if (_toExtract)
 				{
-					foreach (Part part in parts)
+					foreach (Tekla.Structures.Model.Part part in parts)
 					{
 						BackgroundWorker backgroundWorker = new BackgroundWorker();
 						backgroundWorker.WorkerSupportsCancellation = false;

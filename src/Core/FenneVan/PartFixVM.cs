@@ -26,6 +26,20 @@ namespace Core.FenneVan
 
         #endregion Fields
 
+        #region Constructors
+
+        public PartFixVM(TeklaExportCLI exporter, FixTypeCLI fixType, List<PartVM> toFix)
+        {
+            _exporter = exporter;
+            _fixType = fixType;
+            _sandBoxedParts = _populateSandBox(toFix);
+            _selectedIndex = -1;
+            _submitCommand = new BTSimpleCommand(_submit_Executed, _submit_CanExecute);
+            _setAllCommand = new BTSimpleCommand(_setAll_Executed, _setAll_CanExecute);
+        }
+
+        #endregion Constructors
+
         #region Properties
 
         public ObservableCollection<PartVM> SandboxedParts
@@ -117,6 +131,15 @@ namespace Core.FenneVan
         bool _submit_CanExecute(object foo)
         {
             return true;
+        }
+
+        /// <summary>
+        /// Models the sandboxed parts again with their fixes, then raises the exporter's
+        /// FixComplete.
+        /// </summary>
+        void _submit_Executed()
+        {
+            throw new System.NotImplementedException("_submit_Executed");
         }
 
         bool _setAll_CanExecute(object foo)

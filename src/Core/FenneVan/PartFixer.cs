@@ -70,6 +70,24 @@ namespace Core.FenneVan
 
         #region Internal methods
 
+        /// <summary>
+        /// The smallest corner radius, in millimetres, that a rectangular tube of this profile
+        /// may take.
+        /// </summary>
+        internal static unsafe double RectangleProfile_MinimumCornerRadius(Profile* profile)
+        {
+            throw new NotImplementedException("RectangleProfile_MinimumCornerRadius");
+        }
+
+        /// <summary>
+        /// The largest corner radius, in millimetres, that a rectangular tube of this profile
+        /// may take.
+        /// </summary>
+        internal static unsafe double RectangleProfile_MaximumCornerRadius(Profile* profile)
+        {
+            throw new NotImplementedException("RectangleProfile_MaximumCornerRadius");
+        }
+
         #endregion
 
         #endregion

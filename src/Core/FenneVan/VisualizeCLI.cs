@@ -81,7 +81,7 @@ namespace Core
         {
           _instance = new TeklaVisualizationCLI();
         }
-        return _instance;
+        return _instance as TeklaVisualizationCLI;
       }
     }
 

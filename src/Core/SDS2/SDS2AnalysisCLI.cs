@@ -1,4 +1,3 @@
-using Core.Brep;
 using Core.Delegates;
 using System;
 using System.Collections.ObjectModel;

@@ -111,5 +111,13 @@ namespace Core.SDS2
     {
       return this._idn;
     }
+
+    /// <summary>
+    /// The name the native name formatter gives the part.
+    /// </summary>
+    protected override string _name()
+    {
+      throw new NotImplementedException("_name");
+    }
   }
 }

@@ -14,6 +14,19 @@ namespace Core.SDS2
 
     private PartVM _current;
 
+    public SDS2XCAFWriter(IEnumerable<PartVM> toExport, string data)
+    {
+      throw new NotImplementedException("SDS2XCAFWriter");
+    }
+
+    /// <summary>
+    /// Writes the parts to export as STEP into the stream; false when nothing was written.
+    /// </summary>
+    public bool Write(System.IO.Stream stream)
+    {
+      throw new NotImplementedException("Write");
+    }
+
     /// <summary>
     /// Destroys and frees the 16-byte native writer. Nulling the pointer makes repeated Dispose a
     /// no-op.

@@ -1,0 +1,27 @@
+namespace Core
+{
+	/// <summary>
+	/// One component of a Tekla part's name, and whether it is used.
+	/// </summary>
+	public class NameComponent
+	{
+		public NameComponentType Type;
+
+		public bool IsEnabled;
+
+		public NameComponent()
+		{
+		}
+
+		public NameComponent(NameComponentType type, bool isEnabled)
+		{
+			Type = type;
+			IsEnabled = isEnabled;
+		}
+
+		public bool op_Inequality(NameComponent toCompare)
+		{
+			return Type != toCompare.Type || IsEnabled != toCompare.IsEnabled;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in declarations of MSVC C++ runtime / STL plumbing types the native part names without a namespace;
+// opaque, used through pointers.
+
+public unsafe struct _Collvec { }
+public unsafe struct CountValue { }
+public unsafe struct IndexValue { }
+public unsafe struct IntHolder { }
