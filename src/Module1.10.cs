@@ -1020,7 +1020,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }
@@ -1046,7 +1046,7 @@ internal unsafe partial class Module1
 
         if (thePtr != null)
         {
-            ReleaseTransient((Standard_Transient*)thePtr);
+            AcquireTransient((Standard_Transient*)thePtr);
         }
         return handle;
     }
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }
@@ -1078,7 +1078,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }
@@ -1097,7 +1097,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }
@@ -1110,7 +1110,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }
@@ -1123,7 +1123,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }
@@ -1136,7 +1136,7 @@ internal unsafe partial class Module1
 
         if (myNode != null)
         {
-            ReleaseTransient(myNode);
+            AcquireTransient(myNode);
         }
         return handle;
     }

@@ -460,14 +460,14 @@ internal partial class Module1 {
     internal static unsafe opencascade.NativeRecord50* AssignShellHandle(opencascade.NativeRecord50* handle, TopoDS_TShell* thePtr) {
         *(long*)handle = (long)thePtr;
         if (thePtr != null) {
-            ReleaseTransient((Standard_Transient*)thePtr);
+            AcquireTransient((Standard_Transient*)thePtr);
         }
         return handle;
     }
     internal static unsafe opencascade.NativeRecord53* AssignWireHandle(opencascade.NativeRecord53* handle, TopoDS_TWire* thePtr) {
         *(long*)handle = (long)thePtr;
         if (thePtr != null) {
-            ReleaseTransient((Standard_Transient*)thePtr);
+            AcquireTransient((Standard_Transient*)thePtr);
         }
         return handle;
     }

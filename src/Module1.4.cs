@@ -119,7 +119,7 @@ internal partial class Module1
     {
         bool result;
         // Points count as near when they lie within 0.001 of the stored point, distance inclusive.
-        if ((PointDistance(*((long*)self), p2) <= .001))
+        if ((PointDistance(*((gp_Pnt**)self), p2) <= .001))
         {
             result = true;
         }
@@ -188,7 +188,7 @@ internal partial class Module1
         *((long*)self) = handle;
         if ((handle != 0L))
         {
-            ReleaseTransient(handle);
+            AcquireTransient((Standard_Transient*)handle);
         }
 
         return self;
@@ -203,7 +203,7 @@ internal partial class Module1
         *((long*)self) = handle;
         if ((handle != 0L))
         {
-            ReleaseTransient(handle);
+            AcquireTransient((Standard_Transient*)handle);
         }
 
         return self;
@@ -218,7 +218,7 @@ internal partial class Module1
         *((long*)self) = handle;
         if ((handle != 0L))
         {
-            ReleaseTransient(handle);
+            AcquireTransient((Standard_Transient*)handle);
         }
 
         return self;
@@ -255,7 +255,7 @@ internal partial class Module1
         // A null plane pointer is stored as a cleared handle and skips the release call.
         if ((thePtr != null))
         {
-            ReleaseTransient(((Standard_Transient*)thePtr));
+            AcquireTransient(((Standard_Transient*)thePtr));
         }
 
         return self;
@@ -324,7 +324,7 @@ internal partial class Module1
         ulong handle = ((ulong)(*((long*)self)));
         if ((handle != 0UL))
         {
-            ReleaseTransient(handle);
+            ReleaseTransient((Standard_Transient*)handle);
         }
     }
 
@@ -338,7 +338,7 @@ internal partial class Module1
         ulong handle = ((ulong)(*((long*)self)));
         if ((handle != 0UL))
         {
-            ReleaseTransient(handle);
+            ReleaseTransient((Standard_Transient*)handle);
         }
     }
 
@@ -359,7 +359,7 @@ internal partial class Module1
         ulong handle = ((ulong)(*((long*)self)));
         if ((handle != 0UL))
         {
-            ReleaseTransient(handle);
+            ReleaseTransient((Standard_Transient*)handle);
         }
     }
 

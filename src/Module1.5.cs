@@ -572,7 +572,7 @@ internal partial class Module1
 	{
 		// Two points count as near when aehh returns 0.0254 or less; the bound is inclusive, so a
 		// distance of exactly 0.0254 passes.
-		return aehh((gp_Pnt**)(*(long*)self), doneP) <= 0.0254;
+		return aehh((gp_Pnt*)(*(long*)self), doneP) <= 0.0254;
 	}
 
 	internal unsafe static TopoDS_Face* FaceCast(NativeInterop.FaceCastSource* _Pr)

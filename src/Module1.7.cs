@@ -342,7 +342,7 @@ internal partial class Module1 {
     internal static unsafe opencascade.NativeHandle002* AssignLineHandle(opencascade.NativeHandle002* handle, Geom_Line* thePtr) {
         *(Geom_Line**)handle = thePtr;
         if (thePtr != null) {
-            ReleaseTransient((Standard_Transient*)thePtr);
+            AcquireTransient((Standard_Transient*)thePtr);
         }
         return handle;
     }
@@ -658,7 +658,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)handle = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return handle;
     }
@@ -777,7 +777,7 @@ internal partial class Module1 {
     }
     internal static unsafe NativeInterop.PointVector* AddPointToVector(NativeInterop.PointVector* vector, gp_Pnt* _Right) {
         // The vector itself is returned so that additions can be chained.
-        PushPoint((NativeInterop.PointVectorStorage*)vector, _Right);
+        PushPoint((NativeInterop.NativeHandle*)vector, _Right);
         return vector;
     }
     internal static unsafe NativeInterop.VectorList* AddVectorToVector(NativeInterop.VectorList* vector, gp_Vec* _Right) {

@@ -1337,7 +1337,7 @@ internal partial class Module1
 		Standard_Transient* transient = *(Standard_Transient**)theHandle;
 		*(Standard_Transient**)target = transient;
 		if (transient != null)
-			ReleaseTransient(transient);
+			AcquireTransient(transient);
 		return target;
 	}
 
@@ -1351,7 +1351,7 @@ internal partial class Module1
 		Standard_Transient* transient = *(Standard_Transient**)theHandle;
 		*(Standard_Transient**)target = transient;
 		if (transient != null)
-			ReleaseTransient(transient);
+			AcquireTransient(transient);
 		return target;
 	}
 }

@@ -71,7 +71,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -79,7 +79,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -90,7 +90,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -98,7 +98,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -106,7 +106,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -114,7 +114,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -122,7 +122,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -130,7 +130,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -138,7 +138,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -146,7 +146,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -154,7 +154,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -162,7 +162,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -170,7 +170,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -193,7 +193,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -204,7 +204,7 @@ internal partial class Module1 {
     internal static unsafe NativeRecord40* AssignAayHandle(NativeRecord40* target, TDocStd_Document* thePtr) {
         *(TDocStd_Document**)target = thePtr;
         if (thePtr != null) {
-            ReleaseTransient((Standard_Transient*)thePtr);
+            AcquireTransient((Standard_Transient*)thePtr);
         }
         return target;
     }
@@ -543,7 +543,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -551,7 +551,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -559,7 +559,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -567,7 +567,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -575,7 +575,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -583,7 +583,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -594,7 +594,7 @@ internal partial class Module1 {
     internal static unsafe NativeRecord46* AssignAdgHandle(NativeRecord46* target, TopoDS_TCompound* thePtr) {
         *(TopoDS_TCompound**)target = thePtr;
         if (thePtr != null) {
-            ReleaseTransient((Standard_Transient*)thePtr);
+            AcquireTransient((Standard_Transient*)thePtr);
         }
         return target;
     }
@@ -602,7 +602,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -610,7 +610,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -618,7 +618,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }
@@ -626,7 +626,7 @@ internal partial class Module1 {
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)target = entity;
         if (entity != null) {
-            ReleaseTransient(entity);
+            AcquireTransient(entity);
         }
         return target;
     }

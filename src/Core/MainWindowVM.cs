@@ -20,6 +20,33 @@ namespace Core
 
 		#endregion
 
+		#region Constructors
+
+		/// <summary>
+		/// Builds the export view model of the front end in use and joins its exporter's events.
+		/// </summary>
+		public MainWindowVM()
+		{
+			if (ConstantsCLI.FrontEnd == FrontEndTypeCLI.FenneVan)
+			{
+				_exportViewModel = new TeklaExportVM();
+			}
+			else
+			{
+				_exportViewModel = new ExportVM();
+			}
+			_progressBarVM = new ProgressBarVM();
+			_saveCommand = new BTSimpleCommand(_save_Executed, _save_CanExecute);
+			_visualizeCommand = new BTSimpleCommand(_visualize_Executed, _visualize_CanExecute);
+			ExportCLI exporter = _exportViewModel.BaseExporter;
+			exporter.ProgressChanged += _onProgressChanged;
+			exporter.ProgressComplete += _onProgressComplete;
+			exporter.MessageUser += _onMessageUser;
+			exporter.UnexpectedError += _onUnexpectedError;
+		}
+
+		#endregion
+
 		#region Accessors
 
 		public ExportVM
@@ -130,6 +157,12 @@ namespace Core
 				// while the bar stays visible until _onProgressComplete.
 				_progressBarVM.PercentageVisible = value != 100;
 			}
+		}
+
+		private void
+		_onMessageUser(string message)
+		{
+			Message = message;
 		}
 
 		private void

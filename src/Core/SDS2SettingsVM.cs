@@ -121,6 +121,17 @@ namespace Core
 			}
 		}
 		
+		/// <summary>
+		/// Edits the manager's pending copy; Save makes it the saved settings, Cancel reverts it.
+		/// </summary>
+		public SDS2SettingsVM() {
+			this._settings = SDS2SettingsManagerCLI.Instance.TempSettings();
+			this._directorySettingsViewModel = new DirectorySettingsVM(this._settings);
+			this._saveCommand = new BTSimpleCommand(this._save_Executed, this._save_CanExecute);
+			this._cancelCommand = new BTSimpleCommand(this._cancel_Executed, this._cancel_CanExecute);
+			this._saveDataFile = new BTSimpleCommand(this._saveDataFile_Executed, this._saveDataFile_CanExecute);
+		}
+		
 		internal SDS2SettingsCLI SDS2Settings {
 			get {
 				return (SDS2SettingsCLI)this._settings;

@@ -1,11 +1,8 @@
-using System.Xml.Serialization;
-
 namespace Core
 {
 	/// <summary>
 	/// The options both front ends share. Colours are ARGB.
 	/// </summary>
-	[XmlInclude(typeof(SDS2SettingsCLI)), XmlInclude(typeof(TeklaSettingsCLI))]
 	public class SettingsCLI
 	{
 		public bool DiscardCutRemnants;

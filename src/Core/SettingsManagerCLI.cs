@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Core.Delegates;
 
 namespace Core
@@ -58,11 +59,23 @@ namespace Core
 		public event NotifyDelegate NameFormatChanged;
 
 		/// <summary>
-		/// Asks the user whether the parts are to be analysed again; false keeps the old settings.
+		/// Asked before a change that needs the parts analysed again; false keeps the old settings.
+		/// </summary>
+		public event BoolCheck VerifyRedoAnalysis;
+
+		/// <summary>
+		/// Asks the subscriber, or else the user with a Yes/No dialog, whether the parts are to be
+		/// analysed again.
 		/// </summary>
 		protected bool _onVerifyRedoAnaylsis()
 		{
-			throw new NotImplementedException("_onVerifyRedoAnaylsis");
+			BoolCheck handler = VerifyRedoAnalysis;
+			if (handler != null)
+			{
+				return handler();
+			}
+			return System.Windows.Forms.MessageBox.Show("This change needs the parts to be analysed again.\r\nDo you want to go on?",
+				"Analyse Again", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes;
 		}
 
 		protected void _onSavedChanges()
@@ -97,7 +110,19 @@ namespace Core
 		/// </summary>
 		protected bool _validNamingConfiguration(TeklaSettingsCLI settings)
 		{
-			throw new NotImplementedException("_validNamingConfiguration");
+			List<NameComponent> config = settings.PartNameConfig;
+			if (config == null || config.Count != Enum.GetValues(typeof(NameComponentType)).Length)
+			{
+				return false;
+			}
+			foreach (NameComponentType type in Enum.GetValues(typeof(NameComponentType)))
+			{
+				if (config.FindAll(c => c != null && c.Type == type).Count != 1)
+				{
+					return false;
+				}
+			}
+			return true;
 		}
 	}
 }

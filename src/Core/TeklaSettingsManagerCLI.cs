@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml.Serialization;
 using Core;
 
 namespace Core
@@ -11,7 +12,18 @@ namespace Core
 		/// </summary>
 		public static bool Serialize(string path, SettingsCLI obj)
 		{
-			throw new NotImplementedException("Serialize");
+			try
+			{
+				using (FileStream stream = new FileStream(path, FileMode.Create))
+				{
+					new XmlSerializer(obj.GetType()).Serialize(stream, obj);
+				}
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 		}
 
 		/// <summary>
@@ -19,7 +31,21 @@ namespace Core
 		/// </summary>
 		public static object Deserialize(string path, Type t)
 		{
-			throw new NotImplementedException("Deserialize");
+			if (!File.Exists(path))
+			{
+				return null;
+			}
+			try
+			{
+				using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+				{
+					return new XmlSerializer(t).Deserialize(stream);
+				}
+			}
+			catch (Exception)
+			{
+				return null;
+			}
 		}
 	}
 

@@ -10,6 +10,19 @@ namespace Core.FenneVan {
 		private System.Windows.Input.ICommand _cancelCommand;
 		
 		/// <summary>
+		/// Edits the manager's pending copy; Save makes it the saved settings, Cancel reverts it.
+		/// </summary>
+		public SettingsVM() {
+			var manager = TeklaSettingsManagerCLI.Instance;
+			_settingsManager = manager;
+			_settings = manager.TempSettings();
+			_nameConfigurationVM = new NameConfigurationVM(manager.TempSettings());
+			_directorySettingsViewModel = new DirectorySettingsVM(_settings);
+			_saveCommand = new BTSimpleCommand(_save_Executed, _save_CanExecute);
+			_cancelCommand = new BTSimpleCommand(_cancel_Executed, _cancel_CanExecute);
+		}
+		
+		/// <summary>
 		/// Runs as the settings window closes. It asks only when the manager reports changes.
 		/// Cancel keeps the window open, Yes saves, and No reverts so the next opening starts from
 		/// the saved values.

@@ -1,0 +1,94 @@
+// The native part's own functions: the entry points the managed layer calls (src/Core/** as Module1.X).
+using System;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// The one process-wide name formatter, made by the first GetNameFormatter call and never freed.
+	/// </summary>
+	private static unsafe Core.NameFormatter* s_nameFormatter;
+
+	private static readonly object s_nameFormatterLock = new object();
+
+	/// <summary>
+	/// Constructs the SDS2 analysis in place in the 112-byte block mem from the export data and
+	/// returns mem (placement new; SDS2AnalysisCLI.InitData frees the block if this throws). The
+	/// analysis is written by a later issue.
+	/// </summary>
+	internal static unsafe Core.SDS2.SDS2Analysis* AnalysisConstructor(Core.SDS2.SDS2Analysis* mem, Core.SDS2.SDS2ExportData* data)
+	{
+		throw new NotImplementedException("AnalysisConstructor");
+	}
+
+	/// <summary>
+	/// Destroys the analysis built by AnalysisConstructor without freeing its 112 bytes; the caller
+	/// frees them. The analysis is written by a later issue.
+	/// </summary>
+	internal static unsafe void AnalysisDestructor(void* analysis)
+	{
+		throw new NotImplementedException("AnalysisDestructor");
+	}
+
+	/// <summary>
+	/// Destroys the SDS2 part's members and leaves its 336 bytes to the caller (DestroyPart with
+	/// flags 0, which frees nothing).
+	/// </summary>
+	internal static unsafe void SDS2PartDestructor(void* part)
+	{
+		DestroyPart((Core.SDS2.SDS2Part*)part, 0u);
+	}
+
+	/// <summary>
+	/// Destroys the 16-byte STEP writer without freeing it; the caller frees it. The writer is
+	/// written by a later issue.
+	/// </summary>
+	internal static unsafe void WriterDestructor(void* writer)
+	{
+		throw new NotImplementedException("WriterDestructor");
+	}
+
+	/// <summary>
+	/// Sets the range the progress reporter counts over. The reporter is written by a later issue.
+	/// </summary>
+	internal static unsafe void ReporterSetBounds(Core.NotifyingProgressReporter* reporter, int min, int max)
+	{
+		throw new NotImplementedException("ReporterSetBounds");
+	}
+
+	/// <summary>
+	/// Constructs the viewer in place in the 48-byte block instance against the window handle hwnd
+	/// and returns instance (VisualizationCLI.Initialize frees the block if this throws). The viewer
+	/// is written by a later issue.
+	/// </summary>
+	internal static unsafe Core.ViewInstance* ConstructViewInstance(Core.ViewInstance* instance, void* hwnd)
+	{
+		throw new NotImplementedException("ConstructViewInstance");
+	}
+
+	/// <summary>
+	/// Destroys the viewer without freeing its 48 bytes; the caller frees them. The viewer is
+	/// written by a later issue.
+	/// </summary>
+	internal static unsafe void DestroyViewInstance(Core.ViewInstance* instance)
+	{
+		throw new NotImplementedException("DestroyViewInstance");
+	}
+
+	/// <summary>
+	/// Returns the one process-wide name formatter. The first call allocates it with @new and
+	/// constructs it with aeuk ("use piece mark" true); later calls return the same pointer, which
+	/// is never freed. Only the bool at offset 0 is known, so the block is sizeof(NameFormatter).
+	/// </summary>
+	internal static unsafe Core.NameFormatter* GetNameFormatter()
+	{
+		lock (s_nameFormatterLock)
+		{
+			if (s_nameFormatter == null)
+			{
+				Core.NameFormatter* formatter = (Core.NameFormatter*)@new((ulong)sizeof(Core.NameFormatter));
+				s_nameFormatter = aeuk(formatter);
+			}
+			return s_nameFormatter;
+		}
+	}
+}

@@ -1,0 +1,221 @@
+// Stand-in for the MSVC C++ standard library string and stream routines the native part calls (std::string, filesystem::path, char buffers, streams, regex helpers).
+
+using System;
+
+internal partial class Module1
+{
+	// MSVC basic_string (_String_val): a 16-byte union _Bx (the inline buffer, or the heap pointer) at 0,
+	// _Mysize at 16, _Myres (capacity, terminator not counted) at 24. The heap pointer is in use when
+	// _Myres exceeds the inline capacity: 15 chars for string, 7 wchar_t for wstring.
+
+	private const ulong StringSmallCapacity = 15ul;
+	private const ulong WStringSmallCapacity = 7ul;
+
+	/// <summary>wstring::max_size() of MSVC x64.</summary>
+	private const ulong WStringMaxSize = 9223372036854775806ul;
+
+	/// <summary>
+	/// _String_val::_Myptr (LeToBytePointer, M): the heap buffer in large mode, else the inline buffer.
+	/// </summary>
+	internal static unsafe sbyte* acus(NativeInterop.NyPointer* value)
+	{
+		if (*(ulong*)((byte*)value + 24) > StringSmallCapacity)
+		{
+			return *(sbyte**)value;
+		}
+		return (sbyte*)value;
+	}
+
+	/// <summary>acus under the name ComputeSize (.7) uses.</summary>
+	internal static unsafe sbyte* GetBufferStart(NativeInterop.NyPointer* value)
+	{
+		return acus(value);
+	}
+
+	/// <summary>
+	/// basic_string::_Tidy_deallocate (SelfCheckedAssignLe, M): frees a heap buffer and leaves the string
+	/// empty in small mode. (acvg(void*) is the buffer deleter.)
+	/// </summary>
+	internal static unsafe void acvg(NativeInterop.KeyValue* value)
+	{
+		byte* s = (byte*)value;
+		ulong capacity = *(ulong*)(s + 24);
+		if (capacity > StringSmallCapacity)
+		{
+			StlDeallocate(*(void**)s, capacity + 1ul);
+		}
+		*(ulong*)(s + 16) = 0ul;
+		*(ulong*)(s + 24) = StringSmallCapacity;
+		s[0] = 0;
+	}
+
+	/// <summary>
+	/// basic_string::_Take_contents (SelfCheckedAssignLe, M, after acvg emptied target): target takes the
+	/// source's buffer (inline bytes or heap pointer), size and capacity; the source is left empty in small
+	/// mode.
+	/// </summary>
+	internal static unsafe void aeps(NativeInterop.KeyValue* target, NativeInterop.KeyValue* source)
+	{
+		Buffer.MemoryCopy(source, target, 32, 32);
+		byte* s = (byte*)source;
+		*(ulong*)(s + 16) = 0ul;
+		*(ulong*)(s + 24) = StringSmallCapacity;
+		s[0] = 0;
+	}
+
+	/// <summary>
+	/// std::hash&lt;std::string&gt; (GetKeyHash, .8): 64-bit FNV-1a over the string's bytes.
+	/// </summary>
+	internal static unsafe ulong HashKey(NativeInterop.KeyValue* _Keyval)
+	{
+		byte* data = (byte*)acus((NativeInterop.NyPointer*)_Keyval);
+		ulong size = *(ulong*)((byte*)_Keyval + 16);
+		ulong hash = 14695981039346656037ul;
+		for (ulong i = 0; i < size; i++)
+		{
+			hash ^= data[i];
+			hash *= 1099511628211ul;
+		}
+		return hash;
+	}
+
+	/// <summary>
+	/// unique_ptr&lt;char[]&gt;::reset (SetStringBuffer, .6): stores the new buffer and frees the previous one.
+	/// </summary>
+	internal static unsafe void apks(NativeInterop.atx* text, sbyte* _Val)
+	{
+		sbyte* previous = *(sbyte**)text;
+		*(sbyte**)text = _Val;
+		if (previous != null && previous != _Val)
+		{
+			StlDeallocate(previous, 0ul);
+		}
+	}
+
+	/// <summary>
+	/// unique_ptr&lt;char[]&gt; destructor (ClearStringBuffer, .6): frees the buffer and leaves null.
+	/// (apiw(ulong) is the deleter of bce.)
+	/// </summary>
+	internal static unsafe void apiw(NativeInterop.atx* text)
+	{
+		sbyte* buffer = *(sbyte**)text;
+		*(sbyte**)text = null;
+		StlDeallocate(buffer, 0ul);
+	}
+
+	/// <summary>
+	/// basic_string::_Calculate_growth for wstring: the request rounded up to 8 wchar_t minus one, at least
+	/// 1.5 times the old capacity, at most max_size().
+	/// </summary>
+	private static ulong WStringGrowth(ulong requested, ulong oldCapacity)
+	{
+		ulong masked = requested | WStringSmallCapacity;
+		if (masked > WStringMaxSize)
+		{
+			return WStringMaxSize;
+		}
+		if (oldCapacity > WStringMaxSize - oldCapacity / 2ul)
+		{
+			return WStringMaxSize;
+		}
+		ulong geometric = oldCapacity + oldCapacity / 2ul;
+		return masked < geometric ? geometric : masked;
+	}
+
+	/// <summary>
+	/// wstring::append(ptr, count) on a 32-byte MSVC wstring; source may lie in the string itself (the old
+	/// buffer is freed only after the copy).
+	/// </summary>
+	private static unsafe void WStringAppend(byte* target, char* source, ulong count)
+	{
+		ulong size = *(ulong*)(target + 16);
+		ulong capacity = *(ulong*)(target + 24);
+		if (count > WStringMaxSize - size)
+		{
+			throw new InvalidOperationException("string too long");
+		}
+		ulong newSize = size + count;
+		char* data = capacity > WStringSmallCapacity ? *(char**)target : (char*)target;
+		if (newSize <= capacity)
+		{
+			memmove(data + size, source, count * 2ul);
+			data[newSize] = '\0';
+			*(ulong*)(target + 16) = newSize;
+			return;
+		}
+		ulong newCapacity = WStringGrowth(newSize, capacity);
+		char* buffer = (char*)StlAllocate(newCapacity + 1ul, 2ul);
+		memmove(buffer, data, size * 2ul);
+		memmove(buffer + size, source, count * 2ul);
+		buffer[newSize] = '\0';
+		if (capacity > WStringSmallCapacity)
+		{
+			StlDeallocate(data, (capacity + 1ul) * 2ul);
+		}
+		*(char**)target = buffer;
+		*(ulong*)(target + 16) = newSize;
+		*(ulong*)(target + 24) = newCapacity;
+	}
+
+	/// <summary>
+	/// filesystem::path::operator+= (ConcatPath, .4): the other path's text is appended to this path's text
+	/// (a path is its wstring), with no separator.
+	/// </summary>
+	internal static unsafe void ConcatNativeBlock(NativeInterop.NativeBlock* self, NativeInterop.NativeBlock* other)
+	{
+		byte* source = (byte*)other;
+		ulong otherCapacity = *(ulong*)(source + 24);
+		char* otherData = otherCapacity > WStringSmallCapacity ? *(char**)source : (char*)source;
+		WStringAppend((byte*)self, otherData, *(ulong*)(source + 16));
+	}
+
+	/// <summary>
+	/// filesystem::path::operator/= (AppendPath, .4). Its Windows rules (root names, root directories,
+	/// separators) are not reproduced here.
+	/// </summary>
+	internal static unsafe void AppendNativeBlock(NativeInterop.NativeBlock* self, NativeInterop.NativeBlock* other)
+	{
+		throw new NotSupportedException("AppendNativeBlock");
+	}
+
+	/// <summary>
+	/// istreambuf_iterator::operator++ (ClearKeyIterator, .6): needs the stream buffer's virtual sbumpc.
+	/// </summary>
+	internal static unsafe void apgj(NativeInterop.ks* iterator)
+	{
+		throw new NotSupportedException("apgj");
+	}
+
+	/// <summary>
+	/// istreambuf_iterator::equal (KeyEquals, KeyNotEquals; .6): needs the stream buffer's virtual sgetc.
+	/// </summary>
+	internal static unsafe bool apgo(NativeInterop.ks* _Left, NativeInterop.ks* _Right)
+	{
+		throw new NotSupportedException("apgo");
+	}
+
+	/// <summary>
+	/// ios_base::setf(fmtflags, mask) (SetStreamFlags(ios_base*), .10: std::fixed): the three-argument
+	/// SetStreamFlags of .9. Returns the previous flags.
+	/// </summary>
+	internal static unsafe int aypp(NativeInterop.ios_base* _Iosbase, int flags, int mask)
+	{
+		return SetStreamFlags(_Iosbase, flags, mask);
+	}
+
+	/// <summary>
+	/// std::equal(first1, last1, first2, pred) over chars (RangesEqual with the second end, .7, checks the
+	/// lengths first): byte-wise equality; the predicate object is not read.
+	/// </summary>
+	internal static unsafe bool RangesEqual(sbyte* _First1, sbyte* _Last1, sbyte* _First2, NativeInterop.Blob8Slot04 _Pred)
+	{
+		for (sbyte* p = _First1; p < _Last1; p++, _First2++)
+		{
+			if (*p != *_First2)
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+}

@@ -1,0 +1,4 @@
+using Xunit;
+
+// The settings managers and the visualization are process-wide singletons.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
