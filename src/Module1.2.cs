@@ -14,7 +14,7 @@ internal partial class Module1 {
         return (TopoDS_Edge*)_Val;
     }
     internal static unsafe void AssignEdge(NativeInterop.AdrPointer* allocator, TopoDS_Edge* _Ptr, TopoDS_Edge* source) {
-        // Copies through the shape assignment, so the target must already be a constructed shape.
+        // Copy-constructs the shape into the target's raw storage.
         acvx((TopoDS_Shape*)_Ptr, (TopoDS_Shape*)source);
     }
     internal static unsafe Core.SDS2.FacetedComplexCenterlineTools.segment* ForwardSegmentIter(Core.SDS2.FacetedComplexCenterlineTools.segment* _Ptr) {
@@ -776,8 +776,7 @@ internal partial class Module1 {
         return *_It;
     }
     internal static unsafe void AssignShell(NativeInterop.ShellAllocator* allocator, TopoDS_Shell* _Ptr, TopoDS_Shell* source) {
-        // The target shell must already exist, because this assigns into it rather than
-        // constructing it.
+        // Copy-constructs the shell into the target's raw storage.
         acvx((TopoDS_Shape*)_Ptr, (TopoDS_Shape*)source);
     }
     internal static unsafe TopoDS_Shell* AllocateShells(NativeInterop.ShellAllocator* _Al, ulong* _Count) {
@@ -804,7 +803,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe TopoDS_Shell* AssignShellOperator(TopoDS_Shell* target, TopoDS_Shell* source) {
         // Assignment returns the target so calls can be chained.
-        acvx((TopoDS_Shape*)target, (TopoDS_Shape*)source);
+        bdoj((TopoDS_Shape*)target, (TopoDS_Shape*)source);
         return target;
     }
 }

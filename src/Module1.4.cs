@@ -182,8 +182,8 @@ internal partial class Module1
         opencascade.TransientHandleA* self,
         opencascade.TransientHandleA* theHandle)
     {
-        // The raw handle value is copied first and only then released when non-zero, so a null
-        // handle is copied without any release call.
+        // The raw handle value is copied first and only then acquired when non-zero, so a null
+        // handle is copied without any acquire call.
         long handle = *((long*)theHandle);
         *((long*)self) = handle;
         if ((handle != 0L))
@@ -252,7 +252,7 @@ internal partial class Module1
         Geom_Plane* thePtr)
     {
         *((long*)self) = (long)thePtr;
-        // A null plane pointer is stored as a cleared handle and skips the release call.
+        // A null plane pointer is stored as a cleared handle and skips the acquire call.
         if ((thePtr != null))
         {
             AcquireTransient(((Standard_Transient*)thePtr));

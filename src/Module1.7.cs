@@ -654,7 +654,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe opencascade.TransientHandle* AssignHandle(opencascade.TransientHandle* handle, opencascade.TransientHandle* theHandle) {
         // Only the entity pointer is copied into handle. The null check avoids calling
-        // ReleaseTransient on an empty handle.
+        // AcquireTransient on an empty handle.
         Standard_Transient* entity = *(Standard_Transient**)theHandle;
         *(Standard_Transient**)handle = entity;
         if (entity != null) {

@@ -1328,8 +1328,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copies the transient pointer into target, and releases it only when it is non-null. The new
-	/// value is written before the release is called.
+	/// Copies the transient pointer into target, and acquires it only when it is non-null. The new
+	/// value is written before the acquire is called.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe opencascade.NativeRecord58* AssignViewHandle(opencascade.NativeRecord58* target, opencascade.NativeRecord58* theHandle)
@@ -1342,7 +1342,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Follows the same store-then-release order as AssignViewHandle, and skips the release for a
+	/// Follows the same store-then-acquire order as AssignViewHandle, and skips the acquire for a
 	/// null handle.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
