@@ -1054,7 +1054,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ImporterIsEmpty(SDS2Importer* importer)
 	{
-		return ExportHolderNotNull((bzn*)importer, (void*)0L);
+		return !ExportHolderNotNull((bzn*)importer, (void*)0L);
 	}
 
 	internal unsafe static SDS2ExportData* ImporterExportData(SDS2Importer* importer)

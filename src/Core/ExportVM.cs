@@ -26,6 +26,11 @@ namespace Core
 				_exporter = new SDS2ExportCLI();
 			}
 			_exporter.ModelingComplete += _onModelingComplete;
+			SDS2ExportCLI sds2Exporter = _exporter as SDS2ExportCLI;
+			if (sds2Exporter != null)
+			{
+				sds2Exporter.OnKeepWorking += _keepWorking;
+			}
 		}
 
 		public ExportCLI BaseExporter
@@ -51,6 +56,15 @@ namespace Core
 		protected virtual void _onModelingComplete()
 		{
 			_mainDataGrid.SetSource(_exporter.Parts);
+		}
+
+		/// <summary>
+		/// Asked each minute of a long SDS2 analysis: it goes on only when the user says so.
+		/// </summary>
+		private bool _keepWorking()
+		{
+			return System.Windows.Forms.MessageBox.Show("The analysis is taking a long time.\r\nDo you want to keep working?",
+				"Keep Working", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes;
 		}
 	}
 

@@ -1,15 +1,29 @@
-using System;
-
 namespace Core
 {
   public partial class ProgressReporterCLI
   {
     /// <summary>
-    /// Destroys and frees the native reporter.
+    /// Creates the native reporter around _onReport, counting from 0 to 100.
     /// </summary>
-    private void _release()
+    unsafe public ProgressReporterCLI()
     {
-      throw new NotImplementedException("_release");
+      _onrep = new ReportEventHandler2(_onReport);
+      NotifyingProgressReporter * reporter = (NotifyingProgressReporter *)Module1.@new((ulong)sizeof(NotifyingProgressReporter));
+      _reporter = Module1.ConstructReporter(reporter, _onrep);
+    }
+
+    /// <summary>
+    /// Destroys and frees the native reporter. Nulling the pointer makes a second Dispose a no-op.
+    /// </summary>
+    unsafe private void _release()
+    {
+      if (_reporter != null)
+      {
+        Module1.DestroyReporter(_reporter);
+        Module1.delete((void*)_reporter, (ulong)sizeof(NotifyingProgressReporter));
+        _reporter = null;
+      }
+      System.GC.KeepAlive(this);
     }
   }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Core
@@ -6,11 +7,17 @@ namespace Core
     public partial class SDS2ExportCLI
     {
         /// <summary>
+        /// Holds the export data imported for the current analysis.
+        /// </summary>
+        private unsafe SDS2Importer* _importer;
+
+        /// <summary>
         /// Imports Data, runs the analysis and leaves the parts in _analysis.Parts.
         /// </summary>
         private void _visualizationWork(object sender, DoWorkEventArgs e)
         {
-            throw new NotImplementedException("_visualizationWork");
+            _importAndAnalyze();
+            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -18,7 +25,31 @@ namespace Core
         /// </summary>
         private void _automatedTestWork(object sender, DoWorkEventArgs e)
         {
-            throw new NotImplementedException("_automatedTestWork");
+            _importAndAnalyze();
+            _addParts(new List<PartVM>(_analysis.Parts));
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The importer of each analysis is new, so the parts of an earlier one keep their data.
+        /// </summary>
+        private unsafe void _importAndAnalyze()
+        {
+            raise_ProgressChanged(0, "Importing...");
+            _importer = (SDS2Importer*)Module1.@new(8ul);
+            Module1.ResetImporter(_importer);
+            Module1.ImportSDS2Data(_importer, Data);
+            if (!Module1.ImporterIsEmpty(_importer))
+            {
+                _analysis.InitData(Module1.ImporterExportData(_importer));
+                using (ProgressReporterCLI reporter = new ProgressReporterCLI())
+                {
+                    reporter.OnReport = raise_ProgressChanged;
+                    _analysis.Run(reporter, SDS2SettingsManagerCLI.Instance.Settings());
+                }
+                _dataAnalyzed = true;
+            }
+            GC.KeepAlive(this);
         }
 
         /// <summary>

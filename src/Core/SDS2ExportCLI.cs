@@ -291,7 +291,7 @@ namespace Core
         {
             // Parts move into _parts, and the file becomes saveable, only on a clean finish. After
             // an error or a cancel, _parts stays empty and _saveReady stays false.
-            if (e.Error == null && e.Cancelled == false)
+            if (e.Error == null && e.Cancelled == false && !_cancel)
             {
                 // The timer is cleared here so that a tick already queued does nothing, because
                 // the handler checks for null.
@@ -311,6 +311,14 @@ namespace Core
             }
             else
             {
+                if (e.Error != null)
+                {
+                    // A failed run ends the timer and lets Visualize start again.
+                    _cancellationTimer.Stop();
+                    _cancellationTimer = null;
+                    _visWorker = null;
+                    raise_MessageUser(e.Error.Message);
+                }
                 raise_ProgressComplete();
             }
         }

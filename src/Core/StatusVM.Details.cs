@@ -1,23 +1,21 @@
-using System;
-
 namespace Core
 {
     public partial class StatusVM
     {
         /// <summary>
-        /// What the native status says of the part.
+        /// What the native status says of the part; empty when it says nothing.
         /// </summary>
-        public string Description
+        public unsafe string Description
         {
-            get { throw new NotImplementedException("Description"); }
+            get { return Module1.ReadNativeString(_status->Description) ?? string.Empty; }
         }
 
         /// <summary>
         /// The fix that can make the part exportable.
         /// </summary>
-        public FixTypeCLI Fix
+        public unsafe FixTypeCLI Fix
         {
-            get { throw new NotImplementedException("Fix"); }
+            get { return (FixTypeCLI)_status->Fix; }
         }
     }
 }

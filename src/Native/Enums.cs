@@ -58,10 +58,12 @@ namespace Core.SDS2
     }
 
     /// <summary>
-    /// Hole type, the first int of a native SDS2Hole record. No member is named by the code.
+    /// Hole type, the first int of a native SDS2Hole record.
     /// </summary>
     public enum SDS2HoleType : int
     {
+        Round,
+        Slot
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 // The native part's own functions: the entry points the managed layer calls (src/Core/** as Module1.X).
 using System;
+using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
@@ -13,20 +14,22 @@ internal partial class Module1
 	/// <summary>
 	/// Constructs the SDS2 analysis in place in the 112-byte block mem from the export data and
 	/// returns mem (placement new; SDS2AnalysisCLI.InitData frees the block if this throws). The
-	/// analysis is written by a later issue.
+	/// analysis reads the data and does not own it.
 	/// </summary>
 	internal static unsafe Core.SDS2.SDS2Analysis* AnalysisConstructor(Core.SDS2.SDS2Analysis* mem, Core.SDS2.SDS2ExportData* data)
 	{
-		throw new NotImplementedException("AnalysisConstructor");
+		*mem = default(Core.SDS2.SDS2Analysis);
+		mem->Data = data;
+		return mem;
 	}
 
 	/// <summary>
 	/// Destroys the analysis built by AnalysisConstructor without freeing its 112 bytes; the caller
-	/// frees them. The analysis is written by a later issue.
+	/// frees them. It owns nothing: the parts belong to their view models, the data to the importer.
 	/// </summary>
 	internal static unsafe void AnalysisDestructor(void* analysis)
 	{
-		throw new NotImplementedException("AnalysisDestructor");
+		((Core.SDS2.SDS2Analysis*)analysis)->Data = null;
 	}
 
 	/// <summary>
@@ -48,30 +51,36 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sets the range the progress reporter counts over. The reporter is written by a later issue.
+	/// Sets the range the progress reporter counts over.
 	/// </summary>
 	internal static unsafe void ReporterSetBounds(Core.NotifyingProgressReporter* reporter, int min, int max)
 	{
-		throw new NotImplementedException("ReporterSetBounds");
+		reporter->Minimum = min;
+		reporter->Maximum = max;
 	}
 
 	/// <summary>
-	/// Constructs the viewer in place in the 48-byte block instance against the window handle hwnd
-	/// and returns instance (VisualizationCLI.Initialize frees the block if this throws). The viewer
-	/// is written by a later issue.
+	/// Constructs the viewer in instance for the window: the window at offset 0 and a handle to a
+	/// new interactive context at offset 8.
 	/// </summary>
 	internal static unsafe Core.ViewInstance* ConstructViewInstance(Core.ViewInstance* instance, void* hwnd)
 	{
-		throw new NotImplementedException("ConstructViewInstance");
+		*(void**)instance = hwnd;
+		*(IntPtr*)((byte*)instance + 8) = GCHandle.ToIntPtr(GCHandle.Alloc(new AIS_InteractiveContext((IntPtr)hwnd)));
+		return instance;
 	}
 
 	/// <summary>
-	/// Destroys the viewer without freeing its 48 bytes; the caller frees them. The viewer is
-	/// written by a later issue.
+	/// Destroys the viewer without freeing its 48 bytes; the caller frees them.
 	/// </summary>
 	internal static unsafe void DestroyViewInstance(Core.ViewInstance* instance)
 	{
-		throw new NotImplementedException("DestroyViewInstance");
+		IntPtr* handle = (IntPtr*)((byte*)instance + 8);
+		if (*handle != IntPtr.Zero)
+		{
+			GCHandle.FromIntPtr(*handle).Free();
+			*handle = IntPtr.Zero;
+		}
 	}
 
 	/// <summary>

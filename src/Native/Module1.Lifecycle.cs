@@ -151,7 +151,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DestroyPartMembers(Core.SDS2.SDS2Part* part)
 	{
-		throw new NotImplementedException("DestroyPartMembers");
+		DestroyPartBase(&part->Base);
 	}
 
 	/// <summary>

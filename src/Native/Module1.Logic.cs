@@ -5,13 +5,15 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	/// <summary>
-	/// Equality of two SDS2 mark profiles (MarkProfileNotEquals is its negation). Only the first
-	/// field, the width in inches, is known; the full comparison is written by a later issue.
+	/// Equality of two SDS2 mark profiles (MarkProfileNotEquals is its negation): the same section
+	/// type and dimensions.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool MarkProfileEquals(Core.SDS2.SDS2MarkProfile* profile, Core.SDS2.SDS2MarkProfile* other)
 	{
-		throw new NotImplementedException("MarkProfileEquals");
+		return profile->Type == other->Type && profile->Width == other->Width && profile->Height == other->Height
+			&& profile->Thickness1 == other->Thickness1 && profile->Thickness2 == other->Thickness2
+			&& profile->Radius1 == other->Radius1 && profile->Radius2 == other->Radius2;
 	}
 
 	/// <summary>
@@ -51,7 +53,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void apds(Core.SDS2.SDS2Hole* hole, gp_Pnt* center)
 	{
-		throw new NotImplementedException("apds");
+		*center = hole->Center;
 	}
 
 	/// <summary>

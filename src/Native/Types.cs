@@ -10,8 +10,6 @@ namespace BooleanOps
 namespace Core
 {
     public unsafe struct IProgressReporter { }
-    public unsafe struct NameFormatter { }
-    public unsafe struct NotifyingProgressReporter { }
     public unsafe struct SDS2Importer { }
     public unsafe struct SDS2VisData { }
     public unsafe struct ViewInstance { }
@@ -40,7 +38,6 @@ namespace Core.FenneVan
 
 namespace Core.PelroRix
 {
-    public unsafe struct Part { }
     public unsafe struct StandardBentCenterline { }
     public unsafe struct StandardCenterline { }
     public unsafe struct StandardCenterlineItem { }
@@ -56,27 +53,16 @@ namespace Core.SDS2
 {
     public unsafe struct AnalysisEndSection { }
     public unsafe struct BTXCAFWriter { }
-    public unsafe struct SDS2Analysis { }
     public unsafe struct SDS2CutProfile { }
     public unsafe struct SDS2CutProfileAnalysis { }
     public unsafe struct SDS2EdgeClassification { }
-    public unsafe struct SDS2ExportData { }
-    public unsafe struct SDS2Face { }
     public unsafe struct SDS2FacetedCutAnalysis { }
     public unsafe struct SDS2FacetedMaterialAnalysis { }
     public unsafe struct SDS2FacetedModelData { }
-    public unsafe struct SDS2Hole { }
     public unsafe struct SDS2HoleModelBuilder { }
-    public unsafe struct SDS2Location { }
-    public unsafe struct SDS2Mark { }
-    public unsafe struct SDS2MarkProfile { }
-    public unsafe struct SDS2Material { }
     public unsafe struct SDS2MaterialAnalysis { }
-    public unsafe struct SDS2MaterialAnalysisMerger { }
-    public unsafe struct SDS2Member { }
     public unsafe struct SDS2MergedMaterial { }
     public unsafe struct SDS2ModelClassifier { }
-    public unsafe struct SDS2Part { }
 }
 
 namespace Core.SDS2.FacetedComplexCenterlineTools

@@ -565,16 +565,16 @@ internal partial class Module1
 		throw new NotSupportedException("bdzv");
 	}
 
-	/// <summary>~vector&lt;SDS2Member&gt; (= ~SDS2ExportData); SDS2Member's destruction is not known.</summary>
+	/// <summary>~vector&lt;SDS2Member&gt; (= ~SDS2ExportData): the members' own destruction.</summary>
 	internal static unsafe void ReleaseMemberVector(NativeInterop.MemberVector* self)
 	{
-		throw new NotSupportedException("ReleaseMemberVector");
+		DestroyExportMembers((Core.SDS2.SDS2ExportData*)self);
 	}
 
 	/// <summary>~vector&lt;SDS2Member&gt; (ReleaseMemberVector) as called from ReplaceExportData (.6).</summary>
 	internal static unsafe void amrr(NativeInterop.btv* self)
 	{
-		throw new NotSupportedException("amrr");
+		ReleaseMemberVector((NativeInterop.MemberVector*)self);
 	}
 
 	/// <summary>push_back of a 64-byte Contour; its copy is not known.</summary>

@@ -17,7 +17,15 @@ public unsafe struct gp_Ax1 { }
 public unsafe struct gp_Ax2 { }
 public unsafe struct gp_Dir { }
 public unsafe struct gp_Pln { }
-public unsafe struct gp_Pnt { }
+/// <summary>
+/// A point: three coordinates.
+/// </summary>
+public unsafe struct gp_Pnt
+{
+    public double X;
+    public double Y;
+    public double Z;
+}
 public unsafe struct gp_Vec { }
 public unsafe struct gp_VectorWithNullMagnitude { }
 public unsafe struct gp_XYZ { }

@@ -1,5 +1,6 @@
 using Core.Delegates;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
@@ -86,6 +87,62 @@ namespace Core.SDS2
       }
       this._analysis = beforeMove;
       GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Analyses each material of the data, merging materials that are the same part, and fills
+    /// Parts. Progress goes to the reporter; once Cancel is set no more materials are analysed and
+    /// Parts stays empty.
+    /// </summary>
+    unsafe internal void Run(ProgressReporterCLI reporter, SDS2SettingsCLI settings)
+    {
+      this._reporter = reporter;
+      List<IntPtr> materials = Module1.AnalysisMaterials(this._analysis);
+      double tolerance = Module1.SDS2BaseTolerance * (settings.UseCustomTolerance ? settings.CustomToleranceMultiplier : 1.0);
+      reporter.SetBounds(0, materials.Count);
+      List<IntPtr> parts = new List<IntPtr>();
+      for (int i = 0; i < materials.Count && !this.Cancel; i++)
+      {
+        SDS2Part * part = Module1.AnalyzeMaterial((SDS2Material *)materials[i], settings.StraightPartsOnly, tolerance);
+        SDS2Part * same = null;
+        foreach (IntPtr other in parts)
+        {
+          if (Module1.IsSameSDS2Part((SDS2Part *)other, part))
+          {
+            same = (SDS2Part *)other;
+            break;
+          }
+        }
+        if (same != null)
+        {
+          Module1.MergeSDS2Part(same, part);
+          _deletePart(part);
+        }
+        else
+        {
+          parts.Add((IntPtr)part);
+        }
+        Module1.ReporterReport(reporter.Reporter, i + 1);
+      }
+      for (int i = 0; i < parts.Count; i++)
+      {
+        if (this.Cancel)
+        {
+          _deletePart((SDS2Part *)parts[i]);
+        }
+        else
+        {
+          ((SDS2Part *)parts[i])->Base.Id = i + 1;
+          this._parts.Add(new SDS2PartVM((SDS2Part *)parts[i], true));
+        }
+      }
+      GC.KeepAlive(this);
+    }
+
+    unsafe private static void _deletePart(SDS2Part * part)
+    {
+      Module1.SDS2PartDestructor((void*)part);
+      Module1.delete((void*)part, 336ul);
     }
 
     unsafe internal SDS2Analysis * Analysis

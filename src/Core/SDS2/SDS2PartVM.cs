@@ -55,6 +55,21 @@ namespace Core.SDS2
     private int _idn;
 
     /// <summary>
+    /// Wraps a part of the analysis; an owning wrapper frees it on Dispose.
+    /// </summary>
+    unsafe public SDS2PartVM(SDS2Part * part, bool owning)
+    {
+      this._part = (Core.PelroRix.Part *)part;
+      this._owning = owning;
+      this._idn = part->Base.Id;
+      this._quantity = Module1.GetMergerQuantity(&part->Merger);
+      this._status = new StatusVM(&part->Base.Status);
+      this._profile = new Core.PelroRix.ProfileVM(&part->Base.Profile);
+      this._statusHistory = new System.Collections.ObjectModel.ObservableCollection<StatusVM>();
+      this._stopWatch = new System.Diagnostics.Stopwatch();
+    }
+
+    /// <summary>
     /// Both paths release native memory first. The finally ensures the base dispose still runs if
     /// the release throws.
     /// </summary>
@@ -115,9 +130,11 @@ namespace Core.SDS2
     /// <summary>
     /// The name the native name formatter gives the part.
     /// </summary>
-    protected override string _name()
+    unsafe protected override string _name()
     {
-      throw new NotImplementedException("_name");
+      string name = Module1.FormatSDS2PartName(Module1.GetNameFormatter(), this.SDSPart(), this._idn);
+      GC.KeepAlive(this);
+      return name;
     }
   }
 }

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Core;
+using Xunit;
+
+namespace Export.Tests
+{
+    /// <summary>
+    /// The SDS2 job: model data set as standard input would set it, Visualize, then the parts.
+    /// </summary>
+    public class SDS2AnalysisTests : IDisposable
+    {
+        private static readonly string _sample = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sample.xml"));
+
+        public SDS2AnalysisTests()
+        {
+            ConstantsCLI.FrontEnd = FrontEndTypeCLI.SDS2;
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConstantsCLI.SettingsFileName));
+            typeof(SettingsManagerCLI).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(VisualizationCLI).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            SDS2VisualizationCLI.Instance.Initialize(IntPtr.Zero);
+        }
+
+        public unsafe void Dispose()
+        {
+            Module1.SetNameFormatterUse(Module1.GetNameFormatter(), true);
+        }
+
+        /// <summary>
+        /// Runs the analysis of data through a new exporter and waits for the given number of
+        /// ProgressComplete signals.
+        /// </summary>
+        internal static SDS2ExportCLI Analyze(string data, Action<SDS2ExportCLI> whileRunning = null, int completions = 1)
+        {
+            SDS2ExportCLI exporter = new SDS2ExportCLI();
+            int completed = 0;
+            exporter.ProgressComplete += () => Interlocked.Increment(ref completed);
+            if (whileRunning != null)
+            {
+                bool started = false;
+                exporter.ProgressChanged += (percent, message) =>
+                {
+                    if (!started)
+                    {
+                        started = true;
+                        whileRunning(exporter);
+                    }
+                };
+            }
+            SDS2ExportCLI.Data = data;
+            UIThread ui = new UIThread();
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(ui);
+            try
+            {
+                exporter.Visualize();
+                ui.RunUntil(() => Volatile.Read(ref completed) >= completions);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            return exporter;
+        }
+
+        /// <summary>
+        /// Stands for the UI thread: what the workers post runs on the test's thread, in order,
+        /// once the call that started them has returned.
+        /// </summary>
+        internal class UIThread : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.BlockingCollection<Action> _queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _queue.Add(() => d(state));
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+
+            public void RunUntil(Func<bool> done)
+            {
+                Action next;
+                while (!done())
+                {
+                    Assert.True(_queue.TryTake(out next, 30000));
+                    next();
+                }
+            }
+        }
+
+        private static string _status(PartVM part)
+        {
+            return part.Status.Type + (part.Status.Description.Length > 0 ? ": " + part.Status.Description : "");
+        }
+
+        [Fact]
+        public void TheSampleGivesItsPartsWithNamesQuantitiesAndStatusesAndShowsThem()
+        {
+            SDS2ExportCLI exporter = Analyze(_sample);
+
+            Assert.Equal(new[] { "p1", "t1", "a1", "x1", "p2", "b1" }, exporter.Parts.Select(p => p.Name));
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, exporter.Parts.Select(p => p.ID));
+            Assert.Equal(new[] { 2, 1, 1, 1, 1, 1 }, exporter.Parts.Select(p => p.Quantity));
+            Assert.Equal(new[]
+            {
+                "Export", "Export",
+                "Failure: The section dimensions are not valid.",
+                "Invalid: The section type is not supported.",
+                "Warning: A hole of diameter 0 was left out.",
+                "Export"
+            }, exporter.Parts.Select(_status));
+            Assert.Equal("rectangle", Path.GetFileNameWithoutExtension(exporter.Parts[0].Profile.ImageSource));
+            Assert.True(exporter.SaveReady());
+            AIS_InteractiveContext view = SDS2VisualizationCLI.Instance.Context;
+            Assert.Equal(6, view.Displayed.Count);
+            Assert.Equal(6, view.Displayed.Values.First().Faces.Count);
+            Assert.NotNull(view.FittedBox);
+        }
+
+        [Fact]
+        public void StraightPartsOnlyFailsTheBentPart()
+        {
+            SDS2SettingsManagerCLI.Instance.Settings().StraightPartsOnly = true;
+
+            SDS2ExportCLI exporter = Analyze(_sample);
+
+            Assert.Equal("Failure: The part is not straight, and only straight parts are exported.", _status(exporter.Parts.Single(p => p.Name == "b1")));
+            Assert.Equal("Export", _status(exporter.Parts.Single(p => p.Name == "p1")));
+        }
+
+        [Fact]
+        public void TheCustomToleranceMultipliesTheToleranceOfTheStraightnessCheck()
+        {
+            // A bar whose second half bends off by 0.0015 in (0.038 mm): outside 0.001 in, inside
+            // twice that.
+            string kinked = _sample.Substring(0, _sample.IndexOf("<Member>")) + "<Member>" + SampleBuilder.KinkedBar("k1", 0.0015) + "</Member></SDS2ExportData>";
+            SDS2SettingsCLI settings = SDS2SettingsManagerCLI.Instance.Settings();
+            settings.StraightPartsOnly = true;
+
+            Assert.Equal(ExportStatusTypeCLI.Failure, Analyze(kinked).Parts[0].Status.Type);
+            settings.UseCustomTolerance = true;
+            Assert.Equal(ExportStatusTypeCLI.Export, Analyze(kinked).Parts[0].Status.Type);
+        }
+
+        [Fact]
+        public void ChangingWritePieceMarkRenamesTheParts()
+        {
+            SDS2ExportCLI exporter = Analyze(_sample);
+            List<string> changed = new List<string>();
+            exporter.Parts[0].PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            SDS2SettingsVM settings = new SDS2SettingsVM();
+
+            settings.WritePieceMark = false;
+            settings.Save.Execute(null);
+
+            Assert.Equal(new[] { "Part 1", "Part 2" }, exporter.Parts.Take(2).Select(p => p.Name));
+            Assert.Contains(string.Empty, changed);
+        }
+
+        [Fact]
+        public void ACancelledAnalysisLeavesNoPartsAndSaveNotReady()
+        {
+            MethodInfo elapsed = typeof(SDS2ExportCLI).GetMethod("_visualizationWorkCancellationOnElapsed", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo timer = typeof(SDS2ExportCLI).GetField("_cancellationTimer", BindingFlags.NonPublic | BindingFlags.Instance);
+            int asked = 0;
+
+            // The minute's check comes while the analysis runs, and the user says stop.
+            SDS2ExportCLI exporter = Analyze(_sample, running =>
+            {
+                running.OnKeepWorking += () => { asked++; return false; };
+                SpinWait.SpinUntil(() => timer.GetValue(running) != null);
+                elapsed.Invoke(running, new object[] { null, null });
+            }, 2);
+
+            Assert.Equal(1, asked);
+            Assert.Empty(exporter.Parts);
+            Assert.False(exporter.SaveReady());
+        }
+    }
+}
