@@ -58,7 +58,17 @@ namespace Core
         /// </summary>
         private void _saveWork(object sender, DoWorkEventArgs e)
         {
-            throw new NotImplementedException("_saveWork");
+            Saving.saveDatum data = (Saving.saveDatum)e.Argument;
+            raise_ProgressChanged(0, "Saving Parts");
+            using (SDS2.SDS2XCAFWriter writer = new SDS2.SDS2XCAFWriter(Parts, Data))
+            {
+                if (writer.Write(data.Stream))
+                {
+                    EncryptionCLI.Encrypt(data.Stream);
+                }
+            }
+            e.Result = data;
+            GC.KeepAlive(this);
         }
     }
 }

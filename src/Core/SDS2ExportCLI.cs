@@ -97,7 +97,7 @@ namespace Core
             }
             else
             {
-                raise_MessageUser("Peparing parts for writing...");
+                raise_MessageUser("Preparing parts for writing...");
                 if (SDS2SettingsManagerCLI.Instance.Settings().WritePartsIndividually)
                 {
                     _saveIndividual();
@@ -422,7 +422,7 @@ namespace Core
         private void _save()
         {
             System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
-            sfd.Filter = "Encrpyted Files (*.enc) | *.enc";
+            sfd.Filter = "Encrypted Files (*.enc)|*.enc";
             sfd.DefaultExt = ".enc";
             sfd.InitialDirectory = SettingsManagerCLI.BaseInstance.BaseSettings().ExportDirectory;
             System.Windows.Forms.DialogResult result = sfd.ShowDialog();
@@ -473,7 +473,8 @@ namespace Core
 
         private void _saveWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var data = e.Result as Saving.saveDatum;
+            var data = e.Error == null ? e.Result as Saving.saveDatum : null;
+            raise_ProgressComplete();
             // An empty stream means nothing was produced, so no file is written and no message is
             // shown.
             if (data != null && data.Stream.Length != 0)
@@ -524,7 +525,8 @@ namespace Core
                     EncryptionCLI.Encrypt(stream);
                     if (stream.Length != 0)
                     {
-                        string fileName = part.Name + ".enc";
+                        string name = ConstantsCLI.InvalidFilenameCharacters.Replace(part.Name, "");
+                        string fileName = name + ".enc";
                         string filePath = Path.Combine(directory, fileName);
                         int index = 0;
                         // Adds a suffix instead of overwriting. For example, "B1.enc" that already
@@ -532,7 +534,7 @@ namespace Core
                         while (File.Exists(filePath))
                         {
                             index++;
-                            string n = part.Name + "_" + index.ToString() + ".enc";
+                            string n = name + "_" + index.ToString() + ".enc";
                             filePath = Path.Combine(directory, n);
                         }
                         // CreateNew still throws if another writer takes the name between the
@@ -553,9 +555,9 @@ namespace Core
 
         private void _saveIndividualWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A null result means the worker got no directory, so completion is not signalled and
-            // no message is shown.
-            var directory = e.Result as string;
+            // A null result means the worker got no directory or failed, so completion is not
+            // signalled and no message is shown.
+            var directory = e.Error == null ? e.Result as string : null;
             if (directory == null)
             {
                 GC.KeepAlive(this);

@@ -87,7 +87,7 @@ namespace Core
 		{
 			if (_viewInstance != null)
 			{
-				Module1.ViewDisplayPart(_viewInstance, part, _statusColor(part->Status.Type()));
+				Module1.ViewDisplayPart(_viewInstance, part, StatusColor(part->Status.Type()));
 			}
 			GC.KeepAlive(this);
 		}
@@ -99,7 +99,7 @@ namespace Core
 		{
 			if (_viewInstance != null)
 			{
-				Module1.ViewSetPartColor(_viewInstance, part, _statusColor(part->Status.Type()));
+				Module1.ViewSetPartColor(_viewInstance, part, StatusColor(part->Status.Type()));
 			}
 			GC.KeepAlive(this);
 		}
@@ -108,7 +108,7 @@ namespace Core
 		/// Parts ready for export take the success colour, warnings the warning colour, the rest
 		/// the error colour.
 		/// </summary>
-		private static int _statusColor(int status)
+		internal static int StatusColor(int status)
 		{
 			SettingsCLI settings = SettingsManagerCLI.BaseInstance.BaseSettings();
 			switch ((ExportStatusTypeCLI)status)

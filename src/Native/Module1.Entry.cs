@@ -42,15 +42,6 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destroys the 16-byte STEP writer without freeing it; the caller frees it. The writer is
-	/// written by a later issue.
-	/// </summary>
-	internal static unsafe void WriterDestructor(void* writer)
-	{
-		throw new NotImplementedException("WriterDestructor");
-	}
-
-	/// <summary>
 	/// Sets the range the progress reporter counts over.
 	/// </summary>
 	internal static unsafe void ReporterSetBounds(Core.NotifyingProgressReporter* reporter, int min, int max)

@@ -14,9 +14,17 @@ namespace Export.Tests
     /// </summary>
     public class SDS2AnalysisTests : IDisposable
     {
-        private static readonly string _sample = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sample.xml"));
+        internal static readonly string Sample = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sample.xml"));
 
         public SDS2AnalysisTests()
+        {
+            StartSDS2();
+        }
+
+        /// <summary>
+        /// Starts the SDS2 front end as the program does, with its viewer and no settings file.
+        /// </summary>
+        internal static void StartSDS2()
         {
             ConstantsCLI.FrontEnd = FrontEndTypeCLI.SDS2;
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConstantsCLI.SettingsFileName));
@@ -104,7 +112,7 @@ namespace Export.Tests
         [Fact]
         public void TheSampleGivesItsPartsWithNamesQuantitiesAndStatusesAndShowsThem()
         {
-            SDS2ExportCLI exporter = Analyze(_sample);
+            SDS2ExportCLI exporter = Analyze(Sample);
 
             Assert.Equal(new[] { "p1", "t1", "a1", "x1", "p2", "b1" }, exporter.Parts.Select(p => p.Name));
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, exporter.Parts.Select(p => p.ID));
@@ -130,7 +138,7 @@ namespace Export.Tests
         {
             SDS2SettingsManagerCLI.Instance.Settings().StraightPartsOnly = true;
 
-            SDS2ExportCLI exporter = Analyze(_sample);
+            SDS2ExportCLI exporter = Analyze(Sample);
 
             Assert.Equal("Failure: The part is not straight, and only straight parts are exported.", _status(exporter.Parts.Single(p => p.Name == "b1")));
             Assert.Equal("Export", _status(exporter.Parts.Single(p => p.Name == "p1")));
@@ -141,7 +149,7 @@ namespace Export.Tests
         {
             // A bar whose second half bends off by 0.0015 in (0.038 mm): outside 0.001 in, inside
             // twice that.
-            string kinked = _sample.Substring(0, _sample.IndexOf("<Member>")) + "<Member>" + SampleBuilder.KinkedBar("k1", 0.0015) + "</Member></SDS2ExportData>";
+            string kinked = Sample.Substring(0, Sample.IndexOf("<Member>")) + "<Member>" + SampleBuilder.KinkedBar("k1", 0.0015) + "</Member></SDS2ExportData>";
             SDS2SettingsCLI settings = SDS2SettingsManagerCLI.Instance.Settings();
             settings.StraightPartsOnly = true;
 
@@ -153,7 +161,7 @@ namespace Export.Tests
         [Fact]
         public void ChangingWritePieceMarkRenamesTheParts()
         {
-            SDS2ExportCLI exporter = Analyze(_sample);
+            SDS2ExportCLI exporter = Analyze(Sample);
             List<string> changed = new List<string>();
             exporter.Parts[0].PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
             SDS2SettingsVM settings = new SDS2SettingsVM();
@@ -173,7 +181,7 @@ namespace Export.Tests
             int asked = 0;
 
             // The minute's check comes while the analysis runs, and the user says stop.
-            SDS2ExportCLI exporter = Analyze(_sample, running =>
+            SDS2ExportCLI exporter = Analyze(Sample, running =>
             {
                 running.OnKeepWorking += () => { asked++; return false; };
                 SpinWait.SpinUntil(() => timer.GetValue(running) != null);
