@@ -10,8 +10,15 @@ namespace Core
   {
     private List<PartVM> _toWrite = new List<PartVM>();
 
+    private WriterFileType _fileType = WriterFileType.Step;
+
     public PartWriter()
     {
+    }
+
+    public PartWriter(WriterFileType fileType)
+    {
+      _fileType = fileType;
     }
 
     public void Add(IEnumerable<PartVM> parts)
@@ -27,11 +34,27 @@ namespace Core
     }
 
     /// <summary>
-    /// Writes the collected parts into the stream; false when nothing was written.
+    /// Writes the collected parts into the stream through the XCAF document, as STEP or in its XML
+    /// form, each part named and coloured by its status; false when there was no part.
     /// </summary>
-    public bool Write(System.IO.Stream stream)
+    unsafe public bool Write(System.IO.Stream stream)
     {
-      throw new NotImplementedException("Write");
+      Core.SDS2.BTXCAFWriter * writer = Module1.WriterConstructor((Core.SDS2.BTXCAFWriter *)Module1.@new(16ul));
+      try
+      {
+        foreach (PartVM part in _toWrite)
+        {
+          Module1.WriterAddPart(writer, part.Part(), part.Name, VisualizationCLI.StatusColor((int)part.Status.Type), false);
+        }
+        bool written = _fileType == WriterFileType.Step ? Module1.WriterWriteSTEP(writer, stream) : Module1.WriterWriteXml(writer, stream);
+        GC.KeepAlive(this);
+        return written;
+      }
+      finally
+      {
+        Module1.WriterDestructor(writer);
+        Module1.delete(writer, 16ul);
+      }
     }
 
     public void Clear()

@@ -12,9 +12,21 @@ namespace Core
 	{
 		private PartCountCLI _partCount;
 
+		private CatalogCLI _catalog;
+
+		private ModelConcurrentCLI _modeler;
+
+		private VisualizerCLI _visualizer;
+
 		public TeklaExportCLI() : base()
 		{
 			_partCount = new PartCountCLI();
+			_catalog = new CatalogCLI();
+			_catalog.ProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
+			_catalog.ProgressComplete += new NotifyBoolDelegate(_onCatalogComplete);
+			_visualizer = new VisualizerCLI();
+			_visualizer.ProgressComplete += new NotifyBoolDelegate(_onVisualizeComplete);
+			_visualizer.MessageUser += new MessageDelegate(_onMessageUser);
 		}
 
 		public event NotifyDelegate FixComplete;
@@ -24,22 +36,39 @@ namespace Core
 			get { return _partCount; }
 		}
 
+		/// <summary>
+		/// Loads the profile catalog on background workers; ProgressComplete follows.
+		/// </summary>
 		public void LoadCatalog()
 		{
-			throw new NotImplementedException("LoadCatalog");
+			_catalog.PopulateProfiles();
 		}
 
+		/// <summary>
+		/// Collects the selected parts, then models and shows them (_onFilterComplete).
+		/// </summary>
 		public override void Visualize()
 		{
-			throw new NotImplementedException("Visualize");
+			FilterCLI filter = new FilterCLI();
+			filter.FilterProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
+			filter.FilterComplete += new FilterCLI.FilterCompleteDelegate(_onFilterComplete);
+			filter.Run();
 		}
 
 		/// <summary>
 		/// Accepts the warnings of the given parts, then recounts.
 		/// </summary>
-		public void Ignore(IList parts)
+		public unsafe void Ignore(IList parts)
 		{
-			throw new NotImplementedException("Ignore");
+			foreach (TeklaPartVM part in parts)
+			{
+				if (part.Status.Type == ExportStatusTypeCLI.Warning)
+				{
+					Module1.AcceptTeklaPartWarning(part.TeklaPart());
+					part.Update();
+				}
+			}
+			CountParts();
 		}
 
 		/// <summary>
@@ -47,12 +76,69 @@ namespace Core
 		/// </summary>
 		public bool Remove(IList parts)
 		{
-			throw new NotImplementedException("Remove");
+			bool removed = false;
+			foreach (PartVM part in parts)
+			{
+				if (_parts.Remove(part))
+				{
+					part.Dispose();
+					removed = true;
+				}
+			}
+			if (removed)
+			{
+				_display();
+			}
+			CountParts();
+			return removed;
 		}
 
+		/// <summary>
+		/// Counts the parts by status: Export parts are ready (Success), and a failure is also
+		/// counted as Fix when a fix applies (Profile, Contours) or Remove when none does.
+		/// </summary>
 		public void CountParts()
 		{
-			throw new NotImplementedException("CountParts");
+			PartCountCLI count = new PartCountCLI();
+			foreach (PartVM part in _parts)
+			{
+				switch (part.Status.Type)
+				{
+					case ExportStatusTypeCLI.Export:
+						count._success++;
+						break;
+					case ExportStatusTypeCLI.Warning:
+						count._warning++;
+						break;
+					case ExportStatusTypeCLI.Invalid:
+						count._invalid++;
+						break;
+					case ExportStatusTypeCLI.Failure:
+						count._failure++;
+						if (part.Status.Fix == FixTypeCLI.None)
+						{
+							count._remove++;
+						}
+						else if (part.Status.Fix == FixTypeCLI.Profile || part.Status.Fix == FixTypeCLI.Contours)
+						{
+							count._fix++;
+						}
+						break;
+				}
+			}
+			_partCount = count;
+		}
+
+		/// <summary>
+		/// Models the fixed parts again with their fixes (PartFixVM's sandbox), then raises
+		/// FixComplete and shows the exporter's parts.
+		/// </summary>
+		public void ModelFixes(IList parts)
+		{
+			ModelConcurrentCLI modeler = new ModelConcurrentCLI(false, _catalog);
+			modeler.ProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
+			modeler.ProgressComplete += new NotifyDelegate(_onFixModelingComplete);
+			modeler.Run(parts);
 		}
 
 		public override void Save()
@@ -76,6 +162,78 @@ namespace Core
 			{
 				handler();
 			}
+		}
+
+		private void _onCatalogComplete(bool success)
+		{
+			if (!success)
+			{
+				raise_MessageUser("The profile catalog could not be loaded.");
+			}
+			raise_ProgressComplete();
+		}
+
+		/// <summary>
+		/// Runs the numbering check, drops the parts of the last run and models the selected parts
+		/// on their workers; with none selected, the grid is emptied at once.
+		/// </summary>
+		private void _onFilterComplete(IList parts)
+		{
+			NumberingCLI.Perform(parts);
+			TeklaVisualizationCLI.Instance.RemoveAll();
+			foreach (PartVM part in _parts)
+			{
+				part.Dispose();
+			}
+			_parts.Clear();
+			if (parts.Count > 0)
+			{
+				_modeler = new ModelConcurrentCLI(true, _catalog);
+				_modeler.ProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
+				_modeler.ProgressComplete += new NotifyDelegate(_onModelConcurrentComplete);
+				_modeler.Run(parts);
+			}
+			else
+			{
+				CountParts();
+				_onVisualizeComplete(true);
+			}
+		}
+
+		private void _onModelConcurrentComplete()
+		{
+			foreach (PartVM part in _modeler.Parts)
+			{
+				_parts.Add(part);
+			}
+			CountParts();
+			_visualizer.Visualize(_parts);
+		}
+
+		private void _onVisualizeComplete(bool success)
+		{
+			TeklaVisualizationCLI.Instance.FitAll();
+			TeklaVisualizationCLI.Instance.Redraw();
+			_onModelingComplete();
+			raise_ProgressComplete();
+		}
+
+		private void _onFixModelingComplete()
+		{
+			raise_FixComplete();
+			_display();
+			raise_ProgressComplete();
+		}
+
+		/// <summary>
+		/// Shows the exporter's parts, and only them, in the viewer.
+		/// </summary>
+		private void _display()
+		{
+			TeklaVisualizationCLI visualization = TeklaVisualizationCLI.Instance;
+			visualization.RemoveAll();
+			visualization.Display(_parts);
+			visualization.Redraw();
 		}
 	}
 }

@@ -1,7 +1,10 @@
 using Core.FenneVan;
 using Core.PelroRix;
 
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Diagnostics;
 
 namespace Core
 {
@@ -24,19 +27,31 @@ namespace Core
         #region Constructors
 
         /// <summary>
-        /// Models the Tekla part into a new, owned native part.
+        /// Models the Tekla part into a new, owned native part: its identification and its
+        /// contours; ModelConcurrentCLI models the rest.
         /// </summary>
-        public TeklaPartVM(Tekla.Structures.Model.Part part)
+        public unsafe TeklaPartVM(Tekla.Structures.Model.Part part)
         {
-            throw new System.NotImplementedException("TeklaPartVM");
+            FenneVan.Part* native = Module1.NewTeklaPart(part.Identifier.ID);
+            Module1.SetTeklaPartContours(native, part);
+            _part = (PelroRix.Part*)native;
+            _owning = true;
+            _tsmPart = part;
+            _initialize();
         }
 
         /// <summary>
         /// An owned deep copy with the same ID, so a fix can be tried apart from the original.
         /// </summary>
-        public TeklaPartVM(TeklaPartVM toCopy)
+        public unsafe TeklaPartVM(TeklaPartVM toCopy)
         {
-            throw new System.NotImplementedException("TeklaPartVM");
+            _part = (PelroRix.Part*)Module1.CopyTeklaPart(toCopy.TeklaPart());
+            _owning = true;
+            _tsmPart = toCopy._tsmPart;
+            _cutCounter = toCopy._cutCounter;
+            _log = toCopy._log;
+            _initialize();
+            GC.KeepAlive(toCopy);
         }
 
         #endregion
@@ -129,6 +144,50 @@ namespace Core
 
         #region Internal methods
 
+        /// <summary>
+        /// The view models over the native part.
+        /// </summary>
+        unsafe private void _initialize()
+        {
+            FenneVan.Part* native = TeklaPart();
+            _quantity = native->Base.Quantity;
+            _identification = new IdentificationVM(&native->Identification);
+            _status = new StatusVM(&native->Base.Status);
+            _profile = new ProfileVM(&native->Base.Profile);
+            _statusHistory = new ObservableCollection<StatusVM>();
+            _stopWatch = new Stopwatch();
+            _contours = new ObservableCollection<FenneVan.ContourVM>();
+            for (int i = 0; i < native->ContourCount; i++)
+            {
+                _contours.Add(new FenneVan.ContourVM(native, i));
+            }
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The Tekla part's value of one name component.
+        /// </summary>
+        private string _nameComponent(NameComponentType type)
+        {
+            switch (type)
+            {
+                case NameComponentType.PartMark:
+                    return _tsmPart.GetPartMark();
+                case NameComponentType.Name:
+                    return _tsmPart.Name;
+                case NameComponentType.Profile:
+                    return _tsmPart.Profile.ProfileString;
+                case NameComponentType.Material:
+                    return _tsmPart.Material.MaterialString;
+                case NameComponentType.Class:
+                    return _tsmPart.Class;
+                case NameComponentType.ID:
+                    return _tsmPart.Identifier.ID.ToString();
+                default:
+                    return _tsmPart.Identifier.GUID.ToString();
+            }
+        }
+
         private void _destroy()
         {
             fix();
@@ -157,11 +216,21 @@ namespace Core
         #region Overrides
 
         /// <summary>
-        /// The name made of the enabled components of the part-name configuration.
+        /// The name made of the enabled components of the part-name configuration, in its order,
+        /// joined by spaces; a component the part has no value for is left out.
         /// </summary>
         protected override string _name()
         {
-            throw new System.NotImplementedException("_name");
+            List<string> components = new List<string>();
+            foreach (NameComponent component in TeklaSettingsManagerCLI.Instance.Settings().PartNameConfig)
+            {
+                string value = component.IsEnabled ? _nameComponent(component.Type) : string.Empty;
+                if (value.Length > 0)
+                {
+                    components.Add(value);
+                }
+            }
+            return string.Join(" ", components);
         }
 
         protected override int _id()

@@ -83,7 +83,7 @@ namespace Core
     /// </summary>
     private void _onWriteComplete(object sender, RunWorkerCompletedEventArgs e)
     {
-      this.raise_ProgressComplete((bool)(e.Result));
+      this.raise_ProgressComplete(e.Error == null && (bool)(e.Result));
       GC.KeepAlive(this);
     }
 

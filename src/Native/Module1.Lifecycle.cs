@@ -165,19 +165,24 @@ internal partial class Module1
 
 	/// <summary>
 	/// Gives the part of the Tekla front end (856 bytes) in the form avki destroys
-	/// (ReleasePartHandles).
+	/// (ReleasePartHandles): the part itself.
 	/// </summary>
 	internal static unsafe void* awuv(Core.FenneVan.Part* part)
 	{
-		throw new NotImplementedException("awuv");
+		return part;
 	}
 
 	/// <summary>
-	/// Destroys what awuv gives for a Tekla part (ReleasePartHandles).
+	/// Destroys what awuv gives for a Tekla part (ReleasePartHandles): frees its contours and what
+	/// its common record owns, leaving its 856 bytes to the caller.
 	/// </summary>
 	internal static unsafe void avki(void* handles)
 	{
-		throw new NotImplementedException("avki");
+		Core.FenneVan.Part* part = (Core.FenneVan.Part*)handles;
+		delete(part->Contours, 0ul);
+		part->Contours = null;
+		part->ContourCount = 0;
+		DestroyPartBase(&part->Base);
 	}
 
 	/// <summary>

@@ -29,10 +29,8 @@ namespace Core.FenneVan
     public unsafe struct BoltGen { }
     public unsafe struct BoltGroup { }
     public unsafe struct BooleanPartNode { }
-    public unsafe struct Contour { }
     public unsafe struct CuttingPlane { }
     public unsafe struct Fitting { }
-    public unsafe struct Part { }
     public unsafe struct PolygonCut { }
 }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Tekla.Structures.Catalogs;
 
@@ -290,6 +291,66 @@ namespace Core.FenneVan
 				}
 			}
 			return toReturn;
+		}
+
+		/// <summary>
+		/// Fills the native profile with the catalog's section of a profile string, in millimetres:
+		/// a library profile's values, or the values that follow a parametric prefix ("PL10*200"),
+		/// one for each parameter of the family. False, leaving the profile as it was, when the
+		/// catalog does not know the string.
+		/// </summary>
+		public unsafe bool Profile(string profileString, Core.PelroRix.Profile* profile)
+		{
+			ProfileItem item = FixedProfile(profileString);
+			List<ProfileItemParameter> parameters;
+			List<double> values = new List<double>();
+			if (item != null)
+			{
+				parameters = _getProfileParameters(item);
+				foreach (ProfileItemParameter parameter in parameters) values.Add(parameter.Value);
+			}
+			else
+			{
+				ParametricProfileItem parametricProfile = ParametricProfile(profileString);
+				if (parametricProfile == null) return false;
+				item = parametricProfile;
+				parameters = _getProfileParameters(item);
+				string dimensions = profileString.Substring(parametricProfile.ProfilePrefix.Length);
+				Regex expression = parameters.Count == 1 ? _oneParameter : parameters.Count == 2 ? _twoParameters : parameters.Count == 3 ? _threeParameters : null;
+				Match match = expression == null ? Match.Empty : expression.Match(dimensions);
+				// The expressions are not anchored, so the match must be the whole remainder.
+				if (!match.Success || match.Length != dimensions.Length) return false;
+				for (int i = 1; i < match.Groups.Count; i++) values.Add(double.Parse(match.Groups[i].Value, CultureInfo.InvariantCulture));
+			}
+			profile->SetType((int)_profileItemTypeToProfileType(item.ProfileItemType));
+			for (int i = 0; i < parameters.Count; i++)
+			{
+				switch (parameters[i].Property)
+				{
+				case "HEIGHT":
+					profile->Height = values[i];
+					break;
+				case "WIDTH":
+					profile->Width = values[i];
+					break;
+				case "DIAMETER":
+					profile->Width = profile->Height = values[i];
+					break;
+				case "PLATE_THICKNESS":
+					profile->Thickness1 = profile->Thickness2 = values[i];
+					break;
+				case "WEB_THICKNESS":
+					profile->Thickness1 = values[i];
+					break;
+				case "FLANGE_THICKNESS":
+					profile->Thickness2 = values[i];
+					break;
+				case "ROUNDING_RADIUS_1":
+					profile->Radius1 = values[i];
+					break;
+				}
+			}
+			return true;
 		}
 	}
 }

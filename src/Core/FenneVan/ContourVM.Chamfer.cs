@@ -7,31 +7,42 @@ namespace Core.FenneVan
         /// <summary>
         /// The chamfer of the native contour.
         /// </summary>
-        public ChamferType Type
+        public unsafe ChamferType Type
         {
-            get { throw new NotImplementedException("Type"); }
-            set { throw new NotImplementedException("Type"); }
+            get { ChamferType type = (ChamferType)_part->Contours[_index].Type; GC.KeepAlive(this); return type; }
+            set { _part->Contours[_index].Type = (int)value; GC.KeepAlive(this); }
         }
 
-        public bool IsEnabled
+        public unsafe bool IsEnabled
         {
-            get { throw new NotImplementedException("IsEnabled"); }
+            get { bool enabled = _part->Contours[_index].Enabled; GC.KeepAlive(this); return enabled; }
         }
 
         /// <summary>
         /// The chamfer radius in millimetres.
         /// </summary>
-        public double Radius
+        public unsafe double Radius
         {
-            get { throw new NotImplementedException("Radius"); }
+            get { double radius = _part->Contours[_index].Radius; GC.KeepAlive(this); return radius; }
         }
 
         /// <summary>
-        /// Checks a radius typed in the user's units.
+        /// Checks a radius typed in the user's units: a number over 0 (PartFixer.ChamferFixValid)
+        /// becomes the chamfer radius, anything else is an error.
         /// </summary>
-        private void _validateRadiusString(string propertyName, string value)
+        private unsafe void _validateRadiusString(string propertyName, string value)
         {
-            throw new NotImplementedException("_validateRadiusString");
+            double radius;
+            _clearErrors(propertyName);
+            if (double.TryParse(value, out radius) && radius > 0)
+            {
+                _part->Contours[_index].Radius = UnitConversion.ToCoreLength_InchesToMillimeters(radius);
+            }
+            else
+            {
+                _addError(propertyName, "The radius must be a number greater than 0.");
+            }
+            GC.KeepAlive(this);
         }
     }
 }

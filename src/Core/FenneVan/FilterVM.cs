@@ -173,7 +173,7 @@ namespace Core.FenneVan
     }
     private void _filterSuccess(object sender, FilterEventArgs e)
     {
-      e.Accepted = _includePartInFilter(e.Item as PartVM, ExportStatusTypeCLI.Success, new FixTypeCLI[0]);
+      e.Accepted = _includePartInFilter(e.Item as PartVM, ExportStatusTypeCLI.Export, new FixTypeCLI[0]);
     }
 
     /// <summary>

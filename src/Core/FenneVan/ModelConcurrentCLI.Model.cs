@@ -1,16 +1,41 @@
-using System;
 using System.ComponentModel;
+using Tekla.Structures.Model;
 
 namespace Core.FenneVan
 {
     public partial class ModelConcurrentCLI
     {
         /// <summary>
-        /// Models the TeklaPartVM of the argument and gives it back as the result.
+        /// Models the TeklaPartVM of the argument and gives it back as the result. Extracting reads
+        /// the Tekla part: its profile from the catalog, the faces of its solid and its cut count
+        /// (its bolt groups; the stand-in has no cuts or fittings to count). The status then
+        /// follows the rules (README, "Tekla status rules"); a part modelled again without
+        /// extracting keeps its fixes.
         /// </summary>
-        private void _modelTeklaPart(object sender, DoWorkEventArgs e)
+        private unsafe void _modelTeklaPart(object sender, DoWorkEventArgs e)
         {
-            throw new NotImplementedException("_modelTeklaPart");
+            TeklaPartVM part = (TeklaPartVM)e.Argument;
+            Part* target = part.TeklaPart();
+            part.TimerStart();
+            if (_toExtract)
+            {
+                Tekla.Structures.Model.Part source = part.TSMPart;
+                _catalog.Profile(source.Profile.ProfileString, &target->Base.Profile);
+                Module1.SetTeklaPartFaces(target, source.GetSolid());
+                CutCountCLI counter = new CutCountCLI();
+                for (ModelObjectEnumerator bolts = source.GetBolts(); bolts.MoveNext(); )
+                {
+                    counter.BoltGroups++;
+                }
+                part.CutCounter = counter;
+                if (TeklaSettingsManagerCLI.Instance.Settings().LogCutCount)
+                {
+                    part.Log = counter.ToString();
+                }
+            }
+            Module1.SetTeklaPartStatus(target, PartFixer.ChamferFixValid(part), part.CutCounter.ToString());
+            part.TimerStop();
+            e.Result = part;
         }
     }
 }

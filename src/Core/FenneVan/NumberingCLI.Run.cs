@@ -1,4 +1,4 @@
-using System;
+using Tekla.Structures.Model.Operations;
 
 namespace Core.FenneVan
 {
@@ -9,7 +9,7 @@ namespace Core.FenneVan
         /// </summary>
         static void _run()
         {
-            throw new NotImplementedException("_run");
+            Operation.RunNumbering();
         }
     }
 }

@@ -139,7 +139,7 @@ namespace Core.FenneVan
         /// </summary>
         void _submit_Executed()
         {
-            throw new System.NotImplementedException("_submit_Executed");
+            _exporter.ModelFixes(_sandBoxedParts);
         }
 
         bool _setAll_CanExecute(object foo)

@@ -72,20 +72,20 @@ namespace Core.FenneVan
 
         /// <summary>
         /// The smallest corner radius, in millimetres, that a rectangular tube of this profile
-        /// may take.
+        /// may take: 0 (Module1.IsValidRoundedRectangle).
         /// </summary>
         internal static unsafe double RectangleProfile_MinimumCornerRadius(Profile* profile)
         {
-            throw new NotImplementedException("RectangleProfile_MinimumCornerRadius");
+            return 0.0;
         }
 
         /// <summary>
         /// The largest corner radius, in millimetres, that a rectangular tube of this profile
-        /// may take.
+        /// may take: half its smaller side (Module1.IsValidRoundedRectangle).
         /// </summary>
         internal static unsafe double RectangleProfile_MaximumCornerRadius(Profile* profile)
         {
-            throw new NotImplementedException("RectangleProfile_MaximumCornerRadius");
+            return Math.Min(profile->Width, profile->Height) * 0.5;
         }
 
         #endregion

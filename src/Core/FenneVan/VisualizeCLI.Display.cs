@@ -11,7 +11,8 @@ namespace Core.FenneVan
         /// </summary>
         private void _visualizeWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            throw new NotImplementedException("_visualizeWorker_DoWork");
+            TeklaVisualizationCLI.Instance.Display((IList)e.Argument);
+            e.Result = true;
         }
     }
 }
@@ -21,11 +22,28 @@ namespace Core
     public partial class TeklaVisualizationCLI
     {
         /// <summary>
+        /// Shows each part coloured by its status, then the debug overlays that are switched on.
+        /// </summary>
+        public unsafe void Display(IList parts)
+        {
+            foreach (PartVM part in parts)
+            {
+                _displayPart(part.Part());
+            }
+            _debugDisplay(parts);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// Colours each part by its status.
         /// </summary>
-        public void SetColor(IList parts)
+        public unsafe void SetColor(IList parts)
         {
-            throw new NotImplementedException("SetColor");
+            foreach (PartVM part in parts)
+            {
+                _colorPart(part.Part());
+            }
+            GC.KeepAlive(this);
         }
 
         private void _displayCuts(IList parts)

@@ -59,7 +59,8 @@ namespace Tekla.Structures.Catalogs
             {
                 if (path == null)
                 {
-                    path = Path.Combine(Path.GetDirectoryName(typeof(ProfileCatalog).Assembly.Location), FileName);
+                    // CodeBase, not Location: a test runner's shadow copy leaves the file behind.
+                    path = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ProfileCatalog).Assembly.CodeBase).LocalPath), FileName);
                 }
                 catalog.Read(File.ReadAllLines(path));
                 catalog.Loaded = true;

@@ -28,11 +28,30 @@ namespace Tekla.Structures.Model
         /// <summary>The start and end of the part's axis, or false when it has none.</summary>
         internal abstract bool GetAxis(out Point start, out Point end);
 
+        /// <summary>The points the section is swept along, from start to end: the axis itself here.</summary>
+        internal virtual List<Point> GetPath(Point start, Point end)
+        {
+            return new List<Point> { start, end };
+        }
+
         /// <summary>
-        /// The profile section (see profiles.txt) swept from the start to the end of the axis, the
-        /// section centred on the axis and oriented by GetCoordinateSystem (section height along
-        /// AxisY). A profile that is not in the catalog, invalid dimensions or a zero-length axis
-        /// give a solid without faces whose bounds are those of the axis points.
+        /// The part mark numbering gave the part, "" until the part is numbered. Stand-in: the
+        /// mark is the part's ID.
+        /// </summary>
+        public string GetPartMark()
+        {
+            lock (Model.Sync)
+            {
+                return IsNumbered && Model.Objects.Contains(this) ? Identifier.ID.ToString() : "";
+            }
+        }
+
+        /// <summary>
+        /// The profile section (see profiles.txt) swept along each segment of the path (the axis
+        /// from start to end), the section centred on the segment and oriented by
+        /// GetCoordinateSystem (section height along AxisY). A profile that is not in the catalog,
+        /// invalid dimensions or a zero-length axis give a solid without faces whose bounds are
+        /// those of the path points.
         /// </summary>
         public Solid GetSolid()
         {
@@ -43,11 +62,15 @@ namespace Tekla.Structures.Model
             }
             Catalogs.ProfileSection section = Catalogs.ProfileCatalog.Default.Section(Profile == null ? null : Profile.ProfileString);
             List<Tekla.Structures.Solid.Face> faces = new List<Tekla.Structures.Solid.Face>();
-            if (section != null && start != end)
+            List<Point> path = GetPath(start, end);
+            for (int i = 1; section != null && i < path.Count; i++)
             {
-                faces.AddRange(SolidGeometry.Prism(start, end, GetCoordinateSystem().AxisY, section.Loops));
+                if (path[i - 1] != path[i])
+                {
+                    faces.AddRange(SolidGeometry.Prism(path[i - 1], path[i], GetCoordinateSystem().AxisY, section.Loops));
+                }
             }
-            return new Solid(faces, new[] { start, end });
+            return new Solid(faces, path);
         }
 
         /// <summary>
