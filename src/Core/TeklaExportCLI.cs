@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Core.Delegates;
 using Core.FenneVan;
 
@@ -17,6 +18,11 @@ namespace Core
 		private ModelConcurrentCLI _modeler;
 
 		private VisualizerCLI _visualizer;
+
+		/// <summary>
+		/// Where the last save went: a file or a folder.
+		/// </summary>
+		private string _lastDestination;
 
 		public TeklaExportCLI() : base()
 		{
@@ -141,14 +147,48 @@ namespace Core
 			modeler.Run(parts);
 		}
 
+		/// <summary>
+		/// Writes the parts ready for export as encrypted STEP: to a file, or, when the parts are
+		/// grouped by name, to a folder that takes a file for each name.
+		/// </summary>
 		public override void Save()
 		{
-			throw new NotImplementedException("Save");
+			List<PartVM> toWrite = _exportableParts();
+			if (toWrite.Count == 0)
+			{
+				raise_MessageUser("There are no valid parts to save.");
+				return;
+			}
+			string destination;
+			string initialDirectory = SettingsManagerCLI.BaseInstance.BaseSettings().ExportDirectory;
+			if (SettingsManagerCLI.BaseInstance.BaseSettings().PartGroupingMethod == PartGroupingMethodType.Name)
+			{
+				System.Windows.Forms.FolderBrowserDialog fbd = new System.Windows.Forms.FolderBrowserDialog();
+				fbd.SelectedPath = initialDirectory;
+				destination = fbd.ShowDialog() == System.Windows.Forms.DialogResult.OK ? fbd.SelectedPath : null;
+			}
+			else
+			{
+				System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
+				sfd.Filter = "Encrypted Files (*.enc)|*.enc";
+				sfd.DefaultExt = ".enc";
+				sfd.InitialDirectory = initialDirectory;
+				destination = sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK ? sfd.FileName : null;
+			}
+			if (string.IsNullOrEmpty(destination))
+			{
+				raise_MessageUser("No output file selected, canceling Save.");
+				return;
+			}
+			_writeParts(toWrite, destination);
 		}
 
+		/// <summary>
+		/// True when a part is ready for export.
+		/// </summary>
 		public override bool SaveReady()
 		{
-			throw new NotImplementedException("SaveReady");
+			return _exportableParts().Count > 0;
 		}
 
 		public override void Close()
@@ -161,6 +201,48 @@ namespace Core
 			if (handler != null)
 			{
 				handler();
+			}
+		}
+
+		private List<PartVM> _exportableParts()
+		{
+			List<PartVM> exportable = new List<PartVM>();
+			foreach (PartVM part in _parts)
+			{
+				if (part.Status.Type == ExportStatusTypeCLI.Export || part.Status.Type == ExportStatusTypeCLI.Success)
+				{
+					exportable.Add(part);
+				}
+			}
+			return exportable;
+		}
+
+		/// <summary>
+		/// Writes the parts to the destination on the writer's worker; ProgressComplete follows.
+		/// </summary>
+		private unsafe void _writeParts(List<PartVM> parts, string destination)
+		{
+			WriterFileType fileType = WriterFileType.Step;
+			WriterCLI writer = new WriterCLI(&fileType, true);
+			writer.Destination = destination;
+			writer.MessageUser += new MessageDelegate(raise_MessageUser);
+			writer.ProgressComplete += new NotifyBoolDelegate(_onWriteComplete);
+			_lastDestination = destination;
+			raise_ProgressChanged(0, "Saving Parts");
+			writer.Write(parts);
+		}
+
+		private void _onWriteComplete(bool success)
+		{
+			raise_ProgressComplete();
+			if (success)
+			{
+				raise_MessageUser("Save successful.");
+				string directory = System.IO.Directory.Exists(_lastDestination) ? _lastDestination : System.IO.Path.GetDirectoryName(_lastDestination);
+				if (SettingsManagerCLI.BaseInstance.BaseSettings().OpenDirectoryOnSuccessfulExport && System.IO.Directory.Exists(directory))
+				{
+					System.Diagnostics.Process.Start(directory);
+				}
 			}
 		}
 

@@ -263,5 +263,85 @@ namespace Export.Tests
             Assert.Equal(new[] { -500.0, -50.0, 1500.0, 50.0 }, new[] { _viewer.FittedBox[0].X, _viewer.FittedBox[0].Y, _viewer.FittedBox[1].X, _viewer.FittedBox[1].Y });
             Assert.Equal(25.0, ViewHandler.LastZoomBox.MaxPoint.Y);
         }
+
+        /// <summary>
+        /// A folder for the saved files, removed after the test.
+        /// </summary>
+        private static string _folder()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "teklasave-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// Writes the parts with a WriterCLI of the file type to the destination and returns what
+        /// ProgressComplete said.
+        /// </summary>
+        private static unsafe bool _write(IEnumerable<PartVM> parts, WriterFileType fileType, bool encrypt, string destination, List<string> messages)
+        {
+            WriterCLI writer = new WriterCLI(&fileType, encrypt);
+            writer.Destination = destination;
+            bool? result = null;
+            writer.ProgressComplete += success => result = success;
+            writer.MessageUser += messages.Add;
+            _run(() => writer.Write(parts), () => result.HasValue);
+            return result.Value;
+        }
+
+        [Fact]
+        public void SaveWritesAnEncryptedFileForEachGroupOfPartsWithTheSameName()
+        {
+            TeklaSettingsManagerCLI.Instance.Settings().PartNameConfig[0].IsEnabled = false;
+            TeklaExportCLI exporter = _visualized(_beam("PL10*200"), _beam("PL10*200", 500), _beam("RD20", 1000), _bolted());
+            string folder = _folder();
+            bool saved = false;
+            exporter.ProgressComplete += () => saved = true;
+            Assert.True(exporter.SaveReady());
+
+            MethodInfo write = typeof(TeklaExportCLI).GetMethod("_writeParts", BindingFlags.NonPublic | BindingFlags.Instance);
+            List<PartVM> exportable = exporter.Parts.Where(p => p.Status.Type == ExportStatusTypeCLI.Export).ToList();
+            _run(() => write.Invoke(exporter, new object[] { exportable, folder }), () => saved);
+
+            string[] files = System.IO.Directory.GetFiles(folder).Select(System.IO.Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+            Assert.Equal(3, exportable.Count);
+            Assert.Equal(exportable.Select(p => p.Name.Replace("*", "") + ".enc").Distinct().OrderBy(n => n, StringComparer.Ordinal), files);
+            Assert.Equal(2, files.Length);
+            byte[] file = System.IO.File.ReadAllBytes(System.IO.Path.Combine(folder, files[0]));
+            Assert.Equal(128, BitConverter.ToInt32(file, 0));
+            Assert.Equal(16, BitConverter.ToInt32(file, 4));
+            System.IO.Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void AGroupThatCannotBeWrittenReportsFalse()
+        {
+            TeklaExportCLI exporter = _visualized(_beam("PL10*200"), _beam("RD20", 500));
+            string folder = _folder();
+            // A folder stands where the first group's file would go.
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, exporter.Parts[0].Name.Replace("*", "") + ".stp"));
+            List<string> messages = new List<string>();
+
+            Assert.False(_write(exporter.Parts, WriterFileType.Step, false, folder, messages));
+
+            Assert.Single(messages);
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, exporter.Parts[1].Name.Replace("*", "") + ".stp")));
+            System.IO.Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void TheStepTextOfAGroupNamesEachOfItsParts()
+        {
+            TeklaExportCLI exporter = _visualized(_beam("PL10*200"), _beam("RD20", 500));
+            string folder = _folder();
+            string file = System.IO.Path.Combine(folder, "parts.stp");
+
+            Assert.True(_write(exporter.Parts, WriterFileType.Step, false, file, new List<string>()));
+
+            string step = System.IO.File.ReadAllText(file);
+            Assert.StartsWith("ISO-10303-21;", step);
+            Assert.Equal(exporter.Parts.Select(p => p.Name), System.Text.RegularExpressions.Regex.Matches(step, @"=PRODUCT\('([^']*)'").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+            System.IO.Directory.Delete(folder, true);
+        }
     }
 }
