@@ -7,7 +7,6 @@ using NativeInterop;
 
 internal partial class Module1
 {
-
 	internal unsafe static void ReleasePolygonCutContainer(BooleanPartTree* tree)
 	{
 		akqx(tree);

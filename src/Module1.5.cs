@@ -4,7 +4,6 @@ using System.Security;
 
 internal partial class Module1
 {
-
 	internal unsafe static bb.edgeCenterlinePair* PairVectorData(NativeInterop.PairVector* self)
 	{
 		return (bb.edgeCenterlinePair*)(*(long*)self);

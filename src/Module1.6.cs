@@ -11,7 +11,6 @@ using NativeInterop;
 
 internal partial class Module1
 {
-
 	/// <summary>
 	/// Runs the shape teardown first, then frees the 32-byte block only when bit 0 of flags is set.
 	/// With the bit clear, the memory stays with the caller, for example an element inside an

@@ -7,7 +7,6 @@ using System.Windows.Media;
 
 internal partial class Module1
 {
-
 	/// <summary>
 	/// std::ios_base::setf(fmtflags): ORs flags (within _Fmtmask, 0xFFFF) into the stream's format
 	/// flags and returns the previous flags. The format flags are ios_base::_Fmtfl, the int at byte

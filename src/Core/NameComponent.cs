@@ -5,9 +5,9 @@ namespace Core
 	/// </summary>
 	public class NameComponent
 	{
-		public NameComponentType Type;
+		public NameComponentType Type { get; set; }
 
-		public bool IsEnabled;
+		public bool IsEnabled { get; set; }
 
 		public NameComponent()
 		{

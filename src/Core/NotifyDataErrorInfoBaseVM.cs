@@ -47,15 +47,18 @@ namespace Core
 		}
 		
 		/// <summary>
-		/// Method is called to update ErrorsChanged events and re-invoke property validations.
+		/// True while a property has a validation error.
 		/// </summary>
-		/// <param name="propertyName">The property name.</param>
 		public bool HasErrors {
 			get {
 				return this._errors.Count != 0;
 			}
 		}
 		
+		/// <summary>
+		/// Method is called to update ErrorsChanged events and re-invoke property validations.
+		/// </summary>
+		/// <param name="propertyName">The property name.</param>
 		public void OnErrorsChanged(string propertyName) {
 			this.raise_ErrorsChanged(this, new System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
 		}

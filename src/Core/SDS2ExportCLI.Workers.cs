@@ -32,9 +32,14 @@ namespace Core
 
         /// <summary>
         /// The importer of each analysis is new, so the parts of an earlier one keep their data.
+        /// Before any data has arrived there is nothing to analyse.
         /// </summary>
         private unsafe void _importAndAnalyze()
         {
+            if (Data == null)
+            {
+                return;
+            }
             raise_ProgressChanged(0, "Importing...");
             _importer = (SDS2Importer*)Module1.@new(8ul);
             Module1.ResetImporter(_importer);

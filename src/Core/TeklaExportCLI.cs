@@ -144,6 +144,7 @@ namespace Core
 			ModelConcurrentCLI modeler = new ModelConcurrentCLI(false, _catalog);
 			modeler.ProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
 			modeler.ProgressComplete += new NotifyDelegate(_onFixModelingComplete);
+			modeler.UnexpectedError += new NotifyDelegate(raise_UnexpectedError);
 			modeler.Run(parts);
 		}
 
@@ -273,6 +274,7 @@ namespace Core
 				_modeler = new ModelConcurrentCLI(true, _catalog);
 				_modeler.ProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
 				_modeler.ProgressComplete += new NotifyDelegate(_onModelConcurrentComplete);
+				_modeler.UnexpectedError += new NotifyDelegate(raise_UnexpectedError);
 				_modeler.Run(parts);
 			}
 			else

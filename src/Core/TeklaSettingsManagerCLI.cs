@@ -102,6 +102,7 @@ namespace Core
 			modifiedSettingsCopy.op_Assign(_state[1] as TeklaSettingsCLI);
 			// Ensure valid settings for naming convention.
 			if (!_validNamingConfiguration(modifiedSettingsCopy)) modifiedSettingsCopy.SetDefaultPartNameConfig();
+			if (!_validNamingConfiguration(_state[1] as TeklaSettingsCLI)) (_state[1] as TeklaSettingsCLI).SetDefaultPartNameConfig();
 
 			TeklaSettingsCLI modifiedSettings = _state[0] as TeklaSettingsCLI;
 			// Serializes the working slot, which now holds the saved edits with a valid naming

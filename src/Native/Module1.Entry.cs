@@ -7,9 +7,9 @@ internal partial class Module1
 	/// <summary>
 	/// The one process-wide name formatter, made by the first GetNameFormatter call and never freed.
 	/// </summary>
-	private static unsafe Core.NameFormatter* s_nameFormatter;
+	private static unsafe Core.NameFormatter* _nameFormatter;
 
-	private static readonly object s_nameFormatterLock = new object();
+	private static readonly object _nameFormatterLock = new object();
 
 	/// <summary>
 	/// Constructs the SDS2 analysis in place in the 112-byte block mem from the export data and
@@ -81,14 +81,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Core.NameFormatter* GetNameFormatter()
 	{
-		lock (s_nameFormatterLock)
+		lock (_nameFormatterLock)
 		{
-			if (s_nameFormatter == null)
+			if (_nameFormatter == null)
 			{
 				Core.NameFormatter* formatter = (Core.NameFormatter*)@new((ulong)sizeof(Core.NameFormatter));
-				s_nameFormatter = aeuk(formatter);
+				_nameFormatter = aeuk(formatter);
 			}
-			return s_nameFormatter;
+			return _nameFormatter;
 		}
 	}
 }

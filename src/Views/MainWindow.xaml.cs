@@ -44,6 +44,8 @@ namespace Core.Views
 			else
 			{
 				window = new SDS2SettingsWindow();
+				// Closed without Save, the pending edits are dropped.
+				window.Closed += (closed, args) => SettingsManagerCLI.BaseInstance.Cancel();
 			}
 			window.DataContext = settings;
 			window.Owner = this;

@@ -27,7 +27,7 @@ internal partial class Module1
 	/// has to undo the alignment offset: the callers pass an element size or nothing useful, never the byte
 	/// count of the block, so the size cannot tell.
 	/// </summary>
-	private static readonly HashSet<ulong> AlignedBlocks = new HashSet<ulong>();
+	private static readonly HashSet<ulong> _alignedBlocks = new HashSet<ulong>();
 
 	/// <summary>
 	/// operator new(size_t): a block of at least one byte from the process heap; never returns null (throws
@@ -54,9 +54,9 @@ internal partial class Module1
 			return;
 		}
 		bool aligned;
-		lock (AlignedBlocks)
+		lock (_alignedBlocks)
 		{
-			aligned = AlignedBlocks.Remove((ulong)ptr);
+			aligned = _alignedBlocks.Remove((ulong)ptr);
 		}
 		if (aligned)
 		{
@@ -84,9 +84,9 @@ internal partial class Module1
 		ulong* header = (ulong*)user;
 		header[-1] = raw;
 		header[-2] = BigAllocationSentinel;
-		lock (AlignedBlocks)
+		lock (_alignedBlocks)
 		{
-			AlignedBlocks.Add(user);
+			_alignedBlocks.Add(user);
 		}
 		return (void*)user;
 	}

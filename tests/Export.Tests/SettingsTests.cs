@@ -150,6 +150,7 @@ namespace Export.Tests
             pending.PartNameConfig[1].IsEnabled = false;
 
             Assert.True(manager.Save());
+            Assert.False(manager.Changes());
 
             TeklaSettingsCLI defaults = new TeklaSettingsCLI();
             defaults.SetDefaultPartNameConfig();

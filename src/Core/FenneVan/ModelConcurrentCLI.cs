@@ -93,7 +93,16 @@ namespace Core.FenneVan
 		/// </summary>
 		private void _modelingComplete(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// The result is null if the worker threw, and the null is added anyway.
+			// A worker that threw has no part: that is an unexpected error.
+			if (e.Error != null)
+			{
+				Core.Delegates.NotifyDelegate unexpectedError = this.UnexpectedError;
+				if (unexpectedError != null)
+				{
+					unexpectedError();
+				}
+				return;
+			}
 			TeklaPartVM result = (TeklaPartVM)e.Result;
 			_parts.Add(result);
 			int num = --_workerCount;

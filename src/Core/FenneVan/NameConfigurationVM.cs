@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace Core.FenneVan
 {
 	/// <summary>
-	/// Edits the order and the enabled flags of a part-name configuration.
+	/// The part-name configuration of the pending settings: its components, in order, and their
+	/// enabled flags.
 	/// </summary>
 	public class NameConfigurationVM : INotifyBase
 	{

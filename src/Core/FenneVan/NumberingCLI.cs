@@ -83,7 +83,7 @@ namespace Core.FenneVan
         {
             foreach (NameComponent mask in TeklaSettingsManagerCLI.Instance.Settings().PartNameConfig)
             {
-                if (mask.Type == NameComponentType.PartMark)
+                if (mask.Type == NameComponentType.PartMark && mask.IsEnabled)
                 {
                     return true;
                 }

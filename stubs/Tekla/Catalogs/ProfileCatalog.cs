@@ -24,8 +24,8 @@ namespace Tekla.Structures.Catalogs
             get { return _default.Value; }
         }
 
-        static readonly Regex Number = new Regex(@"^\d+(?:\.\d+)?$");
-        static readonly Regex Letters = new Regex(@"^[A-Za-z]+$");
+        static readonly Regex _number = new Regex(@"^\d+(?:\.\d+)?$");
+        static readonly Regex _letters = new Regex(@"^[A-Za-z]+$");
 
         sealed class Parameter
         {
@@ -123,7 +123,7 @@ namespace Tekla.Structures.Catalogs
                         for (int i = 0; i < defs.Count; i++)
                         {
                             string text = f[3 + i];
-                            if (!Number.IsMatch(text)) throw fail("'" + text + "' is not a number");
+                            if (!_number.IsMatch(text)) throw fail("'" + text + "' is not a number");
                             record.Parameters.Add(new Parameter
                             {
                                 Symbol = defs[i].Key,
@@ -139,7 +139,7 @@ namespace Tekla.Structures.Catalogs
                     case "PARAMETRIC":
                     {
                         if (!parameters.ContainsKey(type)) throw fail("no PARAMETERS line for " + type + " before this line");
-                        if (!Letters.IsMatch(f[1])) throw fail("a prefix is letters only: '" + f[1] + "'");
+                        if (!_letters.IsMatch(f[1])) throw fail("a prefix is letters only: '" + f[1] + "'");
                         if (!prefixes.Add(f[1])) throw fail("prefix '" + f[1] + "' given twice");
                         var defs = parameters[type];
                         if (f.Length < 4) throw fail("a parametric profile gives at least one parameter");
@@ -201,7 +201,7 @@ namespace Tekla.Structures.Catalogs
             {
                 if (!profileString.StartsWith(record.Name, StringComparison.Ordinal)) continue;
                 string[] values = profileString.Substring(record.Name.Length).Split('*');
-                if (values.Length != record.Parameters.Count || !values.All(v => Number.IsMatch(v))) continue;
+                if (values.Length != record.Parameters.Count || !values.All(v => _number.IsMatch(v))) continue;
                 var bySymbol = new Dictionary<string, double>();
                 for (int i = 0; i < values.Length; i++)
                 {
