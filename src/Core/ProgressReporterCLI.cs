@@ -44,6 +44,11 @@ namespace Core
       GC.KeepAlive(this);
     }
 
+    ~ProgressReporterCLI()
+    {
+      Dispose(false);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     unsafe protected virtual void Dispose(bool disposing)
     {

@@ -41,6 +41,8 @@ namespace Core
                 return;
             }
             raise_ProgressChanged(0, "Importing...");
+            // Each run has its own analysis, so a cancelled one cannot reach the next.
+            _analysis = new SDS2.SDS2AnalysisCLI();
             _importer = (SDS2Importer*)Module1.@new(8ul);
             Module1.ResetImporter(_importer);
             Module1.ImportSDS2Data(_importer, Data);

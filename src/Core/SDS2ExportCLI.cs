@@ -289,6 +289,11 @@ namespace Core
 
         private void _visualizationWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A run that was cancelled, or left behind by a new one, has nothing to add.
+            if (sender != _visWorker)
+            {
+                return;
+            }
             // Parts move into _parts, and the file becomes saveable, only on a clean finish. After
             // an error or a cancel, _parts stays empty and _saveReady stays false.
             if (e.Error == null && e.Cancelled == false && !_cancel)
@@ -475,6 +480,10 @@ namespace Core
         {
             var data = e.Error == null ? e.Result as Saving.saveDatum : null;
             raise_ProgressComplete();
+            if (e.Error != null)
+            {
+                raise_MessageUser(e.Error.Message);
+            }
             // An empty stream means nothing was produced, so no file is written and no message is
             // shown.
             if (data != null && data.Stream.Length != 0)
@@ -555,9 +564,14 @@ namespace Core
 
         private void _saveIndividualWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A null result means the worker got no directory or failed, so completion is not
-            // signalled and no message is shown.
+            // A null result means the worker got no directory, so completion is not signalled and
+            // no message is shown; a failed worker says why.
             var directory = e.Error == null ? e.Result as string : null;
+            if (e.Error != null)
+            {
+                raise_ProgressComplete();
+                raise_MessageUser(e.Error.Message);
+            }
             if (directory == null)
             {
                 GC.KeepAlive(this);

@@ -273,7 +273,8 @@ namespace Core
 			{
 				_modeler = new ModelConcurrentCLI(true, _catalog);
 				_modeler.ProgressChanged += new ProgressChangedDelegate(raise_ProgressChanged);
-				_modeler.ProgressComplete += new NotifyDelegate(_onModelConcurrentComplete);
+				ModelConcurrentCLI modeler = _modeler;
+				_modeler.ProgressComplete += () => _onModelConcurrentComplete(modeler);
 				_modeler.UnexpectedError += new NotifyDelegate(raise_UnexpectedError);
 				_modeler.Run(parts);
 			}
@@ -284,8 +285,19 @@ namespace Core
 			}
 		}
 
-		private void _onModelConcurrentComplete()
+		/// <summary>
+		/// Takes the parts of the last Visualize; those of a run it superseded are dropped.
+		/// </summary>
+		private void _onModelConcurrentComplete(ModelConcurrentCLI modeler)
 		{
+			if (modeler != _modeler)
+			{
+				foreach (PartVM part in modeler.Parts)
+				{
+					part.Dispose();
+				}
+				return;
+			}
 			foreach (PartVM part in _modeler.Parts)
 			{
 				_parts.Add(part);

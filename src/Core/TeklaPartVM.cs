@@ -207,6 +207,7 @@ namespace Core
                     Module1.ReleasePartHandles(owned);
 
                     Module1.delete((void*)owned, 856ul);
+                    _part = null;
                 }
             }
         }
@@ -236,6 +237,11 @@ namespace Core
         protected override int _id()
         {
             return _identification.ID;
+        }
+
+        ~TeklaPartVM()
+        {
+            Dispose(false);
         }
 
         /// <summary>

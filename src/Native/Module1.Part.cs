@@ -27,7 +27,7 @@ internal partial class Module1
 	internal static unsafe void FreeNativeString(char* text)
 	{
 		if (text != null)
-			delete(text, 0ul);
+			delete(text, (ulong)(new string(text).Length + 1) * 2ul);
 	}
 
 	/// <summary>
@@ -105,10 +105,10 @@ internal partial class Module1
 		{
 			Core.PelroRix.PartFace* face = part->Faces + f;
 			for (int l = 0; l < face->LoopCount; l++)
-				delete(face->Loops[l].Points, 0ul);
-			delete(face->Loops, 0ul);
+				delete(face->Loops[l].Points, (ulong)(face->Loops[l].PointCount * sizeof(gp_Pnt)));
+			delete(face->Loops, (ulong)(face->LoopCount * sizeof(Core.PelroRix.PartLoop)));
 		}
-		delete(part->Faces, 0ul);
+		delete(part->Faces, (ulong)(part->FaceCount * sizeof(Core.PelroRix.PartFace)));
 		part->Faces = null;
 		part->FaceCount = 0;
 	}

@@ -51,7 +51,7 @@ internal partial class Module1
 		material->Mark.PieceMark = NewNativeString((string)element.Attribute("PieceMark") ?? string.Empty);
 		XElement section = element.Element("Section");
 		Core.PelroRix.ProfileType type;
-		material->Profile.Type = Enum.TryParse((string)section.Attribute("Type"), out type) ? (int)type : (int)Core.PelroRix.ProfileType.None;
+		material->Profile.Type = section != null && Enum.TryParse((string)section.Attribute("Type"), out type) ? (int)type : (int)Core.PelroRix.ProfileType.None;
 		material->Profile.Width = _number(section, "Width");
 		material->Profile.Height = _number(section, "Height");
 		material->Profile.Thickness1 = _number(section, "Thickness1");
@@ -122,15 +122,15 @@ internal partial class Module1
 				for (int f = 0; f < material->FaceCount; f++)
 				{
 					for (int l = 0; l < material->Faces[f].LoopCount; l++)
-						delete(material->Faces[f].Loops[l].Points, 0ul);
-					delete(material->Faces[f].Loops, 0ul);
+						delete(material->Faces[f].Loops[l].Points, (ulong)(Math.Max(1, material->Faces[f].Loops[l].PointCount) * sizeof(gp_Pnt)));
+					delete(material->Faces[f].Loops, (ulong)(Math.Max(1, material->Faces[f].LoopCount) * sizeof(Core.PelroRix.PartLoop)));
 				}
-				delete(material->Faces, 0ul);
-				delete(material->Holes, 0ul);
+				delete(material->Faces, (ulong)(Math.Max(1, material->FaceCount) * sizeof(SDS2Face)));
+				delete(material->Holes, (ulong)(Math.Max(1, material->HoleCount) * sizeof(SDS2Hole)));
 			}
-			delete(member->First, 0ul);
+			delete(member->First, (ulong)(Math.Max(1L, member->End - member->First) * sizeof(SDS2Material)));
 		}
-		delete(data->First, 0ul);
+		delete(data->First, (ulong)(Math.Max(1L, data->End - data->First) * sizeof(SDS2Member)));
 		data->First = data->Last = data->End = null;
 	}
 

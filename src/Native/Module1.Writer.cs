@@ -35,13 +35,15 @@ internal partial class Module1
 
 	/// <summary>
 	/// Adds the part's shape to the document under the name, in the ARGB colour; a solid bar
-	/// leaves out the inner loops (the holes) of its faces.
+	/// leaves out the inner loops (the holes) of its faces. A part without faces has no shape.
 	/// </summary>
 	internal static unsafe void WriterAddPart(Core.SDS2.BTXCAFWriter* writer, Core.PelroRix.Part* part, string name, int argb, bool solidBar)
 	{
 		List<List<List<gp_Pnt>>> faces = GetPartFaces(part);
+		if (faces.Count == 0)
+			return;
 		if (solidBar)
-			faces.ForEach(face => face.RemoveRange(1, face.Count - 1));
+			faces.ForEach(face => face.RemoveRange(1, Math.Max(0, face.Count - 1)));
 		WriterDocument(writer).AddShape(name, argb, faces);
 	}
 

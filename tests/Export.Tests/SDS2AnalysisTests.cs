@@ -39,10 +39,10 @@ namespace Export.Tests
         }
 
         /// <summary>
-        /// Runs the analysis of data through a new exporter and waits for the given number of
-        /// ProgressComplete signals.
+        /// Runs the analysis of data through a new exporter and waits for ProgressComplete, and for
+        /// alsoDone when given.
         /// </summary>
-        internal static SDS2ExportCLI Analyze(string data, Action<SDS2ExportCLI> whileRunning = null, int completions = 1)
+        internal static SDS2ExportCLI Analyze(string data, Action<SDS2ExportCLI> whileRunning = null, Func<bool> alsoDone = null)
         {
             SDS2ExportCLI exporter = new SDS2ExportCLI();
             int completed = 0;
@@ -66,7 +66,7 @@ namespace Export.Tests
             try
             {
                 exporter.Visualize();
-                ui.RunUntil(() => Volatile.Read(ref completed) >= completions);
+                ui.RunUntil(() => Volatile.Read(ref completed) >= 1 && (alsoDone == null || alsoDone()));
             }
             finally
             {
@@ -178,19 +178,63 @@ namespace Export.Tests
         {
             MethodInfo elapsed = typeof(SDS2ExportCLI).GetMethod("_visualizationWorkCancellationOnElapsed", BindingFlags.NonPublic | BindingFlags.Instance);
             FieldInfo timer = typeof(SDS2ExportCLI).GetField("_cancellationTimer", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo visWorker = typeof(SDS2ExportCLI).GetField("_visWorker", BindingFlags.NonPublic | BindingFlags.Instance);
+            System.ComponentModel.BackgroundWorker worker = null;
             int asked = 0;
 
-            // The minute's check comes while the analysis runs, and the user says stop.
+            // The minute's check comes while the analysis runs, and the user says stop; the run
+            // then ends on its own.
             SDS2ExportCLI exporter = Analyze(Sample, running =>
             {
                 running.OnKeepWorking += () => { asked++; return false; };
                 SpinWait.SpinUntil(() => timer.GetValue(running) != null);
+                worker = (System.ComponentModel.BackgroundWorker)visWorker.GetValue(running);
                 elapsed.Invoke(running, new object[] { null, null });
-            }, 2);
+            }, () => !worker.IsBusy);
 
             Assert.Equal(1, asked);
             Assert.Empty(exporter.Parts);
             Assert.False(exporter.SaveReady());
+
+            // A new run after the cancel analyses again.
+            SDS2ExportCLI.Data = Sample;
+            bool complete = false;
+            exporter.ProgressComplete += () => complete = true;
+            UIThread ui = new UIThread();
+            SynchronizationContext.SetSynchronizationContext(ui);
+            try
+            {
+                exporter.Visualize();
+                ui.RunUntil(() => complete);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(null);
+            }
+            Assert.Equal(6, exporter.Parts.Count);
+            Assert.True(exporter.SaveReady());
+        }
+
+        [Fact]
+        public void EachSectionFamilyHasItsCheck()
+        {
+            string[] sections =
+            {
+                "Type=\"ROUND_BAR\" Width=\"0\"",
+                "Type=\"PIPE\" Width=\"2\" Thickness1=\"1\"",
+                "Type=\"FLAT_BAR\" Width=\"1\" Thickness1=\"0.5\"",
+                "Type=\"TUBE\" Width=\"4\" Height=\"2\" Thickness1=\"0.25\" Thickness2=\"0.25\" Radius1=\"1.25\"",
+                "Type=\"U\" Width=\"2\" Height=\"6\" Thickness1=\"0.25\" Thickness2=\"0.25\" Radius1=\"0.25\" Radius2=\"0.125\"",
+                "Type=\"PIPE\" Width=\"2\" Thickness1=\"0.25\""
+            };
+            string data = "<SDS2ExportData><Member>" + string.Concat(sections.Select((s, i) => "<Material PieceMark=\"m" + i + "\"><Section " + s + " /></Material>")) + "</Member></SDS2ExportData>";
+
+            SDS2ExportCLI exporter = Analyze(data);
+
+            // A round bar without a diameter, a pipe and a flat bar not over twice their
+            // thickness, a tube whose corner radius is over half its height fail; the channel and
+            // the thinner pipe pass.
+            Assert.Equal(new[] { "Failure", "Failure", "Failure", "Failure", "Export", "Export" }, exporter.Parts.Select(p => p.Status.Type.ToString()));
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Core.FenneVan
 
         /// <summary>
         /// Checks a radius typed in the user's units: a number over 0 (PartFixer.ChamferFixValid)
-        /// becomes the chamfer radius, anything else is an error.
+        /// becomes the chamfer radius, anything else is an error and leaves the radius 0.
         /// </summary>
         private unsafe void _validateRadiusString(string propertyName, string value)
         {
@@ -40,6 +40,8 @@ namespace Core.FenneVan
             }
             else
             {
+                // An entry that is not a radius leaves the chamfer without one.
+                _part->Contours[_index].Radius = 0;
                 _addError(propertyName, "The radius must be a number greater than 0.");
             }
             GC.KeepAlive(this);

@@ -55,11 +55,11 @@ namespace Core.FenneVan
     }
 
     /// <summary>
-    /// DoWork must set a bool Result. Reading Result rethrows any exception thrown in DoWork.
+    /// DoWork must set a bool Result; a DoWork that threw completes with false.
     /// </summary>
     private void _visualizeWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      this.raise_ProgressComplete((bool)(e.Result));
+      this.raise_ProgressComplete(e.Error == null && (bool)(e.Result));
       GC.KeepAlive(this);
     }
   }

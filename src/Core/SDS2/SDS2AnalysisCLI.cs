@@ -181,6 +181,11 @@ namespace Core.SDS2
       }
     }
 
+    ~SDS2AnalysisCLI()
+    {
+      Dispose(false);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(bool disposing)
     {

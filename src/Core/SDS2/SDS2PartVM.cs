@@ -73,6 +73,11 @@ namespace Core.SDS2
     /// Both paths release native memory first. The finally ensures the base dispose still runs if
     /// the release throws.
     /// </summary>
+    ~SDS2PartVM()
+    {
+      Dispose(false);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose(bool disposing)
     {

@@ -73,6 +73,11 @@ namespace Core.SDS2
       }
     }
 
+    ~SDS2XCAFWriter()
+    {
+      Dispose(false);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(bool disposing)
     {
