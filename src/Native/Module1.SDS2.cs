@@ -203,7 +203,7 @@ internal partial class Module1
 		else if (straightPartsOnly && !_isStraight(&part->Base, tolerance))
 			SetStatus(&part->Base.Status, failure, 0, "The part is not straight, and only straight parts are exported.");
 		else if (_hasHoleOfDiameterZero(part->Material))
-			SetStatus(&part->Base.Status, warning, (int)Core.FixTypeCLI.Inspect, "A hole of diameter 0 was left out.");
+			SetStatus(&part->Base.Status, warning, 0, "A hole of diameter 0 was left out.");
 		else
 			SetStatus(&part->Base.Status, (int)Core.Status.StatusType.Normal, 0, null);
 	}
