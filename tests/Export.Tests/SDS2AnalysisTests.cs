@@ -60,18 +60,7 @@ namespace Export.Tests
                 };
             }
             SDS2ExportCLI.Data = data;
-            UIThread ui = new UIThread();
-            SynchronizationContext previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(ui);
-            try
-            {
-                exporter.Visualize();
-                ui.RunUntil(() => Volatile.Read(ref completed) >= 1 && (alsoDone == null || alsoDone()));
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(previous);
-            }
+            UIThread.Run(exporter.Visualize, () => Volatile.Read(ref completed) >= 1 && (alsoDone == null || alsoDone()));
             return exporter;
         }
 
@@ -93,7 +82,27 @@ namespace Export.Tests
                 return this;
             }
 
-            public void RunUntil(Func<bool> done)
+            /// <summary>
+            /// Calls start with the test's thread as the UI thread and runs what the workers post
+            /// until done.
+            /// </summary>
+            public static void Run(Action start, Func<bool> done)
+            {
+                UIThread ui = new UIThread();
+                SynchronizationContext previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(ui);
+                try
+                {
+                    start();
+                    ui.RunUntil(done);
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
+            }
+
+            private void RunUntil(Func<bool> done)
             {
                 Action next;
                 while (!done())
@@ -200,17 +209,7 @@ namespace Export.Tests
             SDS2ExportCLI.Data = Sample;
             bool complete = false;
             exporter.ProgressComplete += () => complete = true;
-            UIThread ui = new UIThread();
-            SynchronizationContext.SetSynchronizationContext(ui);
-            try
-            {
-                exporter.Visualize();
-                ui.RunUntil(() => complete);
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(null);
-            }
+            UIThread.Run(exporter.Visualize, () => complete);
             Assert.Equal(6, exporter.Parts.Count);
             Assert.True(exporter.SaveReady());
         }

@@ -51,18 +51,7 @@ namespace Export.Tests
         /// </summary>
         private static void _run(Action start, Func<bool> done)
         {
-            SDS2AnalysisTests.UIThread ui = new SDS2AnalysisTests.UIThread();
-            System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(ui);
-            try
-            {
-                start();
-                ui.RunUntil(done);
-            }
-            finally
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
-            }
+            SDS2AnalysisTests.UIThread.Run(start, done);
         }
 
         /// <summary>
