@@ -258,7 +258,8 @@ namespace Core
 
 		/// <summary>
 		/// Runs the numbering check, drops the parts of the last run and models the selected parts
-		/// on their workers; with none selected, the grid is emptied at once.
+		/// on their workers; with none selected, the grid is emptied at once. Either way, a run not
+		/// yet modelled is superseded.
 		/// </summary>
 		private void _onFilterComplete(IList parts)
 		{
@@ -280,6 +281,7 @@ namespace Core
 			}
 			else
 			{
+				_modeler = null;
 				CountParts();
 				_onVisualizeComplete(true);
 			}

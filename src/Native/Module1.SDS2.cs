@@ -50,8 +50,8 @@ internal partial class Module1
 		*material = default(SDS2Material);
 		material->Mark.PieceMark = NewNativeString((string)element.Attribute("PieceMark") ?? string.Empty);
 		XElement section = element.Element("Section");
-		Core.PelroRix.ProfileType type;
-		material->Profile.Type = section != null && Enum.TryParse((string)section.Attribute("Type"), out type) ? (int)type : (int)Core.PelroRix.ProfileType.None;
+		string typeName = section == null ? null : (string)section.Attribute("Type");
+		material->Profile.Type = typeName != null && Enum.IsDefined(typeof(Core.PelroRix.ProfileType), typeName) ? (int)Enum.Parse(typeof(Core.PelroRix.ProfileType), typeName) : (int)Core.PelroRix.ProfileType.None;
 		material->Profile.Width = _number(section, "Width");
 		material->Profile.Height = _number(section, "Height");
 		material->Profile.Thickness1 = _number(section, "Thickness1");

@@ -224,7 +224,8 @@ namespace Export.Tests
                 "Type=\"FLAT_BAR\" Width=\"1\" Thickness1=\"0.5\"",
                 "Type=\"TUBE\" Width=\"4\" Height=\"2\" Thickness1=\"0.25\" Thickness2=\"0.25\" Radius1=\"1.25\"",
                 "Type=\"U\" Width=\"2\" Height=\"6\" Thickness1=\"0.25\" Thickness2=\"0.25\" Radius1=\"0.25\" Radius2=\"0.125\"",
-                "Type=\"PIPE\" Width=\"2\" Thickness1=\"0.25\""
+                "Type=\"PIPE\" Width=\"2\" Thickness1=\"0.25\"",
+                "Type=\"3\" Width=\"1\" Thickness1=\"0.25\""
             };
             string data = "<SDS2ExportData><Member>" + string.Concat(sections.Select((s, i) => "<Material PieceMark=\"m" + i + "\"><Section " + s + " /></Material>")) + "</Member></SDS2ExportData>";
 
@@ -232,8 +233,8 @@ namespace Export.Tests
 
             // A round bar without a diameter, a pipe and a flat bar not over twice their
             // thickness, a tube whose corner radius is over half its height fail; the channel and
-            // the thinner pipe pass.
-            Assert.Equal(new[] { "Failure", "Failure", "Failure", "Failure", "Export", "Export" }, exporter.Parts.Select(p => p.Status.Type.ToString()));
+            // the thinner pipe pass; a type given by number is not one of the names.
+            Assert.Equal(new[] { "Failure", "Failure", "Failure", "Failure", "Export", "Export", "Invalid" }, exporter.Parts.Select(p => p.Status.Type.ToString()));
         }
     }
 }

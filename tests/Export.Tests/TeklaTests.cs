@@ -140,6 +140,8 @@ namespace Export.Tests
             PolyBeam lineBend = _bent(Chamfer.ChamferTypeEnum.CHAMFER_LINE, 20), sharpBend = _bent(Chamfer.ChamferTypeEnum.CHAMFER_ROUNDING, 0);
             PolyBeam roundBend = _bent(Chamfer.ChamferTypeEnum.CHAMFER_ROUNDING, 15);
             Beam bolted = _bolted();
+            new CutPlane { Father = bolted }.Insert();
+            new Tekla.Structures.Model.Fitting { Father = bolted }.Insert();
 
             TeklaExportCLI exporter = _visualized(tube, unknown, badValues, badRadius, lineBend, sharpBend, roundBend, bolted);
 
@@ -152,7 +154,7 @@ namespace Export.Tests
             Assert.Equal("Failure Contours", _status(exporter, sharpBend));
             Assert.Equal("Export None", _status(exporter, roundBend));
             Assert.Equal("Warning Inspect", _status(exporter, bolted));
-            Assert.Equal("Warning: Not in the modelled shape: 1 Bolt Group.", _part(exporter, bolted).Status.ToString());
+            Assert.Equal("Warning: Not in the modelled shape: 1 Fitting, 1 Cut Plane, 1 Bolt Group.", _part(exporter, bolted).Status.ToString());
             PartCountCLI count = exporter.PartCount;
             Assert.Equal(new[] { 2, 1, 2, 3, 3, 0 }, new[] { count.Success, count.Warning, count.Invalid, count.Failure, count.Fix, count.Remove });
             SettingsCLI settings = SettingsManagerCLI.BaseInstance.BaseSettings();
@@ -160,6 +162,27 @@ namespace Export.Tests
             Assert.Equal(settings.SuccessPartColor, _shown(_part(exporter, tube)).Color);
             Assert.Equal(settings.WarningPartColor, _shown(_part(exporter, bolted)).Color);
             Assert.NotNull(_viewer.FittedBox);
+        }
+
+        [Fact]
+        public void AnEmptySelectionSupersedesARunStillModelling()
+        {
+            TeklaExportCLI exporter = _visualized();
+            int modeled = 0;
+            bool staleComplete = false;
+            exporter.ModelingComplete += () => modeled++;
+            MethodInfo filterComplete = typeof(TeklaExportCLI).GetMethod("_onFilterComplete", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo modeler = typeof(TeklaExportCLI).GetField("_modeler", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            _run(() =>
+            {
+                filterComplete.Invoke(exporter, new object[] { new List<Part> { _beam("PL10*200") } });
+                ((ModelConcurrentCLI)modeler.GetValue(exporter)).ProgressComplete += () => staleComplete = true;
+                filterComplete.Invoke(exporter, new object[] { new List<Part>() });
+            }, () => staleComplete);
+
+            Assert.Empty(exporter.Parts);
+            Assert.Equal(1, modeled);
         }
 
         [Fact]

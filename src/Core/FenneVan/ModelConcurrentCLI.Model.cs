@@ -8,7 +8,8 @@ namespace Core.FenneVan
         /// <summary>
         /// Models the TeklaPartVM of the argument and gives it back as the result. Extracting reads
         /// the Tekla part: its profile from the catalog, the faces of its solid and its cut count
-        /// (its bolt groups; the stand-in has no cuts or fittings to count). The status then
+        /// (its fittings, cut planes, polygon cuts, part cuts, part fuses and bolt groups; a weld
+        /// preparation is not counted). The status then
         /// follows the rules (README, "Tekla status rules"); a part modelled again without
         /// extracting keeps its fixes.
         /// </summary>
@@ -26,6 +27,34 @@ namespace Core.FenneVan
                 for (ModelObjectEnumerator bolts = source.GetBolts(); bolts.MoveNext(); )
                 {
                     counter.BoltGroups++;
+                }
+                for (ModelObjectEnumerator booleans = source.GetBooleans(); booleans.MoveNext(); )
+                {
+                    BooleanPart booleanPart = booleans.Current as BooleanPart;
+                    if (booleans.Current is Tekla.Structures.Model.Fitting)
+                    {
+                        counter.Fittings++;
+                    }
+                    else if (booleans.Current is CutPlane)
+                    {
+                        counter.Planes++;
+                    }
+                    else if (booleanPart != null && booleanPart.Type == BooleanPart.BooleanTypeEnum.BOOLEAN_ADD)
+                    {
+                        counter.PartFuses++;
+                    }
+                    else if (booleanPart != null && booleanPart.Type == BooleanPart.BooleanTypeEnum.BOOLEAN_CUT)
+                    {
+                        // A polygon cut's operative part is a contour plate.
+                        if (booleanPart.OperativePart is ContourPlate)
+                        {
+                            counter.Polygons++;
+                        }
+                        else
+                        {
+                            counter.PartCuts++;
+                        }
+                    }
                 }
                 part.CutCounter = counter;
                 if (TeklaSettingsManagerCLI.Instance.Settings().LogCutCount)

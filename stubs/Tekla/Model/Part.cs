@@ -79,22 +79,34 @@ namespace Tekla.Structures.Model
         /// </summary>
         public ModelObjectEnumerator GetBolts()
         {
-            List<ModelObject> bolts = new List<ModelObject>();
+            return Related(modelObject =>
+            {
+                BoltGroup bolt = modelObject as BoltGroup;
+                return bolt != null && (IsThis(bolt.PartToBoltTo) || IsThis(bolt.PartToBeBolted));
+            });
+        }
+
+        /// <summary>
+        /// The inserted fittings, cut planes and boolean parts whose Father is this part, in ID
+        /// order; empty when this part is not in the model.
+        /// </summary>
+        public ModelObjectEnumerator GetBooleans()
+        {
+            return Related(modelObject => modelObject is Boolean && IsThis(((Boolean)modelObject).Father as Part));
+        }
+
+        /// <summary>The inserted objects that belong to this part, in ID order; none when this part is not in the model.</summary>
+        ModelObjectEnumerator Related(System.Predicate<ModelObject> belongs)
+        {
+            List<ModelObject> related = new List<ModelObject>();
             lock (Model.Sync)
             {
                 if (Model.Objects.Contains(this))
                 {
-                    foreach (ModelObject modelObject in Model.Objects)
-                    {
-                        BoltGroup bolt = modelObject as BoltGroup;
-                        if (bolt != null && (IsThis(bolt.PartToBoltTo) || IsThis(bolt.PartToBeBolted)))
-                        {
-                            bolts.Add(bolt);
-                        }
-                    }
+                    related.AddRange(Model.Objects.FindAll(belongs));
                 }
             }
-            return new ModelObjectEnumerator(bolts);
+            return new ModelObjectEnumerator(related);
         }
 
         bool IsThis(Part part)
