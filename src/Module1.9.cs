@@ -8,33 +8,6 @@ using System.Windows.Media;
 internal partial class Module1
 {
 	/// <summary>
-	/// std::ios_base::setf(fmtflags): ORs flags (within _Fmtmask, 0xFFFF) into the stream's format
-	/// flags and returns the previous flags. The format flags are ios_base::_Fmtfl, the int at byte
-	/// offset 24 of an MSVC x64 ios_base (vtable pointer, size_t _Stdstr, int _Mystate, int _Except,
-	/// int _Fmtfl).
-	/// </summary>
-	internal unsafe static int SetStreamFlags(NativeInterop.ios_base* stream, int flags)
-	{
-		int* formatFlags = (int*)((byte*)stream + 24);
-		int previous = *formatFlags;
-		*formatFlags = previous | (flags & 0xFFFF);
-		return previous;
-	}
-
-	/// <summary>
-	/// std::ios_base::setf(fmtflags, mask): replaces the format-flag bits under mask with those of
-	/// flags (within _Fmtmask, 0xFFFF), keeps the others, and returns the previous flags. Same flags
-	/// word as the one-mask overload above (byte offset 24).
-	/// </summary>
-	internal unsafe static int SetStreamFlags(NativeInterop.ios_base* stream, int flags, int mask)
-	{
-		int* formatFlags = (int*)((byte*)stream + 24);
-		int previous = *formatFlags;
-		*formatFlags = (previous & ~mask) | (flags & mask & 0xFFFF);
-		return previous;
-	}
-
-	/// <summary>
 	/// Only the element pointer is stored. The container argument is ignored.
 	/// </summary>
 	internal unsafe static NativeInterop.NativeBlob8Slot115* InitVectorIterator(NativeInterop.NativeBlob8Slot115* self, NativeInterop.AebValueAeb* _Parg, NativeInterop._Container_base0* _Pvector)

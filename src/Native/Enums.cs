@@ -7,7 +7,7 @@ namespace Core.PelroRix
     /// of names: the PT_* names used by the catalog code (FenneVan/CatalogCLI.cs) are aliases of the
     /// native part's names for the same section. The numbering follows Core.PelroRix.ProfileTypeCLI
     /// (None, Round, Tube, Rectangle, CHS, L_Channel, U_Channel), whose values are the native
-    /// Profile::Type() ints: ProfileVM draws Round and Tube as round and Rectangle and CHS as
+    /// Profile.Type() ints: ProfileVM draws Round and Tube as round and Rectangle and CHS as
     /// rectangular, matching ROUND_BAR/PIPE and FLAT_BAR/TUBE here. CProfile, LProfile and their
     /// double forms have no ProfileTypeCLI counterpart and follow on.
     /// </summary>

@@ -1,9 +1,9 @@
-// Stand-in for the MSVC runtime collation routines the native part calls (regex_traits / collate<char>), with "C"-locale behaviour.
+// Stand-in for the C++ runtime collation routines the native part calls (regex traits, char collation), with "C"-locale behaviour.
 
 internal partial class Module1
 {
 	/// <summary>
-	/// MSVC runtime _Strcoll: compares [first1, last1) with [first2, last2). This stand-in always collates as
+	/// Compares [first1, last1) with [first2, last2) for collation. This stand-in always collates as
 	/// the "C" locale does (the _Collvec is not read): bytes compared as unsigned char, then the shorter range
 	/// first. Returns -1, 0 or 1.
 	/// </summary>
@@ -29,7 +29,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// MSVC runtime _Strxfrm: writes the collation key of [first2, last2) to [first1, last1) and returns the
+	/// Writes the collation key of [first2, last2) to [first1, last1) and returns the
 	/// key length. In the "C" locale (the only one this stand-in knows; the _Collvec is not read) the key is
 	/// the source itself: it is copied when it fits, and its length is returned either way, so a result larger
 	/// than the destination tells the caller to retry with more room.

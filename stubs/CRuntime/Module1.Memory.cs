@@ -1,4 +1,4 @@
-// Stand-in for the C/C++ runtime memory routines the native part calls: operator new / sized delete, MSVC's aligned big-block allocator, memmove.
+// Stand-in for the C/C++ runtime memory routines the native part calls: operator new / sized delete, the runtime's aligned big-block allocator, memmove.
 
 using System;
 using System.Collections.Generic;
@@ -7,18 +7,18 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	/// <summary>
-	/// _Big_allocation_alignment of MSVC's &lt;xmemory&gt;: blocks from acue start on a 32-byte boundary.
+	/// Alignment of big blocks: blocks from acue start on a 32-byte boundary.
 	/// </summary>
 	private const ulong BigAllocationAlignment = 32ul;
 
 	/// <summary>
-	/// _Non_user_size of MSVC's &lt;xmemory&gt;: room for the two header words in front of an aligned block
+	/// Extra bytes of a big block: room for the two header words in front of an aligned block
 	/// plus the alignment slack (2 * 8 + 32 - 1 = 47 bytes).
 	/// </summary>
 	private const ulong BigAllocationNonUserSize = 2ul * 8ul + BigAllocationAlignment - 1ul;
 
 	/// <summary>
-	/// _Big_allocation_sentinel of MSVC's &lt;xmemory&gt;, stored in the second header word of an aligned block.
+	/// Marker value stored in the second header word (at -16) of an aligned block.
 	/// </summary>
 	private const ulong BigAllocationSentinel = 0xFAFAFAFAFAFAFAFAul;
 
@@ -30,8 +30,8 @@ internal partial class Module1
 	private static readonly HashSet<ulong> _alignedBlocks = new HashSet<ulong>();
 
 	/// <summary>
-	/// operator new(size_t): a block of at least one byte from the process heap; never returns null (throws
-	/// OutOfMemoryException, the bad_alloc of .NET). Pairs with delete.
+	/// Allocates a block of at least one byte from the process heap; never returns null (throws
+	/// OutOfMemoryException where the C++ runtime would throw bad_alloc). Pairs with delete.
 	/// </summary>
 	internal static unsafe void* @new(ulong size)
 	{
@@ -43,7 +43,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sized operator delete(void*, size_t): null is accepted and ignored, the size is ignored. Frees blocks
+	/// Frees a block (pointer and size): null is accepted and ignored, the size is ignored. Accepts blocks
 	/// from @new and from acue; for an acue block the alignment offset is undone first (the heap block starts
 	/// at the address kept in the word just before the user block).
 	/// </summary>
@@ -67,9 +67,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std::_Allocate_manually_vector_aligned (the path of _Allocate for 4096 bytes or more): takes
-	/// bytes + 47 from the heap, returns the first 32-byte boundary that leaves two words in front, and keeps
-	/// the heap address in the word at -8 and the sentinel at -16, as MSVC does. Free it with delete, which
+	/// Allocates a big block (the path StlAllocate takes for 4096 bytes or more): takes bytes + 47 from the
+	/// heap, returns the first 32-byte boundary that leaves two words in front, and keeps the heap address in
+	/// the word at -8 and the sentinel at -16, as the native part's C++ runtime does. Free it with delete, which
 	/// recognises the block and frees the heap address. A size whose header makes it wrap goes to acud.
 	/// </summary>
 	internal static unsafe void* acue(ulong bytes)
@@ -104,7 +104,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// CRT memmove: copies count bytes from src to dest; the ranges may overlap. Returns dest. Overlapping
+	/// Copies count bytes from src to dest; the ranges may overlap. Returns dest. Overlapping
 	/// ranges are copied byte by byte in the safe direction (not every runtime's Buffer.MemoryCopy does).
 	/// </summary>
 	internal static unsafe void* memmove(void* dest, void* src, ulong count)
@@ -137,7 +137,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std::_Copy_memmove: moves the bytes [first, last) to dest (overlap allowed). The caller computes the
+	/// Moves the bytes [first, last) to dest (overlap allowed). The caller computes the
 	/// returned end, dest + (last - first).
 	/// </summary>
 	internal static unsafe void MoveBytes(sbyte* first, sbyte* last, sbyte* dest)
@@ -146,7 +146,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same _Copy_memmove as MoveBytes, under the name CopyRangeForward (.7) uses.
+	/// The same routine as MoveBytes, under the name CopyRangeForward (.7) uses.
 	/// </summary>
 	internal static unsafe void MoveBytesForward(sbyte* first, sbyte* last, sbyte* dest)
 	{

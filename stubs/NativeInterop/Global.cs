@@ -1,4 +1,4 @@
-// Stand-in declarations of MSVC C++ runtime / STL plumbing types the native part names without a namespace;
+// Stand-in declarations of C++ runtime / standard library plumbing types the native part names without a namespace;
 // opaque, used through pointers.
 
 public unsafe struct _Collvec { }

@@ -1,12 +1,12 @@
-// Stand-in for the MSVC C++ standard library allocation routines the native part calls (_Allocate, max_size caps, length errors, deleters).
+// Stand-in for the C++ standard library allocation routines the native part calls (allocation, element-count caps, length errors, deleters).
 
 using System;
 
 internal partial class Module1
 {
 	/// <summary>
-	/// std::_Throw_bad_array_new_length: an element count whose byte size does not fit in 64 bits. Never
-	/// returns (the callers go on to the multiply right after the check).
+	/// Reports an element count whose byte size does not fit in 64 bits (throws). Never returns (the callers
+	/// go on to the multiply right after the check).
 	/// </summary>
 	internal static void acud()
 	{
@@ -26,39 +26,39 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std::vector::_Xlength: a requested size above max_size(). Never returns.
+	/// Reports a requested vector size above the largest element count the vector can hold. Never returns.
 	/// </summary>
 	internal static void akxg()
 	{
 		throw new InvalidOperationException("vector too long");
 	}
 
-	/// <summary>vector::_Xlength (akxg) as called from .5.</summary>
+	/// <summary>The same routine as akxg, as called from .5.</summary>
 	internal static void aoqn()
 	{
 		akxg();
 	}
 
-	/// <summary>vector::_Xlength (akxg) as called from ReserveVertices (.9).</summary>
+	/// <summary>The same routine as akxg, as called from ReserveVertices (.9).</summary>
 	internal static void aeav()
 	{
 		akxg();
 	}
 
-	/// <summary>vector::_Xlength (akxg) as called from ReserveWires (.9).</summary>
+	/// <summary>The same routine as akxg, as called from ReserveWires (.9).</summary>
 	internal static void afsq()
 	{
 		akxg();
 	}
 
-	/// <summary>vector::_Xlength (akxg) as called from ReserveNativeVector (.10).</summary>
+	/// <summary>The same routine as akxg, as called from ReserveNativeVector (.10).</summary>
 	internal static void adsd()
 	{
 		akxg();
 	}
 
 	/// <summary>
-	/// std::_Allocate for count elements of elementSize bytes: a count whose byte size does not fit goes to
+	/// Allocates count elements of elementSize bytes: a count whose byte size does not fit goes to
 	/// acud, zero bytes give null, 4096 bytes or more come from acue and smaller blocks from @new.
 	/// </summary>
 	private static unsafe byte* StlAllocate(ulong count, ulong elementSize)
@@ -76,7 +76,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std::_Deallocate: frees a block from StlAllocate (either path; delete undoes the acue offset). Null is
+	/// Frees a block from StlAllocate (either path; delete undoes the acue offset). Null is
 	/// ignored. bytes is informational, like the size of the sized delete.
 	/// </summary>
 	private static unsafe void StlDeallocate(void* block, ulong bytes)
@@ -88,7 +88,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// allocator&lt;EDGE&gt;::allocate: 72-byte elements, cap 256204778801521550 (as MaxAfxCount). Reached from
+	/// Allocates _Count EDGE elements of 72 bytes, cap 256204778801521550 (as MaxAfxCount). Reached from
 	/// AllocateEdgeNodes (.2:754); the AllocateEdges of .2:63 is the 8-byte-slot one.
 	/// </summary>
 	internal static unsafe Core.SDS2.hn.__l2.EDGE* AllocateEdges(NativeInterop.EdgeNodeAllocator* _Al, ulong _Count)
@@ -97,7 +97,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// allocator&lt;SDS2CutProfile&gt;::allocate: 128-byte elements, cap 144115188075855871 (as MaxAfyCount).
+	/// Allocates _Count SDS2CutProfile elements of 128 bytes, cap 144115188075855871 (as MaxAfyCount).
 	/// </summary>
 	internal static unsafe Core.SDS2.SDS2CutProfile* AllocateCutProfiles(NativeInterop.CutProfileAllocator* _Al, ulong _Count)
 	{
@@ -105,7 +105,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// allocator&lt;TopoDS_Shell&gt;::allocate: 24-byte elements, cap 768614336404564650 (as MaxAfzCount).
+	/// Allocates _Count TopoDS_Shell elements of 24 bytes, cap 768614336404564650 (as MaxAfzCount).
 	/// </summary>
 	internal static unsafe TopoDS_Shell* AllocateShells(NativeInterop.ShellAllocator* _Al, ulong _Count)
 	{
@@ -113,7 +113,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// allocator&lt;TopoDS_Wire&gt;::allocate: 24-byte elements, cap 768614336404564650 (as MaxWireCount).
+	/// Allocates _Count TopoDS_Wire elements of 24 bytes, cap 768614336404564650 (as MaxWireCount).
 	/// </summary>
 	internal static unsafe TopoDS_Wire* AllocateWires(NativeInterop.WireAllocator* _Al, ulong _Count)
 	{
@@ -121,7 +121,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// allocate for the 16-byte StorageHandle entries (GetNodeAtIndex stride), cap 1152921504606846975 (as
+	/// Allocates _Count 16-byte StorageHandle entries (GetNodeAtIndex stride), cap 1152921504606846975 (as
 	/// MaxStorageCount).
 	/// </summary>
 	internal static unsafe NativeInterop.StorageHandle* AllocateMaterialNodes16(NativeInterop.StorageAllocator* _Al, ulong _Count)
@@ -130,8 +130,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// max_size() of the vector ReserveVertices (.9) grows. Its element type (and so floor((2^64-1)/size))
-	/// cannot be told from the callers.
+	/// The largest element count the vector ReserveVertices (.9) grows can hold. Its element type (and so
+	/// floor((2^64-1)/size)) cannot be told from the callers.
 	/// </summary>
 	internal static unsafe ulong aeay(NativeInterop.VertexHolderPr* self)
 	{
@@ -139,8 +139,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// max_size() of the vector ReserveNativeVector (.10) grows. Its element type cannot be told from the
-	/// callers.
+	/// The largest element count the vector ReserveNativeVector (.10) grows can hold. Its element type cannot
+	/// be told from the callers.
 	/// </summary>
 	internal static unsafe ulong GetSaMaxCount(NativeInterop.NativeVector* vector)
 	{

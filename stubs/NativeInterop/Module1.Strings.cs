@@ -1,21 +1,21 @@
-// Stand-in for the MSVC C++ standard library string and stream routines the native part calls (std::string, filesystem::path, char buffers, streams, regex helpers).
+// Stand-in for the C++ standard library string and stream routines the native part calls (strings, filesystem paths, char buffers, streams, regex helpers).
 
 using System;
 
 internal partial class Module1
 {
-	// MSVC basic_string (_String_val): a 16-byte union _Bx (the inline buffer, or the heap pointer) at 0,
-	// _Mysize at 16, _Myres (capacity, terminator not counted) at 24. The heap pointer is in use when
-	// _Myres exceeds the inline capacity: 15 chars for string, 7 wchar_t for wstring.
+	// x64 string layout: 16 bytes at 0 holding either the inline buffer or the heap pointer, the size at
+	// 16, the capacity (terminator not counted) at 24. The heap pointer is in use when the capacity
+	// exceeds the inline capacity: 15 chars for a narrow string, 7 wchar_t for a wide string.
 
 	private const ulong StringSmallCapacity = 15ul;
 	private const ulong WStringSmallCapacity = 7ul;
 
-	/// <summary>wstring::max_size() of MSVC x64.</summary>
+	/// <summary>The largest wide-string length of the native part's C++ standard library on x64.</summary>
 	private const ulong WStringMaxSize = 9223372036854775806ul;
 
 	/// <summary>
-	/// _String_val::_Myptr (LeToBytePointer, M): the heap buffer in large mode, else the inline buffer.
+	/// The string's characters (LeToBytePointer, M): the heap buffer in large mode, else the inline buffer.
 	/// </summary>
 	internal static unsafe sbyte* acus(NativeInterop.NyPointer* value)
 	{
@@ -33,8 +33,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// basic_string::_Tidy_deallocate (SelfCheckedAssignLe, M): frees a heap buffer and leaves the string
-	/// empty in small mode. (acvg(void*) is the buffer deleter.)
+	/// Releases a string (SelfCheckedAssignLe, M): frees a heap buffer and leaves the string empty in small
+	/// mode. (acvg(void*) is the buffer deleter.)
 	/// </summary>
 	internal static unsafe void acvg(NativeInterop.KeyValue* value)
 	{
@@ -50,7 +50,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// basic_string::_Take_contents (SelfCheckedAssignLe, M, after acvg emptied target): target takes the
+	/// Moves a string's contents (SelfCheckedAssignLe, M, after acvg emptied target): target takes the
 	/// source's buffer (inline bytes or heap pointer), size and capacity; the source is left empty in small
 	/// mode.
 	/// </summary>
@@ -64,7 +64,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std::hash&lt;std::string&gt; (GetKeyHash, .8): 64-bit FNV-1a over the string's bytes.
+	/// Hash of a string key (GetKeyHash, .8): 64-bit FNV-1a over the string's bytes.
 	/// </summary>
 	internal static unsafe ulong HashKey(NativeInterop.KeyValue* _Keyval)
 	{
@@ -80,7 +80,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// unique_ptr&lt;char[]&gt;::reset (SetStringBuffer, .6): stores the new buffer and frees the previous one.
+	/// Replaces an owned char buffer (SetStringBuffer, .6): stores the new buffer and frees the previous one.
 	/// </summary>
 	internal static unsafe void apks(NativeInterop.atx* text, sbyte* _Val)
 	{
@@ -93,7 +93,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// unique_ptr&lt;char[]&gt; destructor (ClearStringBuffer, .6): frees the buffer and leaves null.
+	/// Destroys an owned char buffer (ClearStringBuffer, .6): frees the buffer and leaves null.
 	/// (apiw(ulong) is the deleter of bce.)
 	/// </summary>
 	internal static unsafe void apiw(NativeInterop.atx* text)
@@ -104,8 +104,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// basic_string::_Calculate_growth for wstring: the request rounded up to 8 wchar_t minus one, at least
-	/// 1.5 times the old capacity, at most max_size().
+	/// New capacity of a growing wide string: the request rounded up to 8 wchar_t minus one, at least 1.5
+	/// times the old capacity, at most WStringMaxSize.
 	/// </summary>
 	private static ulong WStringGrowth(ulong requested, ulong oldCapacity)
 	{
@@ -123,8 +123,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// wstring::append(ptr, count) on a 32-byte MSVC wstring; source may lie in the string itself (the old
-	/// buffer is freed only after the copy).
+	/// Appends count wchar_t from source to a 32-byte x64 wide string; source may lie in the string itself
+	/// (the old buffer is freed only after the copy).
 	/// </summary>
 	private static unsafe void WStringAppend(byte* target, char* source, ulong count)
 	{
@@ -158,8 +158,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// filesystem::path::operator+= (ConcatPath, .4): the other path's text is appended to this path's text
-	/// (a path is its wstring), with no separator.
+	/// Concatenates two paths (ConcatPath, .4): the other path's text is appended to this path's text (a
+	/// path is its wide string), with no separator.
 	/// </summary>
 	internal static unsafe void ConcatNativeBlock(NativeInterop.NativeBlock* self, NativeInterop.NativeBlock* other)
 	{
@@ -170,8 +170,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// filesystem::path::operator/= (AppendPath, .4). Its Windows rules (root names, root directories,
-	/// separators) are not reproduced here.
+	/// Appends another path as a further component (AppendPath, .4). Its Windows rules (root names, root
+	/// directories, separators) are not reproduced here.
 	/// </summary>
 	internal static unsafe void AppendNativeBlock(NativeInterop.NativeBlock* self, NativeInterop.NativeBlock* other)
 	{
@@ -179,7 +179,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// istreambuf_iterator::operator++ (ClearKeyIterator, .6): needs the stream buffer's virtual sbumpc.
+	/// Advances an iterator that reads characters from a stream buffer (ClearKeyIterator, .6): needs the
+	/// stream buffer's virtual call that consumes the current character.
 	/// </summary>
 	internal static unsafe void apgj(NativeInterop.ks* iterator)
 	{
@@ -187,7 +188,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// istreambuf_iterator::equal (KeyEquals, KeyNotEquals; .6): needs the stream buffer's virtual sgetc.
+	/// Whether two stream-buffer character iterators are equal, i.e. both or neither at end of stream
+	/// (KeyEquals, KeyNotEquals; .6): needs the stream buffer's virtual call that peeks the current character.
 	/// </summary>
 	internal static unsafe bool apgo(NativeInterop.ks* _Left, NativeInterop.ks* _Right)
 	{
@@ -195,8 +197,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ios_base::setf(fmtflags, mask) (SetStreamFlags(ios_base*), .10: std::fixed): the three-argument
-	/// SetStreamFlags of .9. Returns the previous flags.
+	/// Sets the stream's format flags under a mask (SetStreamFlags(ios_base*), .10, for fixed-point output):
+	/// the same routine as the three-argument SetStreamFlags of .9. Returns the previous flags.
 	/// </summary>
 	internal static unsafe int aypp(NativeInterop.ios_base* _Iosbase, int flags, int mask)
 	{
@@ -204,8 +206,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// std::equal(first1, last1, first2, pred) over chars (RangesEqual with the second end, .7, checks the
-	/// lengths first): byte-wise equality; the predicate object is not read.
+	/// Whether the chars from _First1 to _Last1 equal those from _First2 (RangesEqual with the second end, .7,
+	/// checks the lengths first): byte-wise equality; the predicate object is not read.
 	/// </summary>
 	internal static unsafe bool RangesEqual(sbyte* _First1, sbyte* _Last1, sbyte* _First2, NativeInterop.Blob8Slot04 _Pred)
 	{

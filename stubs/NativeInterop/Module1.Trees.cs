@@ -1,13 +1,14 @@
-// Stand-in for the MSVC C++ standard library node-container routines the native part calls (std::map/set trees, std::list, std::deque, hash containers).
+// Stand-in for the C++ standard library node-container routines the native part calls (map and set trees, lists, deques, hash containers).
 
 using System;
 
 internal partial class Module1
 {
-	// MSVC _Tree_node: _Left at 0, _Parent at 8, _Right at 16, char _Color at 24 (_Red 0, _Black 1),
-	// char _Isnil at 25, the value at 32. The tree (_Tree_val) keeps _Myhead at offset 0; the head's
-	// _Parent is the root. MSVC _List_node: _Next at 0, _Prev at 8, the value at 16. MSVC deque
-	// (_Deque_val after its _Container_proxy*): _Map at 8, _Mapsize at 16, _Myoff at 24, _Mysize at 32.
+	// x64 tree node: left link at 0, parent at 8, right at 16, a colour byte at 24 (red 0, black 1),
+	// an is-nil byte at 25, the value at 32. A tree keeps its head node pointer at offset 0; the head's
+	// parent link is the root. List node: next at 0, previous at 8, the value at 16. Deque (after its
+	// 16-byte proxy pointer at 0): the block map at 8, the map size at 16, the first element's offset at
+	// 24, the element count at 32.
 
 	private const int TreeLeft = 0;
 	private const int TreeParent = 8;
@@ -18,7 +19,7 @@ internal partial class Module1
 	private const byte TreeBlack = 1;
 
 	/// <summary>
-	/// _Tree_node::_Buyheadnode: one node of nodeSize bytes whose three links point to itself, black, nil.
+	/// Allocates a head node: one node of nodeSize bytes whose three links point to itself, black, nil.
 	/// </summary>
 	private static unsafe void* BuyTreeHead(ulong nodeSize)
 	{
@@ -32,8 +33,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Tree::find: the node whose key equals key, else the head (end()). less(a, b) compares the keys at a
-	/// and b; a node's key is its value at +32.
+	/// Finds the node whose key equals key, else returns the head (the end position). less(a, b) compares
+	/// the keys at a and b; a node's key is its value at +32.
 	/// </summary>
 	private static unsafe byte* TreeFind(void* tree, void* key, delegate*<void*, void*, bool> less)
 	{
@@ -65,15 +66,16 @@ internal partial class Module1
 		return IsShapeTShapeLess(null, (TopoDS_Shape*)left, (TopoDS_Shape*)right);
 	}
 
-	/// <summary>std::less on two pointer keys (unsigned address order).</summary>
+	/// <summary>Less-than on two pointer keys (unsigned address order).</summary>
 	private static unsafe bool PointerKeyLess(void* left, void* right)
 	{
 		return *(ulong*)left < *(ulong*)right;
 	}
 
 	/// <summary>
-	/// set&lt;TopoDS_Face, ShapeComparator&gt;::find (FindFaceNode, .2): the node holding the face, or the head.
-	/// Not classified in native-gaps.md; a set find by its call site (ShapeNodeSet: head at 0, value at +32).
+	/// Finds the node that holds the face in a set ordered by ShapeComparator (FindFaceNode, .2), or the head.
+	/// The call site shows a tree: ShapeNodeSet keeps the head at 0 (CopyNodeIter), a node's value is at +32
+	/// (IterValueOffset).
 	/// </summary>
 	internal static unsafe void* afpr(NativeInterop.ShapeNodeSet* set, TopoDS_Face* _Keyval)
 	{
@@ -97,42 +99,44 @@ internal partial class Module1
 		return TreeFind(map, _Keyval, &PointerKeyLess);
 	}
 
-	/// <summary>_Buyheadnode of the material map (ResetMapRoot, .7): 64-byte nodes.</summary>
+	/// <summary>Allocates the head node of the material map (ResetMapRoot, .7): 64-byte nodes.</summary>
 	internal static unsafe void* CreateMapHead(NativeInterop.NodeAllocator* allocator)
 	{
 		return BuyTreeHead(64ul);
 	}
 
-	/// <summary>_Buyheadnode of the edge map (ResetTreeHead, .8): 64-byte nodes.</summary>
+	/// <summary>Allocates the head node of the edge map (ResetTreeHead, .8): 64-byte nodes.</summary>
 	internal static unsafe void* BuyHeadNode(NativeInterop.EntryNodes* allocator)
 	{
 		return BuyTreeHead(64ul);
 	}
 
 	/// <summary>
-	/// _Buyheadnode of the .9 "LinkedList" (InitListHead), a tree of 64-byte nodes with the value at +32
-	/// (slips.md N7).
+	/// Allocates the head node of the .9 "LinkedList" (InitListHead). Its nodes are tree nodes: 64 bytes
+	/// (AllocateNodeBuffer, .9) with the value at +32 (GetListValue, .9), not a list node's +16.
 	/// </summary>
 	internal static unsafe void* avhi(NativeInterop.NodeAllocator* allocator)
 	{
 		return BuyTreeHead(64ul);
 	}
 
-	/// <summary>_Buyheadnode of the tree of 88-byte NativeBlock88Layout52 nodes (SetNativeIteratorBase, .10).</summary>
+	/// <summary>
+	/// Allocates the head node of the tree of 88-byte NativeBlock88Layout52 nodes (SetNativeIteratorBase, .10).
+	/// </summary>
 	internal static unsafe void* avlh(NativeInterop.NativeIteratorMarker* allocator)
 	{
 		return BuyTreeHead(88ul);
 	}
 
-	/// <summary>list iterator ++ (IncrementListIterator, .9): the node pointer becomes node-&gt;_Next.</summary>
+	/// <summary>Advances a list iterator (IncrementListIterator, .9): the node pointer becomes its link at 0.</summary>
 	internal static unsafe void avgj(NativeInterop.NativeBlock8Layout112* iterator)
 	{
 		*(byte**)iterator = **(byte***)iterator;
 	}
 
 	/// <summary>
-	/// _List_node::_Free_non_head for the list of 24-byte nodes holding a BooleanPartNode* (FreeNodeListBuffer,
-	/// .3): every node but the head is freed (the pointer values need no destruction); the caller frees the
+	/// Frees the nodes of the list of 24-byte nodes holding a BooleanPartNode* (FreeNodeListBuffer, .3):
+	/// every node but the head is freed (the pointer values need no destruction); the caller frees the
 	/// head.
 	/// </summary>
 	internal static unsafe void alav(NativeInterop.NodeListAllocator* allocator, ulong head)
@@ -150,8 +154,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Constructor of a deque with a proxy: 16-byte _Container_proxy (_Mycont = the deque, no iterators),
-	/// empty map.
+	/// Constructs an empty deque with a proxy: a new 16-byte proxy (owner = the deque, no iterators) at 0,
+	/// an empty map.
 	/// </summary>
 	private static unsafe void DequeConstruct(void* deque)
 	{
@@ -167,7 +171,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// deque::_Tidy for trivially destructible elements: every allocated block and then the map are freed,
+	/// Empties a deque of trivially destructible elements: every allocated block and then the map are freed,
 	/// the deque is left empty (the proxy stays).
 	/// </summary>
 	private static unsafe void DequeTidy(void* deque)
@@ -187,21 +191,22 @@ internal partial class Module1
 		fields[4] = 0ul;
 	}
 
-	/// <summary>deque&lt;endPt*&gt; constructor (ResetPointList, .7).</summary>
+	/// <summary>Constructs the empty deque of endPt pointers (ResetPointList, .7).</summary>
 	internal static unsafe void InitPointNodes(NativeInterop.SizeTraits* list)
 	{
 		DequeConstruct(list);
 	}
 
-	/// <summary>deque&lt;endPt*&gt;::_Tidy (FreePointList, .7).</summary>
+	/// <summary>Empties the deque of endPt pointers, freeing its blocks and map (FreePointList, .7).</summary>
 	internal static unsafe void FreePointNodes(NativeInterop.SizeTraits* list)
 	{
 		DequeTidy(list);
 	}
 
 	/// <summary>
-	/// _Container_base12::_Orphan_all (ClearPointNodes, .7): every iterator registered with the proxy loses
-	/// its proxy (_Iterator_base12: _Myproxy at 0, _Mynextiter at 8) and the chain is emptied.
+	/// Detaches all iterators of the endPt deque (ClearPointNodes, .7): every iterator registered with the
+	/// proxy loses its proxy (an iterator holds its proxy at 0, the next iterator at 8) and the chain is
+	/// emptied.
 	/// </summary>
 	internal static unsafe void OrphanPointNodes(NativeInterop.SizeTraits* list)
 	{
@@ -220,14 +225,14 @@ internal partial class Module1
 		proxy[1] = null;
 	}
 
-	/// <summary>std::stack&lt;NodeInfo&gt; (a deque) constructor (ResetNodeList, .6).</summary>
+	/// <summary>Constructs the empty stack of NodeInfo, held in a deque (ResetNodeList, .6).</summary>
 	internal static unsafe void apii(NativeInterop.ate* list)
 	{
 		DequeConstruct(list);
 	}
 
 	/// <summary>
-	/// deque&lt;NodeInfo&gt;::_Tidy (DestroyNodeHeader, .6); cereal's NodeInfo holds only pointers and a count.
+	/// Empties the deque of NodeInfo (DestroyNodeHeader, .6); a NodeInfo holds only pointers and a count.
 	/// </summary>
 	internal static unsafe void apiv(NativeInterop.ate* header)
 	{
@@ -235,8 +240,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Erase-and-free-head of the material map (ClearMaterialMap, .7); the tree (_Tree_val) and its
-	/// allocator are the same object. The mapped value's destruction is not known.
+	/// Erase-and-free-head of the material map (ClearMaterialMap, .7); the tree and its allocator are the
+	/// same object. The mapped value's destruction is not known.
 	/// </summary>
 	internal static unsafe void DestroyMapTree(NativeInterop.NativeBlock16Layout132* tree, NativeInterop.NodeAllocator* allocator)
 	{
@@ -445,21 +450,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Buyheadnode for ItemBuffer (ItemVectorReset); whether the 64-byte node is a list or a tree node is
-	/// not known.
+	/// Allocates a head node for ItemBuffer (ItemVectorReset); whether the 64-byte node is a list or a tree
+	/// node is not known.
 	/// </summary>
 	internal static unsafe void* aoox(NativeInterop.ItemBuffer* allocator)
 	{
 		throw new NotSupportedException("aoox");
 	}
 
-	/// <summary>_Buyheadnode for FacetNodeBuffer (ItemListReset); list or tree node not known.</summary>
+	/// <summary>Allocates a head node for FacetNodeBuffer (ItemListReset); list or tree node not known.</summary>
 	internal static unsafe void* aooy(NativeInterop.FacetNodeBuffer* allocator)
 	{
 		throw new NotSupportedException("aooy");
 	}
 
-	/// <summary>_Buyheadnode for FacetBuffer (FacetVectorReset); list or tree node not known.</summary>
+	/// <summary>Allocates a head node for FacetBuffer (FacetVectorReset); list or tree node not known.</summary>
 	internal static unsafe void* aopb(NativeInterop.FacetBuffer* allocator)
 	{
 		throw new NotSupportedException("aopb");
@@ -489,19 +494,19 @@ internal partial class Module1
 		throw new NotSupportedException("becf");
 	}
 
-	/// <summary>deque&lt;endPt*&gt;::push_back (InsertPointAtEnd, .7).</summary>
+	/// <summary>Appends an endPt pointer at the back of the endPt deque (InsertPointAtEnd, .7).</summary>
 	internal static unsafe void InsertNodeAtEnd(NativeInterop.SizeTraits* list, PointMerger.endPt** _Val)
 	{
 		throw new NotSupportedException("InsertNodeAtEnd");
 	}
 
-	/// <summary>deque&lt;endPt*&gt;::push_front (InsertPointAtBegin, .7).</summary>
+	/// <summary>Inserts an endPt pointer at the front of the endPt deque (InsertPointAtBegin, .7).</summary>
 	internal static unsafe void InsertNodeAtBegin(NativeInterop.SizeTraits* list, PointMerger.endPt** _Val)
 	{
 		throw new NotSupportedException("InsertNodeAtBegin");
 	}
 
-	/// <summary>Element access of deque&lt;endPt*&gt; (GetPointListEnd, .7).</summary>
+	/// <summary>Element access of the endPt deque (GetPointListEnd, .7).</summary>
 	internal static unsafe PointMerger.endPt** GetNodeEnd(NativeInterop.SizeTraits* list, ulong offset)
 	{
 		throw new NotSupportedException("GetNodeEnd");

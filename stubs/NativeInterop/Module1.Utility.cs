@@ -1,11 +1,11 @@
-// Stand-in for the MSVC C++ standard library utility routines the native part calls (unique_ptr reset, tuple construction, chrono comparison, plain value assignment).
+// Stand-in for the C++ standard library utility routines the native part calls (owning-pointer reset, tuple construction, time-point comparison, plain value assignment).
 
 using System;
 
 internal partial class Module1
 {
 	/// <summary>
-	/// unique_ptr&lt;StandardCenterlineItem&gt;::reset (AssignStraightCenterline, AssignBentCenterline,
+	/// Replaces the owned StandardCenterlineItem (AssignStraightCenterline, AssignBentCenterline,
 	/// MoveAssignCenterlineItem): the new item is stored first, then the previous one is destroyed the way
 	/// the holder's destructor (affv) does it.
 	/// </summary>
@@ -21,7 +21,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// unique_ptr&lt;SDS2MergedMaterial&gt;::reset (ResetMergedMaterial, .7, passes null): stores the new pointer.
+	/// Replaces the owned SDS2MergedMaterial (ResetMergedMaterial, .7, passes null): stores the new pointer.
 	/// Destroying a previous SDS2MergedMaterial is the program's own destructor, not known here.
 	/// </summary>
 	internal static unsafe void ReplaceMergedMaterial(NativeInterop.BlockPointer* pointer, Core.SDS2.SDS2MergedMaterial* material)
@@ -52,9 +52,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// tuple&lt;bool, bool, double&gt;(_Exact_args_t, bool&amp;, bool&amp;, double&amp;) (ConstructNativeCallable, .10). MSVC
-	/// lays a tuple out as its tail first: the double at 0 (as AssignNativeDoubleHolder), the second bool at
-	/// 8, the first bool at 16.
+	/// Constructs a tuple of two bools and a double from the three values (ConstructNativeCallable, .10). The
+	/// C++ runtime lays a tuple out as its tail first: the double at 0 (as AssignNativeDoubleHolder), the
+	/// second bool at 8, the first bool at 16.
 	/// </summary>
 	internal static unsafe void avtm(NativeInterop.NativeCallable* callable, NativeInterop._Exact_args_t exactArgs, bool* _This_arg, bool* flag, double* value)
 	{
@@ -65,8 +65,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// operator&lt; of two chrono time_points (CompareNativeTimePoints, .10): their 64-bit tick counts, as
-	/// IsLessNativeKey compares them.
+	/// Whether one time point is earlier than another (CompareNativeTimePoints, .10): their 64-bit tick
+	/// counts, as IsLessNativeKey compares them.
 	/// </summary>
 	internal static unsafe bool avwi(NativeInterop.chrono.NativeTimePoint* _Left, NativeInterop.chrono.NativeTimePoint* _Right)
 	{

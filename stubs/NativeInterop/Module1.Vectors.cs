@@ -1,19 +1,19 @@
-// Stand-in for the MSVC C++ standard library std::vector routines the native part calls (construct, push_back, clear, tidy, reserve, element access, range copy).
+// Stand-in for the C++ standard library vector routines the native part calls (construct, append, empty, free, reserve, element access, range copy).
 
 using System;
 
 internal partial class Module1
 {
-	// An MSVC vector is three pointers (_Myfirst, _Mylast, _Myend). In the debug-iterator layout
-	// (_Container_base12) a _Container_proxy* comes first and the three pointers start at byte 8; that is
-	// the layout of FaceStorage and EdgeStorage (ReleaseFaceStorage / ReleaseEdgeStorage free the 16-byte
-	// proxy at offset 0). The other vectors here keep _Myfirst at offset 0 (GetWireAt, GetHandleAt,
-	// GetFirstShape, GetMaterialAnalysisAt read it there).
+	// A vector is three pointers: first element, end of the elements, end of the storage. In the x64
+	// debug-iterator layout a pointer to a 16-byte proxy comes first and the three pointers start at byte 8;
+	// that is the layout of FaceStorage and EdgeStorage (ReleaseFaceStorage / ReleaseEdgeStorage free the
+	// 16-byte proxy at offset 0). The other vectors here keep the first-element pointer at offset 0
+	// (GetWireAt, GetHandleAt, GetFirstShape, GetMaterialAnalysisAt read it there).
 
-	/// <summary>Offset of _Myfirst in a vector without a proxy.</summary>
+	/// <summary>Offset of the first-element pointer in a vector without a proxy.</summary>
 	private const int VectorPlain = 0;
 
-	/// <summary>Offset of _Myfirst in a vector that starts with its _Container_proxy*.</summary>
+	/// <summary>Offset of the first-element pointer in a vector that starts with its proxy pointer.</summary>
 	private const int VectorWithProxy = 8;
 
 	/// <summary>Largest count of 24-byte elements (floor((2^64-1)/24)).</summary>
@@ -28,7 +28,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// vector::_Calculate_growth: 1.5 times the capacity, at least newSize, at most maxCount.
+	/// The grown capacity: 1.5 times the old capacity, at least newSize, at most maxCount.
 	/// </summary>
 	private static ulong VectorGrowth(ulong newSize, ulong oldCapacity, ulong maxCount)
 	{
@@ -41,10 +41,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// First half of emplace_back: the address where the new element is to be constructed. With spare
-	/// capacity that is _Mylast and newBuffer is null. Otherwise a larger buffer is allocated (growth as
-	/// _Emplace_reallocate; a full vector goes to _Xlength) and the slot is in the new buffer, so the old
-	/// elements, which the source may be one of, stay alive until VectorCommitSlot moves them.
+	/// First half of an append: the address where the new element is to be constructed. With spare capacity
+	/// that is the end of the elements and newBuffer is null. Otherwise a larger buffer is allocated (size from
+	/// VectorGrowth; a full vector goes to akxg, which reports the length error) and the slot is in the new
+	/// buffer, so the old elements, which the source may be one of, stay alive until VectorCommitSlot moves
+	/// them.
 	/// </summary>
 	private static unsafe byte* VectorSlot(void* vector, int head, ulong elementSize, ulong maxCount, out byte* newBuffer, out ulong newCapacity)
 	{
@@ -67,9 +68,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Second half of emplace_back, once the element is constructed in the slot: bumps _Mylast, or, after a
-	/// reallocation, moves the old elements bytewise into the new buffer (a move followed by the destruction
-	/// of the source, which for these element types is a byte copy), frees the old buffer and takes the new.
+	/// Second half of an append, once the element is constructed in the slot: advances the end of the
+	/// elements, or, after a reallocation, moves the old elements bytewise into the new buffer (a move followed
+	/// by the destruction of the source, which for these element types is a byte copy), frees the old buffer
+	/// and takes the new.
 	/// </summary>
 	private static unsafe void VectorCommitSlot(void* vector, int head, ulong elementSize, byte* newBuffer, ulong newCapacity)
 	{
@@ -91,7 +93,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// push_back of a trivially copyable element: the elementSize bytes at value are copied in.
+	/// Appends a trivially copyable element: the elementSize bytes at value are copied in.
 	/// </summary>
 	private static unsafe void VectorPushBytes(void* vector, int head, ulong elementSize, ulong maxCount, void* value)
 	{
@@ -103,8 +105,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The storage half of vector::_Tidy: frees the buffer and nulls the three pointers. The caller destroys
-	/// the elements first.
+	/// The storage half of destroying a vector: frees the buffer and nulls the three pointers. The caller
+	/// destroys the elements first.
 	/// </summary>
 	private static unsafe void VectorFreeStorage(void* vector, int head)
 	{
@@ -116,10 +118,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// vector::_Reallocate_exactly as reserve() uses it: a buffer of exactly newCapacity elements, the old
-	/// elements moved bytewise into it. A request not above the current capacity is left alone: the Reserve*
-	/// callers (ReserveVector, ReservePairVector, ReserveWires, ReserveNativeVector) skip reserve's
-	/// newCapacity &gt; capacity() test, and a smaller buffer would not hold the elements.
+	/// Reallocation for a reserve: a buffer of exactly newCapacity elements, the old elements moved bytewise
+	/// into it. A request not above the current capacity is left alone: the Reserve* callers (ReserveVector,
+	/// ReservePairVector, ReserveWires, ReserveNativeVector) skip the newCapacity &gt; capacity test, and a
+	/// smaller buffer would not hold the elements.
 	/// </summary>
 	private static unsafe void VectorReallocateExactly(void* vector, int head, ulong elementSize, ulong newCapacity)
 	{
@@ -142,8 +144,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Constructor of a vector with a proxy: a 16-byte _Container_proxy (_Mycont = the vector, _Myfirstiter =
-	/// null) at offset 0, no elements.
+	/// Constructs an empty vector with a proxy: a 16-byte proxy (first word the vector, second word null)
+	/// pointed to from offset 0, no elements.
 	/// </summary>
 	private static unsafe void VectorConstructWithProxy(void* vector)
 	{
@@ -157,7 +159,7 @@ internal partial class Module1
 		fields[2] = null;
 	}
 
-	/// <summary>Destroys the 24-byte TopoDS shapes in [first, last) (allocator destroy, DestroyShape .4).</summary>
+	/// <summary>Destroys the 24-byte TopoDS shapes in [first, last), each with DestroyShape (.4).</summary>
 	private static unsafe void DestroyShapes(byte* first, byte* last)
 	{
 		for (byte* p = first; p < last; p += 24)
@@ -166,7 +168,7 @@ internal partial class Module1
 		}
 	}
 
-	/// <summary>push_back(const&amp;) of a 24-byte TopoDS shape (copy-constructed by ConstructShape, .4).</summary>
+	/// <summary>Appends a copy of a 24-byte TopoDS shape (copy-constructed by ConstructShape, .4).</summary>
 	private static unsafe void PushShape(void* vector, int head, ulong maxCount, TopoDS_Shape* value)
 	{
 		byte* newBuffer;
@@ -176,7 +178,7 @@ internal partial class Module1
 		VectorCommitSlot(vector, head, 24ul, newBuffer, newCapacity);
 	}
 
-	/// <summary>clear() of a vector of 24-byte shapes: the shapes are destroyed, the buffer is kept.</summary>
+	/// <summary>Empties a vector of 24-byte shapes: the shapes are destroyed, the buffer is kept.</summary>
 	private static unsafe void ClearShapeVector(void* vector, int head)
 	{
 		byte** fields = VectorFields(vector, head);
@@ -184,7 +186,7 @@ internal partial class Module1
 		fields[1] = fields[0];
 	}
 
-	/// <summary>_Tidy of a vector of 24-byte shapes: the shapes are destroyed and the buffer is freed.</summary>
+	/// <summary>Frees a vector of 24-byte shapes: the shapes are destroyed and the buffer is freed.</summary>
 	private static unsafe void TidyShapeVector(void* vector, int head)
 	{
 		byte** fields = VectorFields(vector, head);
@@ -192,80 +194,80 @@ internal partial class Module1
 		VectorFreeStorage(vector, head);
 	}
 
-	// vector<TopoDS_Face> (FaceStorage, proxy at offset 0)
+	// Vector of TopoDS_Face (FaceStorage, proxy at offset 0)
 
-	/// <summary>vector&lt;TopoDS_Face&gt; constructor: proxy allocated, no elements.</summary>
+	/// <summary>Constructs an empty face vector: proxy allocated, no elements.</summary>
 	internal static unsafe void aexa(NativeInterop.FaceStorage* storage)
 	{
 		VectorConstructWithProxy(storage);
 	}
 
-	/// <summary>vector&lt;TopoDS_Face&gt;::clear.</summary>
+	/// <summary>Empties the face vector: the faces are destroyed, the buffer is kept.</summary>
 	internal static unsafe void aeyy(NativeInterop.FaceStorage* storage)
 	{
 		ClearShapeVector(storage, VectorWithProxy);
 	}
 
-	/// <summary>vector&lt;TopoDS_Face&gt;::_Tidy (ReleaseFaceStorage then frees the proxy).</summary>
+	/// <summary>Destroys the faces and frees the buffer (ReleaseFaceStorage, which then frees the proxy).</summary>
 	internal static unsafe void aeyx(NativeInterop.FaceStorage* storage)
 	{
 		TidyShapeVector(storage, VectorWithProxy);
 	}
 
-	/// <summary>vector&lt;TopoDS_Face&gt;::push_back(const&amp;).</summary>
+	/// <summary>Appends a copy of a face to the face vector.</summary>
 	internal static unsafe void afcz(NativeInterop.FaceStorage* storage, TopoDS_Face* _Val)
 	{
 		PushShape(storage, VectorWithProxy, MaxSizeAcs(storage), (TopoDS_Shape*)_Val);
 	}
 
-	/// <summary>vector&lt;TopoDS_Face&gt;::operator[]: _Myfirst + 24 * index, no bounds check.</summary>
+	/// <summary>The face at an index: first-element pointer + 24 * index, no bounds check.</summary>
 	internal static unsafe TopoDS_Face* afai(NativeInterop.FaceStorage* storage, ulong _Pos)
 	{
 		return (TopoDS_Face*)(VectorFields(storage, VectorWithProxy)[0] + _Pos * 24ul);
 	}
 
-	// vector<TopoDS_Edge> (EdgeStorage, proxy at offset 0)
+	// Vector of TopoDS_Edge (EdgeStorage, proxy at offset 0)
 
-	/// <summary>vector&lt;TopoDS_Edge&gt; constructor: proxy allocated, no elements.</summary>
+	/// <summary>Constructs an empty edge vector: proxy allocated, no elements.</summary>
 	internal static unsafe void aexj(NativeInterop.EdgeStorage* storage)
 	{
 		VectorConstructWithProxy(storage);
 	}
 
-	/// <summary>vector&lt;TopoDS_Edge&gt;::clear.</summary>
+	/// <summary>Empties the edge vector: the edges are destroyed, the buffer is kept.</summary>
 	internal static unsafe void aezi(NativeInterop.EdgeStorage* storage)
 	{
 		ClearShapeVector(storage, VectorWithProxy);
 	}
 
-	/// <summary>vector&lt;TopoDS_Edge&gt;::_Tidy (ReleaseEdgeStorage then frees the proxy).</summary>
+	/// <summary>Destroys the edges and frees the buffer (ReleaseEdgeStorage, which then frees the proxy).</summary>
 	internal static unsafe void aezh(NativeInterop.EdgeStorage* storage)
 	{
 		TidyShapeVector(storage, VectorWithProxy);
 	}
 
-	/// <summary>vector&lt;TopoDS_Edge&gt;::push_back(const&amp;).</summary>
+	/// <summary>Appends a copy of an edge to the edge vector.</summary>
 	internal static unsafe void afdb(NativeInterop.EdgeStorage* storage, TopoDS_Edge* _Val)
 	{
 		PushShape(storage, VectorWithProxy, MaxSizeAcu(storage), (TopoDS_Shape*)_Val);
 	}
 
-	/// <summary>vector&lt;TopoDS_Edge&gt;::operator[]: _Myfirst + 24 * index, no bounds check.</summary>
+	/// <summary>The edge at an index: first-element pointer + 24 * index, no bounds check.</summary>
 	internal static unsafe TopoDS_Edge* afar(NativeInterop.EdgeStorage* storage, ulong _Pos)
 	{
 		return (TopoDS_Edge*)(VectorFields(storage, VectorWithProxy)[0] + _Pos * 24ul);
 	}
 
-	// vector<TopoDS_Shape> (ShapeVector)
+	// Vector of TopoDS_Shape (ShapeVector)
 
-	/// <summary>vector&lt;TopoDS_Shape&gt;::push_back(const&amp;).</summary>
+	/// <summary>Appends a copy of a shape to the shape vector.</summary>
 	internal static unsafe void PushShapeCopy(NativeInterop.ShapeVector* self, TopoDS_Shape* _Val)
 	{
 		PushShape(self, VectorPlain, MaxShapeCount(self), _Val);
 	}
 
 	/// <summary>
-	/// vector&lt;TopoDS_Shape&gt;::push_back(&amp;&amp;): constructed through MoveShapeInto (.4), which copies.
+	/// Appends a shape moved into the shape vector: constructed through MoveShapeInto (.4), which copies.
 	/// </summary>
 	internal static unsafe void PushShapeMove(NativeInterop.ShapeVector* self, TopoDS_Shape* _Val)
 	{
@@ -277,17 +279,17 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destructor (_Tidy) of vector&lt;TopoDS_Shape&gt;: shapes destroyed, buffer freed; the vector is left
-	/// empty and usable, so this also serves as clear.
+	/// Destroys the shape vector: shapes destroyed, buffer freed; the vector is left empty and usable, so
+	/// this also serves to empty it.
 	/// </summary>
 	internal static unsafe void ClearShapes(NativeInterop.ShapeVector* self)
 	{
 		TidyShapeVector(self, VectorPlain);
 	}
 
-	// vector<TopoDS_Shell> (ShellList)
+	// Vector of TopoDS_Shell (ShellList)
 
-	/// <summary>vector&lt;TopoDS_Shell&gt;::push_back(const&amp;), constructed through AssignShell (.2).</summary>
+	/// <summary>Appends a copy of a shell, constructed through AssignShell (.2).</summary>
 	internal static unsafe void afpw(NativeInterop.ShellList* list, TopoDS_Shell* _Val)
 	{
 		byte* newBuffer;
@@ -298,8 +300,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Tidy of vector&lt;TopoDS_Shell&gt; (ClearShells): shells destroyed through DestroyShellNode (.2), buffer
-	/// freed, vector left empty.
+	/// Frees the shell vector (ClearShells): shells destroyed through DestroyShellNode (.2), buffer freed,
+	/// vector left empty.
 	/// </summary>
 	internal static unsafe void afox(NativeInterop.ShellList* list)
 	{
@@ -311,9 +313,9 @@ internal partial class Module1
 		VectorFreeStorage(list, VectorPlain);
 	}
 
-	// vector<TopoDS_Wire> (WireList)
+	// Vector of TopoDS_Wire (WireList)
 
-	/// <summary>vector&lt;TopoDS_Wire&gt;::push_back(const&amp;), constructed through AssignWireRange (.2).</summary>
+	/// <summary>Appends a copy of a wire, constructed through AssignWireRange (.2).</summary>
 	internal static unsafe void afpz(NativeInterop.WireList* list, TopoDS_Wire* _Val)
 	{
 		byte* newBuffer;
@@ -324,8 +326,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Tidy of vector&lt;TopoDS_Wire&gt; (ClearWires): wires destroyed through DestroyWireNode (.2), buffer
-	/// freed, vector left empty. (afpa(ulong) is the node deleter.)
+	/// Frees the wire vector (ClearWires): wires destroyed through DestroyWireNode (.2), buffer freed,
+	/// vector left empty. (afpa(ulong) is the node deleter.)
 	/// </summary>
 	internal static unsafe void afpa(NativeInterop.WireList* list)
 	{
@@ -337,16 +339,16 @@ internal partial class Module1
 		VectorFreeStorage(list, VectorPlain);
 	}
 
-	/// <summary>vector&lt;TopoDS_Wire&gt;::_Reallocate_exactly (ReserveWires).</summary>
+	/// <summary>Reallocates the wire vector to exactly the requested capacity (ReserveWires).</summary>
 	internal static unsafe void avhn(NativeInterop.WireList* self, ulong _Newcapacity)
 	{
 		VectorReallocateExactly(self, VectorPlain, 24ul, _Newcapacity);
 	}
 
-	// vector<SDS2CutProfile> (CutProfileList, 128-byte elements)
+	// Vector of SDS2CutProfile (CutProfileList, 128-byte elements)
 
 	/// <summary>
-	/// vector&lt;SDS2CutProfile&gt;::push_back(const&amp;), constructed through AssignCutProfile (.2, afnh).
+	/// Appends a copy of a cut profile, constructed through AssignCutProfile (.2, afnh).
 	/// </summary>
 	internal static unsafe void afpt(NativeInterop.CutProfileList* list, Core.SDS2.SDS2CutProfile* _Val)
 	{
@@ -358,7 +360,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Tidy of vector&lt;SDS2CutProfile&gt; (ClearCutProfiles): profiles destroyed through DestroyCutProfile
+	/// Frees the cut-profile vector (ClearCutProfiles): profiles destroyed through DestroyCutProfile
 	/// (.2, afni), buffer freed, vector left empty.
 	/// </summary>
 	internal static unsafe void afow(NativeInterop.CutProfileList* list)
@@ -371,16 +373,16 @@ internal partial class Module1
 		VectorFreeStorage(list, VectorPlain);
 	}
 
-	// vector<SDS2MaterialAnalysis*> (AnalysisBase)
+	// Vector of SDS2MaterialAnalysis pointers (AnalysisBase)
 
-	/// <summary>vector&lt;SDS2MaterialAnalysis*&gt;::push_back: the pointer is stored, not owned.</summary>
+	/// <summary>Appends an analysis pointer: the pointer is stored, not owned.</summary>
 	internal static unsafe void PushAnalysis(NativeInterop.AnalysisBase* analyses, Core.SDS2.SDS2MaterialAnalysis** _Val)
 	{
 		VectorPushBytes(analyses, VectorPlain, 8ul, MaxAnalysisCount(analyses), _Val);
 	}
 
 	/// <summary>
-	/// _Tidy of vector&lt;SDS2MaterialAnalysis*&gt; (ClearMaterialAnalysis): the buffer is freed, the analyses
+	/// Frees the analysis-pointer vector (ClearMaterialAnalysis): the buffer is freed, the analyses
 	/// themselves are not owned; the vector is left empty.
 	/// </summary>
 	internal static unsafe void aflg(NativeInterop.AnalysisBase* vector)
@@ -388,24 +390,24 @@ internal partial class Module1
 		VectorFreeStorage(vector, VectorPlain);
 	}
 
-	// vector<gp_Pnt> (NativeHandle / PointVectorStorage) and vector<gp_Vec> (VectorListStorage): 24-byte
+	// Vectors of gp_Pnt (NativeHandle / PointVectorStorage) and of gp_Vec (VectorListStorage): 24-byte
 	// trivially copyable elements.
 
-	/// <summary>vector&lt;gp_Pnt&gt;::emplace_back(const gp_Pnt&amp;) (PushPoint, .4).</summary>
+	/// <summary>Appends a copy of a point to the point vector (PushPoint, .4).</summary>
 	internal static unsafe void EmplacePoint(NativeInterop.NativeHandle* self, gp_Pnt* _Val)
 	{
 		VectorPushBytes(self, VectorPlain, 24ul, MaxCount24, _Val);
 	}
 
-	/// <summary>vector&lt;gp_Vec&gt;::push_back(const gp_Vec&amp;) (AddVectorToVector, .7).</summary>
+	/// <summary>Appends a copy of a gp_Vec to the gp_Vec vector (AddVectorToVector, .7).</summary>
 	internal static unsafe void PushVector(NativeInterop.VectorListStorage* vector, gp_Vec* _Right)
 	{
 		VectorPushBytes(vector, VectorPlain, 24ul, MaxCount24, _Right);
 	}
 
 	/// <summary>
-	/// Copy constructor of the 24-byte vector&lt;gp_Pnt&gt; element (ConstructSegment .3, ConstructHandle .9):
-	/// target gets its own buffer of exactly source's size holding a copy of the points.
+	/// Copy-constructs a 24-byte point vector (ConstructSegment .3, ConstructHandle .9): target gets its own
+	/// buffer of exactly source's size holding a copy of the points.
 	/// </summary>
 	internal static unsafe void adbl(NativeInterop.NativeHandle* target, NativeInterop.NativeHandle* source)
 	{
@@ -422,21 +424,21 @@ internal partial class Module1
 		to[2] = buffer + bytes;
 	}
 
-	/// <summary>adbl under the name AssignNativeHandle (.10) uses (allocator construct from a copy).</summary>
+	/// <summary>The same routine as adbl, as AssignNativeHandle (.10) calls it: builds target as a copy.</summary>
 	internal static unsafe void bdtm(NativeInterop.NativeHandle* target, NativeInterop.NativeHandle* source)
 	{
 		adbl(target, source);
 	}
 
-	/// <summary>Destructor of the 24-byte vector&lt;gp_Pnt&gt; element: frees its buffer.</summary>
+	/// <summary>Destroys a 24-byte point vector: frees its buffer.</summary>
 	internal static unsafe void adgv(NativeInterop.NativeHandle* segment)
 	{
 		VectorFreeStorage(segment, VectorPlain);
 	}
 
-	// vector<vector<gp_Pnt>> (VectorBase, 24-byte NativeHandle elements)
+	// Vector of point vectors (VectorBase, 24-byte NativeHandle elements)
 
-	/// <summary>push_back(const&amp;) of a NativeHandle, copy-constructed with adbl.</summary>
+	/// <summary>Appends a copy of a NativeHandle, copy-constructed with adbl.</summary>
 	internal static unsafe void avpu(NativeInterop.VectorBase* self, NativeInterop.NativeHandle* _Val)
 	{
 		byte* newBuffer;
@@ -447,7 +449,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destructor (_Tidy) of vector&lt;NativeHandle&gt; (ReleaseVector): each element destroyed with adgv, buffer
+	/// Destroys the vector of NativeHandle elements (ReleaseVector): each element destroyed with adgv, buffer
 	/// freed. (akxh(ulong) is the Storage deleter.)
 	/// </summary>
 	internal static unsafe void akxh(NativeInterop.VectorBase* vector)
@@ -460,21 +462,21 @@ internal partial class Module1
 		VectorFreeStorage(vector, VectorPlain);
 	}
 
-	/// <summary>vector&lt;NativeHandle&gt;::_Reallocate_exactly (ReserveVector).</summary>
+	/// <summary>Reallocates the NativeHandle vector to exactly newCapacity elements (ReserveVector).</summary>
 	internal static unsafe void akxi(NativeInterop.VectorBase* vector, ulong newCapacity)
 	{
 		VectorReallocateExactly(vector, VectorPlain, 24ul, newCapacity);
 	}
 
-	// vector<edgeCenterlinePair> (PairVector, 40-byte elements)
+	// Vector of edgeCenterlinePair (PairVector, 40-byte elements)
 
-	/// <summary>vector&lt;edgeCenterlinePair&gt;::_Reallocate_exactly (ReservePairVector).</summary>
+	/// <summary>Reallocates the pair vector to exactly the requested capacity (ReservePairVector).</summary>
 	internal static unsafe void aoqo(NativeInterop.PairVector* self, ulong _Newcapacity)
 	{
 		VectorReallocateExactly(self, VectorPlain, 40ul, _Newcapacity);
 	}
 
-	// Range copies of pointer slots (std::_Copy_memmove for T*): the end of the written range is returned.
+	// Range copies of pointer slots (one memmove of the bytes): the end of the written range is returned.
 
 	/// <summary>Copies the TopoDS_Face* slots [first, last) to dest; returns dest + (last - first).</summary>
 	internal static unsafe TopoDS_Face** afhx(TopoDS_Face** _First, TopoDS_Face** _Last, TopoDS_Face** _Dest)
@@ -499,85 +501,85 @@ internal partial class Module1
 
 	// Vector routines whose element type (its copy, move or destruction) or layout the callers do not show.
 
-	/// <summary>push_back of a 144-byte segment into SegmentContainer; segment's copy is not known.</summary>
+	/// <summary>Appends a 144-byte segment to SegmentContainer; segment's copy is not known.</summary>
 	internal static unsafe void afcs(NativeInterop.SegmentContainer* container, Core.SDS2.FacetedComplexCenterlineTools.segment* _Val)
 	{
 		throw new NotSupportedException("afcs");
 	}
 
-	/// <summary>clear / destructor of SegmentContainer; segment's destruction is not known.</summary>
+	/// <summary>Empties / destroys SegmentContainer; segment's destruction is not known.</summary>
 	internal static unsafe void aezo(NativeInterop.SegmentContainer* container)
 	{
 		throw new NotSupportedException("aezo");
 	}
 
-	/// <summary>push_back of a 72-byte EDGE into NativeRecord98; EDGE's copy is not known.</summary>
+	/// <summary>Appends a 72-byte EDGE to NativeRecord98; EDGE's copy is not known.</summary>
 	internal static unsafe void afpp(NativeInterop.NativeRecord98* list, Core.SDS2.hn.__l2.EDGE* _Val)
 	{
 		throw new NotSupportedException("afpp");
 	}
 
-	/// <summary>clear / destructor of the EDGE vector; EDGE's destruction is not known.</summary>
+	/// <summary>Empties / destroys the EDGE vector; EDGE's destruction is not known.</summary>
 	internal static unsafe void afos(NativeInterop.NativeRecord98* list)
 	{
 		throw new NotSupportedException("afos");
 	}
 
-	/// <summary>emplace_back of an SDS2Location; its copy is not known.</summary>
+	/// <summary>Appends an SDS2Location, constructed in place; its copy is not known.</summary>
 	internal static unsafe void EmplaceLocation(NativeInterop.LocationVector* self, Core.SDS2.SDS2Location* _Val)
 	{
 		throw new NotSupportedException("EmplaceLocation");
 	}
 
-	/// <summary>push_back of a vector&lt;edgeCenterlinePair&gt; into the outer vector; the pair's copy is not known.</summary>
+	/// <summary>Appends a vector of edgeCenterlinePair to the outer vector; the pair's copy is not known.</summary>
 	internal static unsafe void PushPair(NativeInterop.EntryListBase* self, NativeInterop.PairVector* _Val)
 	{
 		throw new NotSupportedException("PushPair");
 	}
 
-	/// <summary>clear of vector&lt;vector&lt;edgeCenterlinePair&gt;&gt;; the pair's destruction is not known.</summary>
+	/// <summary>Empties the vector of edgeCenterlinePair vectors; the pair's destruction is not known.</summary>
 	internal static unsafe void ClearEntries(NativeInterop.EntryListBase* self)
 	{
 		throw new NotSupportedException("ClearEntries");
 	}
 
-	/// <summary>push_back of an edgeCenterlinePair; its copy is not known.</summary>
+	/// <summary>Appends an edgeCenterlinePair; its copy is not known.</summary>
 	internal static unsafe void aony(NativeInterop.PairVector* self, bb.edgeCenterlinePair* _Val)
 	{
 		throw new NotSupportedException("aony");
 	}
 
-	/// <summary>Destructor of vector&lt;edgeCenterlinePair&gt;; the pair's destruction is not known.</summary>
+	/// <summary>Destroys a vector of edgeCenterlinePair; the pair's destruction is not known.</summary>
 	internal static unsafe void aolb(NativeInterop.PairVector* self)
 	{
 		throw new NotSupportedException("aolb");
 	}
 
-	/// <summary>_Tidy of the outer vector&lt;vector&lt;edgeCenterlinePair&gt;&gt; (ReleaseEntryHolder).</summary>
+	/// <summary>Frees the outer vector of edgeCenterlinePair vectors (ReleaseEntryHolder).</summary>
 	internal static unsafe void aolb(NativeInterop.EntryPool* pool)
 	{
 		throw new NotSupportedException("aolb");
 	}
 
-	/// <summary>_Destroy_range of vector&lt;edgeCenterlinePair&gt; elements.</summary>
+	/// <summary>Destroys the edgeCenterlinePair vectors in [first, last).</summary>
 	internal static unsafe void bdzv(NativeInterop.PairVector* first, NativeInterop.PairVector* last)
 	{
 		throw new NotSupportedException("bdzv");
 	}
 
-	/// <summary>~vector&lt;SDS2Member&gt; (= ~SDS2ExportData): the members' own destruction.</summary>
+	/// <summary>Destroys the SDS2Member vector (as destroying SDS2ExportData does): destroys the members.</summary>
 	internal static unsafe void ReleaseMemberVector(NativeInterop.MemberVector* self)
 	{
 		DestroyExportMembers((Core.SDS2.SDS2ExportData*)self);
 	}
 
-	/// <summary>~vector&lt;SDS2Member&gt; (ReleaseMemberVector) as called from ReplaceExportData (.6).</summary>
+	/// <summary>Destroys the SDS2Member vector (ReleaseMemberVector) as called from ReplaceExportData (.6).</summary>
 	internal static unsafe void amrr(NativeInterop.btv* self)
 	{
 		ReleaseMemberVector((NativeInterop.MemberVector*)self);
 	}
 
-	/// <summary>push_back of a 64-byte Contour; its copy is not known.</summary>
+	/// <summary>Appends a 64-byte Contour; its copy is not known.</summary>
 	internal static unsafe void avpt(NativeInterop.ContourContainer* self, Core.FenneVan.Contour* _Val)
 	{
 		throw new NotSupportedException("avpt");
@@ -589,7 +591,7 @@ internal partial class Module1
 		throw new NotSupportedException("akre");
 	}
 
-	/// <summary>push_back of a 16-byte StorageHandle; what the handle holds (its copy) is not known.</summary>
+	/// <summary>Appends a 16-byte StorageHandle; what the handle holds (its copy) is not known.</summary>
 	internal static unsafe void PushMaterial(NativeInterop.StorageBase* storage, NativeInterop.StorageHandle* material)
 	{
 		throw new NotSupportedException("PushMaterial");
@@ -602,7 +604,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// vector&lt;endPt&gt;::push_back(const&amp;) (NodeTraits: 40-byte elements, cap 461168601842738790 as
+	/// Appends a copy of an endPt (NodeTraits: 40-byte elements, cap 461168601842738790 as
 	/// MaxAllocatorCount). endPt (a gp_Pnt and scalars) is copied bytewise.
 	/// </summary>
 	internal static unsafe void AppendPoint(NativeInterop.NodeTraits* list, PointMerger.endPt* _Val)
@@ -610,27 +612,27 @@ internal partial class Module1
 		VectorPushBytes(list, VectorPlain, 40ul, MaxEndPointCount, _Val);
 	}
 
-	/// <summary>vector&lt;endPt&gt;::push_back(&amp;&amp;): the same bytewise copy as AppendPoint.</summary>
+	/// <summary>Appends an endPt moved in: the same bytewise copy as AppendPoint.</summary>
 	internal static unsafe void AppendPointTail(NativeInterop.NodeTraits* list, PointMerger.endPt* _Val)
 	{
 		VectorPushBytes(list, VectorPlain, 40ul, MaxEndPointCount, _Val);
 	}
 
 	/// <summary>
-	/// _Tidy of vector&lt;endPt&gt; (ClearPointList): nothing to destroy, buffer freed, vector left empty.
+	/// Frees the endPt vector (ClearPointList): nothing to destroy, buffer freed, vector left empty.
 	/// </summary>
 	internal static unsafe void ClearPoints(NativeInterop.NodeTraits* list)
 	{
 		VectorFreeStorage(list, VectorPlain);
 	}
 
-	/// <summary>_Reallocate_exactly of the vector ReserveVertices (.9) grows; its element size is not known.</summary>
+	/// <summary>Exact-capacity reallocation of the vector ReserveVertices (.9) grows; element size not known.</summary>
 	internal static unsafe void avcy(NativeInterop.VertexHolderPr* self, ulong _Newcapacity)
 	{
 		throw new NotSupportedException("avcy");
 	}
 
-	/// <summary>_Reallocate_exactly of the vector ReserveNativeVector (.10) grows; its element size is not known.</summary>
+	/// <summary>Exact-capacity reallocation of the vector ReserveNativeVector (.10) grows; element size not known.</summary>
 	internal static unsafe void adse(NativeInterop.NativeVector* vector, ulong _Newcapacity)
 	{
 		throw new NotSupportedException("adse");

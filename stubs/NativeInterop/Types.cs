@@ -1,5 +1,5 @@
-// Stand-in declarations of MSVC C++ runtime / STL types (containers, iterators, allocators, holders) the
-// native part uses; opaque, used through pointers.
+// Stand-in declarations of C++ runtime / standard library types (containers, iterators, allocators, holders)
+// the native part uses; opaque, used through pointers.
 
 namespace NativeInterop
 {

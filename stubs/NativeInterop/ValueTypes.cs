@@ -1,12 +1,12 @@
-// Stand-in declarations of MSVC C++ runtime / STL types the native part uses by value: <regex> flag
-// enums (values as in MSVC's <regex>), iterators passed by value, a predicate and the tag types
-// that tell constructor overloads apart.
+// Stand-in declarations of C++ runtime / standard library types the native part uses by value: regex flag
+// enums (values as in the native part's C++ standard library), iterators passed by value, a predicate and
+// the tag types that tell constructor overloads apart.
 
 using System.Runtime.InteropServices;
 
 namespace NativeInterop
 {
-    /// <summary>std::_Node_flags (flags of regex NFA nodes).</summary>
+    /// <summary>Flags of regex NFA nodes (negated, greedy, final, longest match).</summary>
     [System.Flags]
     public enum _Node_flags : int
     {
@@ -33,19 +33,19 @@ namespace NativeInterop
     /// <summary>Comparison predicate passed by value to RangesEqual (stateless).</summary>
     public unsafe struct Blob8Slot04 { }
 
-    /// <summary>std::_Zero_then_variadic_args_t (compressed-pair constructor tag).</summary>
+    /// <summary>Compressed-pair constructor tag: first member from no arguments, second from the rest.</summary>
     public struct _Zero_then_variadic_args_t { }
 
-    /// <summary>std::_One_then_variadic_args_t (compressed-pair constructor tag).</summary>
+    /// <summary>Compressed-pair constructor tag: first member from one argument, second from the rest.</summary>
     public struct _One_then_variadic_args_t { }
 
-    /// <summary>std::_Exact_args_t (tuple constructor tag).</summary>
+    /// <summary>Tuple constructor tag: one argument per element, taken as given.</summary>
     public struct _Exact_args_t { }
 }
 
 namespace NativeInterop.regex_constants
 {
-    /// <summary>std::regex_constants::match_flag_type.</summary>
+    /// <summary>Flags that steer a regex match or search and the formatting of its replacement.</summary>
     [System.Flags]
     public enum match_flag_type : int
     {
@@ -66,7 +66,7 @@ namespace NativeInterop.regex_constants
         _Skip_zero_length = 0x4000,
     }
 
-    /// <summary>std::regex_constants::syntax_option_type.</summary>
+    /// <summary>Regex syntax flags: the grammar to use and how to compile the pattern.</summary>
     [System.Flags]
     public enum syntax_option_type : int
     {

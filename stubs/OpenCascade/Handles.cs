@@ -1,4 +1,4 @@
-// Stand-in declarations of OpenCASCADE handle (opencascade::handle<T>) instantiations the native part uses;
+// Stand-in declarations of OpenCASCADE handle instantiations (one per referent type) the native part uses;
 // opaque, used through pointers. Each native handle is one 8-byte pointer to a Standard_Transient.
 
 public unsafe struct GeometryHandle { }

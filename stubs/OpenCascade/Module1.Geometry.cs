@@ -1,4 +1,4 @@
-// Stand-in for the OpenCASCADE gp routines (point distance, direction and vector angles, gp_Ax2 constructor) the native part calls.
+// Stand-in for the OpenCASCADE geometry routines (point distance, direction and vector angles, default gp_Ax2) the native part calls.
 
 using System;
 
@@ -8,7 +8,7 @@ internal partial class Module1
 	// (location gp_Pnt, main direction gp_Dir) followed by the Y direction and the X direction.
 
 	/// <summary>
-	/// gp_Pnt::Distance: the Euclidean distance between two points.
+	/// The Euclidean distance between two points.
 	/// </summary>
 	internal static unsafe double PointDistance(gp_Pnt* p1, gp_Pnt* p2)
 	{
@@ -21,7 +21,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gp_Pnt::Distance (same routine as PointDistance).
+	/// The distance between two points (same routine as PointDistance).
 	/// </summary>
 	internal static unsafe double aehh(gp_Pnt* p1, gp_Pnt* p2)
 	{
@@ -29,9 +29,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gp_Dir::Angle: the angle between two unit directions, 0 to pi. As in OCCT, acos is used
-	/// while |cos| is below sqrt(2)/2, and asin of the cross product's length otherwise, for
-	/// precision near 0 and pi.
+	/// The angle between two unit directions, 0 to pi. As in OCCT, acos is used while |cos| is
+	/// below sqrt(2)/2, and asin of the cross product's length otherwise, for precision near 0
+	/// and pi.
 	/// </summary>
 	internal static unsafe double AngleBetween(gp_Dir* direction, gp_Dir* Other)
 	{
@@ -54,7 +54,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gp_Dir::Angle (same routine as AngleBetween).
+	/// The angle between two unit directions (same routine as AngleBetween).
 	/// </summary>
 	internal static unsafe double ayll(gp_Dir* direction, gp_Dir* Other)
 	{
@@ -62,8 +62,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gp_Vec::Angle: both vectors are normalised and the gp_Dir angle between them returned.
-	/// A vector whose length is at most gp::Resolution() (the smallest normal double) raises
+	/// The angle between two vectors: both are normalised and the angle between the two directions
+	/// (AngleBetween) returned. A vector whose length is at most the smallest normal double raises
 	/// gp_VectorWithNullMagnitude in OCCT; here it throws InvalidOperationException.
 	/// </summary>
 	internal static unsafe double avyz(gp_Vec* theVector, gp_Vec* Other)
@@ -87,7 +87,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gp_Ax2 default constructor: location (0, 0, 0), main direction (0, 0, 1), Y direction
+	/// Sets a gp_Ax2 to the standard axes: location (0, 0, 0), main direction (0, 0, 1), Y direction
 	/// (0, 1, 0), X direction (1, 0, 0); twelve doubles.
 	/// </summary>
 	internal static unsafe void aeue(gp_Ax2* axis)
@@ -100,8 +100,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Writes a gp_XYZ to a native output stream (gp_XYZ::DumpJson or the program's own printing;
-	/// the stream is native and the format is not visible from the caller).
+	/// Writes a gp_XYZ to a native output stream (the stream is native and the format is not
+	/// visible from the caller).
 	/// </summary>
 	internal static unsafe void avwv(gp_XYZ* xyz, NativeInterop.NativeStream* os, ulong precision)
 	{

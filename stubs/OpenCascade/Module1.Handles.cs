@@ -1,19 +1,18 @@
-// Stand-in for the OpenCASCADE handle routines (opencascade::handle<T>, Standard_Transient reference counting) the native part calls.
+// Stand-in for the OpenCASCADE handle routines (handle assignment, Standard_Transient reference counting) the native part calls.
 
 using System;
 
 internal partial class Module1
 {
 	// A handle is one 8-byte word holding a Standard_Transient* (or null). Standard_Transient keeps
-	// its reference count and its virtual Delete() inside the native object; the native part never
+	// its reference count and its virtual delete routine inside the native object; the native part never
 	// reads either (no offset into a Standard_Transient occurs anywhere), so the count cannot be
 	// changed from here. Acquire and release therefore do nothing for a null pointer and throw for a
 	// live object.
 
 	/// <summary>
-	/// Standard_Transient::IncrementRefCounter, the second half of a handle copy (the copy
-	/// constructors Assign*Handle / CopyHandleFrom*: store the pointer, then acquire). Null is
-	/// ignored.
+	/// Adds one reference to a transient object: the second half of a handle copy (the
+	/// Assign*Handle / CopyHandleFrom* routines store the pointer, then acquire). Null is ignored.
 	/// </summary>
 	internal static unsafe void AcquireTransient(Standard_Transient* theEntity)
 	{
@@ -25,8 +24,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The release of a handle (handle::EndScope, the Release*Handle destructors): decrement the
-	/// reference count and Delete() the object when it reaches 0. Null is ignored.
+	/// The release of a handle (as the Release*Handle routines do): decrement the reference count
+	/// and delete the object when it reaches 0. Null is ignored.
 	/// </summary>
 	internal static unsafe void ReleaseTransient(Standard_Transient* theEntity)
 	{
@@ -38,8 +37,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::Assign(Standard_Transient*): nothing when the handle already holds thePtr; otherwise
-	/// release the old referent, store thePtr and acquire it.
+	/// Points a handle at thePtr: nothing when the handle already holds thePtr; otherwise release
+	/// the old referent, store thePtr and acquire it.
 	/// </summary>
 	internal static unsafe void AssignHandleEntity(void* handle, Standard_Transient* thePtr)
 	{
@@ -54,7 +53,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::Assign on the base transient handle a Geom_Curve handle is stored through
+	/// Points the base transient handle a Geom_Curve handle is stored through at thePtr
 	/// (AssignCurveHandle).
 	/// </summary>
 	internal static unsafe void AssignTransientHandle(opencascade.NullHandlePd* self, Standard_Transient* thePtr)
@@ -63,7 +62,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::Assign with the new pointer passed as its 64-bit value (AssignQcHandle).
+	/// Points a handle at the pointer passed as its 64-bit value (AssignQcHandle).
 	/// </summary>
 	internal static unsafe void AssignHandleValue(opencascade.NativeHandle004* self, long thePtr)
 	{
@@ -71,7 +70,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::Assign with the new pointer passed as its 64-bit value (AssignMeshHandleAai).
+	/// Points a handle at the pointer passed as its 64-bit value (AssignMeshHandleAai).
 	/// </summary>
 	internal static unsafe void awdw(opencascade.NativeRecord23* self, long thePtr)
 	{
@@ -79,7 +78,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::operator=(const handle&amp;) for a geometry handle; returns self.
+	/// Assigns one geometry handle to another; returns self.
 	/// </summary>
 	internal static unsafe GeometryHandle* avas(GeometryHandle* self, GeometryHandle* theOther)
 	{
@@ -88,7 +87,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::operator=(const handle&amp;) for a shape handle; returns self.
+	/// Assigns one shape handle to another; returns self.
 	/// </summary>
 	internal static unsafe ShapeHandle* avat(ShapeHandle* self, ShapeHandle* theOther)
 	{
@@ -97,7 +96,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// handle::operator=(const handle&amp;) for a transient handle; returns self.
+	/// Assigns one transient handle to another; returns self.
 	/// </summary>
 	internal static unsafe global::TransientHandle* avau(global::TransientHandle* self, global::TransientHandle* theOther)
 	{

@@ -9,8 +9,8 @@ internal partial class Module1
 	// told; each throws NotSupportedException naming itself.
 
 	/// <summary>
-	/// Standard_Failure::Raise: throws the given failure. A native OCCT exception object cannot be
-	/// thrown from managed code, so a managed exception stands for it.
+	/// Throws the given failure. A native OCCT exception object cannot be thrown from managed code,
+	/// so a managed exception stands for it.
 	/// </summary>
 	internal static unsafe void ayiw(Standard_Failure* theFailure)
 	{
@@ -18,7 +18,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ~math_FunctionSet, the base destructor of math_FunctionSetWithDerivatives. math_FunctionSet
+	/// Destroys the math_FunctionSet base part of a math_FunctionSetWithDerivatives. math_FunctionSet
 	/// is an interface without data members, so there is nothing to destroy.
 	/// </summary>
 	internal static unsafe void ReleaseFunctionSetBase(math_FunctionSet* self)
@@ -26,7 +26,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ~BRepPrim_GWedge, the base destructor of BRepPrim_Wedge (builder, shell, vertices, edges,
+	/// Destroys the BRepPrim_GWedge base part of a BRepPrim_Wedge (builder, shell, vertices, edges,
 	/// wires and faces of the wedge).
 	/// </summary>
 	internal static unsafe void ReleaseGWedge(BRepPrim_GWedge* self)
@@ -35,7 +35,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Extrema_ExtCC constructor with two tolerances (1e-10 each at the call site).
+	/// Sets up an Extrema_ExtCC with two tolerances (1e-10 each at the call site).
 	/// </summary>
 	internal static unsafe void ayth(Extrema_ExtCC* extrema, double TolC1, double TolC2)
 	{
@@ -43,7 +43,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// BRepExtrema_ShapeProximity constructor with a tolerance (0.0 at the call site).
+	/// Sets up a BRepExtrema_ShapeProximity with a tolerance (0.0 at the call site).
 	/// </summary>
 	internal static unsafe void aytr(BRepExtrema_ShapeProximity* proximity, double theTolerance)
 	{
@@ -51,7 +51,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// NCollection_IncAllocator constructor with a block size (24600 at the call site).
+	/// Sets up an NCollection_IncAllocator with a block size (24600 at the call site).
 	/// </summary>
 	internal static unsafe void aytn(NCollection_IncAllocator* allocator, ulong theBlockSize)
 	{
@@ -59,7 +59,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of gp_VectorWithNullMagnitude.
+	/// The type descriptor handle of gp_VectorWithNullMagnitude.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* avyu()
 	{
@@ -67,7 +67,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of IMeshData_Shape.
+	/// The type descriptor handle of IMeshData_Shape.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* awed()
 	{
@@ -75,7 +75,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of IMeshTools_ModelBuilder.
+	/// The type descriptor handle of IMeshTools_ModelBuilder.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* awee()
 	{
@@ -83,7 +83,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of IMeshData_ParametersList.
+	/// The type descriptor handle of IMeshData_ParametersList.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* awef()
 	{
@@ -91,7 +91,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of IMeshData_Model.
+	/// The type descriptor handle of IMeshData_Model.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* aweg()
 	{
@@ -99,7 +99,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of IMeshTools_ModelAlgo.
+	/// The type descriptor handle of IMeshTools_ModelAlgo.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* aweh()
 	{
@@ -107,7 +107,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The type descriptor (Standard_Type handle) of IMeshTools_Context.
+	/// The type descriptor handle of IMeshTools_Context.
 	/// </summary>
 	internal static unsafe opencascade.NativeHandle126* awei()
 	{
@@ -115,7 +115,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destructor of a 24-byte NCollection list node (DeleteMeshNode frees the node afterwards).
+	/// Destroys a 24-byte list node in place (DeleteMeshNode frees the node afterwards).
 	/// </summary>
 	internal static unsafe void awdv(dex.Node* node)
 	{
@@ -123,7 +123,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ~TCollection_ExtendedString (the name at the start of a Graphic3d_AxisAspect).
+	/// Destroys a TCollection_ExtendedString (the name at the start of a Graphic3d_AxisAspect).
 	/// </summary>
 	internal static unsafe void DestroyExtendedString(TCollection_ExtendedString* theString)
 	{
@@ -131,8 +131,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Scalar deleting destructor of the object an ObjectHandle1 slot holds (flags 0: destroy
-	/// without freeing).
+	/// Destroys the object an ObjectHandle1 slot holds (flags 0: destroy without freeing).
 	/// </summary>
 	internal static unsafe void DeleteObjectHandle(opencascade.ObjectHandle1* self, uint flags)
 	{
@@ -140,7 +139,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Base destructor of SelectMgr_EntityOwner.
+	/// Destroys the SelectMgr_EntityOwner base part of an owner.
 	/// </summary>
 	internal static unsafe void DisposeEntityOwnerBase(SelectMgr_EntityOwner* owner, int flags)
 	{
@@ -148,7 +147,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Base destructor of OSD_Chronometer.
+	/// Destroys the OSD_Chronometer base part of a chronometer.
 	/// </summary>
 	internal static unsafe void DisposeChronometerBase(OSD_Chronometer* chronometer, bool flag)
 	{
@@ -156,7 +155,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Base destructor of NCollection_SparseArrayBase::Iterator.
+	/// Destroys the NCollection_SparseArrayBase.Iterator base part of an iterator.
 	/// </summary>
 	internal static unsafe void DisposeIteratorBase(NCollection_SparseArrayBase.Iterator* iterator, long flags)
 	{

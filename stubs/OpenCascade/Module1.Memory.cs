@@ -1,4 +1,4 @@
-// Stand-in for the OpenCASCADE memory routines (Standard::Allocate, Standard::Free) the native part calls.
+// Stand-in for the OpenCASCADE memory routines (allocate a cleared block, free a block) the native part calls.
 
 using System;
 using System.Runtime.InteropServices;
@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	/// <summary>
-	/// Standard::Allocate: a block of theSize bytes from the process heap. The block is cleared,
-	/// as OCCT's default memory manager does (MMGT_CLEAR=1). Release it with FreeUnmanaged.
+	/// Allocates a block of theSize bytes from the process heap. The block is cleared, as OCCT's
+	/// default memory manager does. Release it with FreeUnmanaged.
 	/// </summary>
 	internal static unsafe void* AllocateUnmanaged(ulong theSize)
 	{
@@ -24,7 +24,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Standard::Allocate (same routine as AllocateUnmanaged).
+	/// Allocates a cleared block of theSize bytes (same routine as AllocateUnmanaged).
 	/// </summary>
 	internal static unsafe void* ayiy(ulong theSize)
 	{
@@ -32,8 +32,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Standard::Free: returns a block from AllocateUnmanaged / ayiy to the process heap. Null is
-	/// ignored.
+	/// Returns a block from AllocateUnmanaged / ayiy to the process heap. Null is ignored.
 	/// </summary>
 	internal static unsafe void FreeUnmanaged(void* theAddress)
 	{

@@ -7,12 +7,12 @@ internal partial class Module1
 {
 	// TopoDS_Shape (and Edge, Face, Wire, Shell, Vertex, Compound over it) is 24 bytes: word 0 the
 	// TShape handle, word 1 the TopLoc_Location (one handle to its item list), then the
-	// TopAbs_Orientation int at byte 16.
+	// orientation int at byte 16.
 
 	/// <summary>
-	/// TopoDS_Shape copy constructor into raw storage: copies both handles and the orientation and
-	/// acquires each non-null handle. Used for allocator::construct (placement copy), so dst is not
-	/// read first.
+	/// Copies a shape into uninitialised storage: copies both handles and the orientation and
+	/// acquires each non-null handle. Used where containers construct elements in place, so dst is
+	/// not read first.
 	/// </summary>
 	internal static unsafe void ConstructTopoShape(TopoDS_Shape* dst, TopoDS_Shape* src)
 	{
@@ -26,7 +26,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape copy constructor (same routine as ConstructTopoShape).
+	/// Copies a shape into uninitialised storage (same routine as ConstructTopoShape).
 	/// </summary>
 	internal static unsafe void CopyTopoShape(TopoDS_Shape* dst, TopoDS_Shape* src)
 	{
@@ -34,7 +34,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape copy constructor (same routine as ConstructTopoShape).
+	/// Copies a shape into uninitialised storage (same routine as ConstructTopoShape).
 	/// </summary>
 	internal static unsafe void acvx(TopoDS_Shape* dst, TopoDS_Shape* src)
 	{
@@ -42,8 +42,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape::operator=: assigns the TShape handle and the location handle (each releases
-	/// its old referent and acquires the new one unless both are the same), then the orientation.
+	/// Assigns one shape to another: the TShape handle and the location handle (each releases its
+	/// old referent and acquires the new one unless both are the same), then the orientation.
 	/// </summary>
 	internal static unsafe void AssignTopoShape(TopoDS_Shape* target, TopoDS_Shape* source)
 	{
@@ -53,7 +53,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape::operator= (same routine as AssignTopoShape).
+	/// Assigns one shape to another (same routine as AssignTopoShape).
 	/// </summary>
 	internal static unsafe void bdoj(TopoDS_Shape* target, TopoDS_Shape* source)
 	{
@@ -61,7 +61,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ~TopoDS_Shape: releases the location handle, then the TShape handle, and clears both words.
+	/// Destroys a shape: releases the location handle, then the TShape handle, and clears both words.
 	/// </summary>
 	internal static unsafe void DestroyTopoShape(TopoDS_Shape* shape)
 	{
@@ -75,7 +75,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ~TopoDS_Shape (same routine as DestroyTopoShape).
+	/// Destroys a shape (same routine as DestroyTopoShape).
 	/// </summary>
 	internal static unsafe void acvi(TopoDS_Shape* shape)
 	{
@@ -83,9 +83,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape::HashCode(theUpperBound): a value in 1..theUpperBound. It hashes the TShape
-	/// address only (folded to 32 bits as OCCT folds pointers), so shapes that are IsSame or IsEqual
-	/// always hash alike; the location is left out because its items cannot be read here.
+	/// A hash of a shape in 1..theUpperBound. It hashes the TShape address only (folded to 32 bits
+	/// as OCCT folds pointers), so shapes that afks or afjv finds equal always hash alike; the
+	/// location is left out because its items cannot be read here.
 	/// </summary>
 	internal static unsafe int aylv(TopoDS_Shape* shape, int theUpperBound)
 	{
@@ -99,7 +99,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape::IsSame: same TShape and equal locations; the orientation is ignored.
+	/// Whether two shapes have the same TShape and equal locations; the orientation is ignored.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool afks(TopoDS_Shape* S1, TopoDS_Shape* S2)
@@ -112,7 +112,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopoDS_Shape::IsEqual: same TShape, same orientation and equal locations.
+	/// Whether two shapes have the same TShape, the same orientation and equal locations.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool afjv(TopoDS_Shape* shape, TopoDS_Shape* theOther)
@@ -133,9 +133,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TopLoc_Location::IsEqual. Locations holding the same item list (including two identity
-	/// locations, both null) are equal; an identity location never equals another one. Otherwise
-	/// OCCT compares the items (datum and power) one by one, and their layout is not visible here.
+	/// Whether two locations are equal. Locations holding the same item list (including two
+	/// identity locations, both null) are equal; an identity location never equals another one.
+	/// Otherwise OCCT compares the items (datum and power) one by one, and their layout is not
+	/// visible here.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool aylu(TopLoc_Location* location, TopLoc_Location* Other)

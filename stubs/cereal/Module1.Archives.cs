@@ -1,4 +1,4 @@
-// Stand-in for the cereal XML archive node routines (startNode, finishNode, insertType, class versions) the native part calls.
+// Stand-in for the cereal XML archive node routines (open and leave nodes, type attributes, class versions) the native part calls.
 
 using System;
 
@@ -10,7 +10,7 @@ internal partial class Module1
 	// to the first of their group.
 
 	/// <summary>
-	/// XMLOutputArchive::startNode: opens an output node named by the pending name.
+	/// Opens an output node named by the pending name.
 	/// </summary>
 	internal static unsafe void StartOutputNode(cereal.XMLOutputArchive* ar)
 	{
@@ -18,7 +18,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::startNode (same routine as StartOutputNode).
+	/// Opens an output node named by the pending name (same routine as StartOutputNode).
 	/// </summary>
 	internal static unsafe void ahdu(cereal.XMLOutputArchive* ar)
 	{
@@ -26,7 +26,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::startNode (same routine as StartOutputNode).
+	/// Opens an output node named by the pending name (same routine as StartOutputNode).
 	/// </summary>
 	internal static unsafe void BeginOutputNode(cereal.XMLOutputArchive* ar)
 	{
@@ -34,7 +34,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::startNode (same routine as StartOutputNode).
+	/// Opens an output node named by the pending name (same routine as StartOutputNode).
 	/// </summary>
 	internal static unsafe void ProcessOutputPrologue(cereal.XMLOutputArchive* ar)
 	{
@@ -42,8 +42,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType&lt;vector&lt;SDS2Member&gt;&gt;: adds the type attribute to the
-	/// current node when the archive writes types. It does not close the node.
+	/// Adds the type attribute for a vector of SDS2Member to the current node when the archive
+	/// writes types. It does not close the node.
 	/// </summary>
 	internal static unsafe void FinishMemberVectorNode(cereal.XMLOutputArchive* ar)
 	{
@@ -51,8 +51,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType&lt;SDS2Member&gt;: adds the type attribute to the current node
-	/// when the archive writes types. It does not close the node.
+	/// Adds the type attribute for an SDS2Member to the current node when the archive writes
+	/// types. It does not close the node.
 	/// </summary>
 	internal static unsafe void FinishMemberNode(cereal.XMLOutputArchive* ar)
 	{
@@ -60,8 +60,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType&lt;int&gt;: adds the type attribute to the current node when the
-	/// archive writes types. It does not close the node.
+	/// Adds the type attribute for an int to the current node when the archive writes types. It does
+	/// not close the node.
 	/// </summary>
 	internal static unsafe void FinishIntNode(cereal.XMLOutputArchive* ar)
 	{
@@ -69,8 +69,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType&lt;vector&lt;SDS2Location&gt;&gt;: adds the type attribute to the
-	/// current node when the archive writes types. It does not close the node.
+	/// Adds the type attribute for a vector of SDS2Location to the current node when the archive
+	/// writes types. It does not close the node.
 	/// </summary>
 	internal static unsafe void FinishLocationsNode(cereal.XMLOutputArchive* ar)
 	{
@@ -78,8 +78,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType&lt;bool&gt;: adds the type attribute to the current node when
-	/// the archive writes types. It does not close the node.
+	/// Adds the type attribute for a bool to the current node when the archive writes types. It does
+	/// not close the node.
 	/// </summary>
 	internal static unsafe void FinishBoolNode(cereal.XMLOutputArchive* ar)
 	{
@@ -87,8 +87,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType&lt;SDS2Location&gt;: adds the type attribute to the current node
-	/// when the archive writes types. It does not close the node.
+	/// Adds the type attribute for an SDS2Location to the current node when the archive writes
+	/// types. It does not close the node.
 	/// </summary>
 	internal static unsafe void FinishLocationNode(cereal.XMLOutputArchive* ar)
 	{
@@ -96,7 +96,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::insertType, called by SaveDouble (same routine as FinishLocationNode).
+	/// Adds a type attribute to the current node, called by SaveDouble (same routine as
+	/// FinishLocationNode).
 	/// </summary>
 	internal static unsafe void apgc(cereal.XMLOutputArchive* ar)
 	{
@@ -160,7 +161,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::startNode: enters the next input node.
+	/// Enters the next input node.
 	/// </summary>
 	internal static unsafe void StartInputNode(cereal.XMLInputArchive* ar)
 	{
@@ -168,7 +169,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::startNode (same routine as StartInputNode).
+	/// Enters the next input node (same routine as StartInputNode).
 	/// </summary>
 	internal static unsafe void ahec(cereal.XMLInputArchive* ar)
 	{
@@ -176,7 +177,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::startNode (same routine as StartInputNode).
+	/// Enters the next input node (same routine as StartInputNode).
 	/// </summary>
 	internal static unsafe void BeginInputNode(cereal.XMLInputArchive* ar)
 	{
@@ -184,7 +185,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::startNode (same routine as StartInputNode).
+	/// Enters the next input node (same routine as StartInputNode).
 	/// </summary>
 	internal static unsafe void ProcessInputPrologue(cereal.XMLInputArchive* ar)
 	{
@@ -192,7 +193,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::finishNode: leaves the current input node.
+	/// Leaves the current input node.
 	/// </summary>
 	internal static unsafe void FinishInputNode(cereal.XMLInputArchive* ar)
 	{
@@ -200,7 +201,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::finishNode (same routine as FinishInputNode).
+	/// Leaves the current input node (same routine as FinishInputNode).
 	/// </summary>
 	internal static unsafe void ahed(cereal.XMLInputArchive* ar)
 	{
@@ -208,7 +209,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::finishNode (same routine as FinishInputNode).
+	/// Leaves the current input node (same routine as FinishInputNode).
 	/// </summary>
 	internal static unsafe void EndInputNode(cereal.XMLInputArchive* ar)
 	{
@@ -216,7 +217,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::finishNode (same routine as FinishInputNode).
+	/// Leaves the current input node (same routine as FinishInputNode).
 	/// </summary>
 	internal static unsafe void ProcessInputEpilogue(cereal.XMLInputArchive* ar)
 	{

@@ -1,16 +1,16 @@
-// Stand-in for the cereal archive process<T> routines (prologue, the type's serialize function, epilogue) the native part calls.
+// Stand-in for the cereal archive routines that serialize one value (prologue, the type's serialize function, epilogue) the native part calls.
 
 using System;
 
 internal partial class Module1
 {
-	// process<T> runs cereal's prologue for T on the archive (start a node, set a name), calls T's
-	// own save/load function, then the epilogue. The archive base is an opaque stand-in and whether
+	// Each routine runs cereal's prologue for its type on the archive (start a node, set a name), calls
+	// the type's own save/load function, then the epilogue. The archive base is an opaque stand-in and whether
 	// it saves or loads is not visible from the calls, so each routine throws NotSupportedException
 	// naming itself.
 
 	/// <summary>
-	/// process&lt;LinkHead&gt;.
+	/// Serializes a LinkHead through the archive.
 	/// </summary>
 	internal static unsafe void SerializeHead(cereal.ArchiveBase* archive, cereal.LinkHead* head)
 	{
@@ -18,7 +18,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;LinkChild&gt;.
+	/// Serializes a LinkChild through the archive.
 	/// </summary>
 	internal static unsafe void SerializeChildHead(cereal.ArchiveBase* archive, cereal.LinkChild* head)
 	{
@@ -26,7 +26,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;LinkItem&gt;.
+	/// Serializes a LinkItem through the archive.
 	/// </summary>
 	internal static unsafe void SerializeLinkItem(cereal.ArchiveBase* archive, cereal.LinkItem* item)
 	{
@@ -34,7 +34,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;cbt&gt; (the first field of SaveArchiveNodes).
+	/// Serializes a cbt through the archive (the first field of SaveArchiveNodes).
 	/// </summary>
 	internal static unsafe void aodh(cereal.ArchiveBase* archive, NativeInterop.cbt* head)
 	{
@@ -42,7 +42,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;NamedValue&gt; (the cfq fields of SaveArchiveNodes and the calls below it).
+	/// Serializes a NamedValue through the archive (the cfq fields of SaveArchiveNodes and the calls below it).
 	/// </summary>
 	internal static unsafe void apex(cereal.ArchiveBase* archive, cereal.NamedValue* value)
 	{
@@ -50,7 +50,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveBody&gt; (SaveArchiveBlock, SaveArchiveTail).
+	/// Serializes an ArchiveBody through the archive (SaveArchiveBlock, SaveArchiveTail).
 	/// </summary>
 	internal static unsafe void apfq(cereal.ArchiveBase* archive, cereal.ArchiveBody* body)
 	{
@@ -58,7 +58,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;NamedValue&gt;.
+	/// Serializes a NamedValue through the archive.
 	/// </summary>
 	internal static unsafe void SerializeNamedValue(cereal.ArchiveBase* archive, cereal.NamedValue* value)
 	{
@@ -66,7 +66,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;NamedList&gt;.
+	/// Serializes a NamedList through the archive.
 	/// </summary>
 	internal static unsafe void SerializeNamedList(cereal.ArchiveBase* archive, cereal.NamedList* list)
 	{
@@ -74,7 +74,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;NamedPointer&gt;.
+	/// Serializes a NamedPointer through the archive.
 	/// </summary>
 	internal static unsafe void SerializeNamedPointer(cereal.ArchiveBase* archive, cereal.NamedPointer* pointer)
 	{
@@ -82,7 +82,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveBody&gt;.
+	/// Serializes an ArchiveBody through the archive.
 	/// </summary>
 	internal static unsafe void SerializeArchiveBody(cereal.ArchiveBase* archive, cereal.ArchiveBody* body)
 	{
@@ -90,7 +90,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveNode&gt;.
+	/// Serializes an ArchiveNode through the archive.
 	/// </summary>
 	internal static unsafe void SerializeArchiveNode(cereal.ArchiveBase* archive, cereal.ArchiveNode* node)
 	{
@@ -98,7 +98,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveFace&gt;.
+	/// Serializes an ArchiveFace through the archive.
 	/// </summary>
 	internal static unsafe void SerializeArchiveFace(cereal.ArchiveBase* archive, cereal.ArchiveFace* face)
 	{
@@ -106,7 +106,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveHole&gt;.
+	/// Serializes an ArchiveHole through the archive.
 	/// </summary>
 	internal static unsafe void SerializeArchiveHole(cereal.ArchiveBase* archive, cereal.ArchiveHole* hole)
 	{
@@ -114,7 +114,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveNode&gt; (the head of SerializeHeadAndBody).
+	/// Serializes an ArchiveNode through the archive (the head of SerializeHeadAndBody).
 	/// </summary>
 	internal static unsafe void ProcessArchiveHead(cereal.ArchiveBase* archive, cereal.ArchiveNode* head)
 	{
@@ -122,7 +122,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// process&lt;ArchiveBody&gt; (the body of SerializeHeadAndBody).
+	/// Serializes an ArchiveBody through the archive (the body of SerializeHeadAndBody).
 	/// </summary>
 	internal static unsafe void ProcessArchiveBody(cereal.ArchiveBase* archive, cereal.ArchiveBody* body)
 	{

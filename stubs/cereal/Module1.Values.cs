@@ -1,4 +1,4 @@
-// Stand-in for the cereal XML archive value routines (saveValue, loadValue, loadSize) the native part calls.
+// Stand-in for the cereal XML archive routines that write or read one value (and an item count) the native part calls.
 
 using System;
 
@@ -8,7 +8,7 @@ internal partial class Module1
 	// archive object; each routine throws NotSupportedException naming itself.
 
 	/// <summary>
-	/// XMLOutputArchive::saveValue(int).
+	/// Writes an int as the value of the current output node.
 	/// </summary>
 	internal static unsafe void SaveIntValue(cereal.XMLOutputArchive* ar, int* value)
 	{
@@ -16,7 +16,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::saveValue(bool).
+	/// Writes a bool as the value of the current output node.
 	/// </summary>
 	internal static unsafe void SaveBoolValue(cereal.XMLOutputArchive* ar, bool* value)
 	{
@@ -24,7 +24,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLOutputArchive::saveValue(double).
+	/// Writes a double as the value of the current output node.
 	/// </summary>
 	internal static unsafe void apgd(cereal.XMLOutputArchive* ar, double* value)
 	{
@@ -32,7 +32,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::loadValue(int&amp;).
+	/// Reads the value of the current input node into an int.
 	/// </summary>
 	internal static unsafe void LoadIntValue(cereal.XMLInputArchive* ar, int* value)
 	{
@@ -40,7 +40,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::loadValue(bool&amp;).
+	/// Reads the value of the current input node into a bool.
 	/// </summary>
 	internal static unsafe void LoadBoolValue(cereal.XMLInputArchive* ar, bool* value)
 	{
@@ -48,7 +48,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::loadValue(double&amp;).
+	/// Reads the value of the current input node into a double.
 	/// </summary>
 	internal static unsafe void ahef(cereal.XMLInputArchive* ar, double* value)
 	{
@@ -56,7 +56,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::loadValue(std::string&amp;).
+	/// Reads the value of the current input node into a string (str).
 	/// </summary>
 	internal static unsafe void apdy(cereal.XMLInputArchive* ar, NativeInterop.KeyValue* str)
 	{
@@ -64,8 +64,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// XMLInputArchive::loadSize(size_t&amp;): the caller passes the size tag's pointer to the count
-	/// (a ulong*) as its 64-bit value.
+	/// Reads the item count of the current input node (its number of child nodes) into the count: the
+	/// caller passes the size tag's pointer to the count (a ulong*) as its 64-bit value.
 	/// </summary>
 	internal static unsafe void LoadMemberItems(cereal.XMLInputArchive* ar, long size)
 	{

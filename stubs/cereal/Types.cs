@@ -1,6 +1,6 @@
 // Stand-in declarations of cereal (XML archive) types the native part uses; opaque, used through pointers.
 
-// Module1.6 names cereal::NamedValue "cfq" (Module1.7 spells it out); both must be one type.
+// Module1.6's cfq and the NamedValue that Module1.7 names are the same type, so both must be one type.
 global using cfq = cereal.NamedValue;
 
 namespace cereal

@@ -69,15 +69,15 @@ namespace Core.SDS2
       this._stopWatch = new System.Diagnostics.Stopwatch();
     }
 
-    /// <summary>
-    /// Both paths release native memory first. The finally ensures the base dispose still runs if
-    /// the release throws.
-    /// </summary>
     ~SDS2PartVM()
     {
       Dispose(false);
     }
 
+    /// <summary>
+    /// Both paths release native memory first. The finally ensures the base dispose still runs if
+    /// the release throws.
+    /// </summary>
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose(bool disposing)
     {
