@@ -74,7 +74,7 @@ internal partial class Module1 {
         return *_Last - *_First;
     }
     internal static unsafe sbyte* OffsetPointer(sbyte** _It, long _Off) {
-        return *_It;
+        return *_It + _Off;
     }
     /// <summary>
     /// This is one link of the same chain: the list head first, then everything after it in order.

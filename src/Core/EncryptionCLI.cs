@@ -112,29 +112,43 @@ namespace Core
       fileAESKeyLength = BitConverter.GetBytes(fileAESKeyLengthValue);
       int fileAESIVLengthValue = aesYekFek.IV.Length;
       fileAESIVLength = BitConverter.GetBytes(fileAESIVLengthValue);
-      outStream = new FileStream(outFile, FileMode.Create);
-      outStream.Write(fileAESKeyLength, 0, SIZE_OF_INT);
-      outStream.Write(fileAESIVLength, 0, SIZE_OF_INT);
-      outStream.Write(fileAESKey, 0, fileAESKeyLengthValue);
-      outStream.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
-      cs = new CryptoStream(outStream, encryptor, CryptoStreamMode.Write);
-      blockBits = aesYekFek.BlockSize / 8;
-      blockBytes = new byte[blockBits];
-      inStream = new FileStream(@in, FileMode.Open);
-
-      do
+      outStream = null;
+      cs = null;
+      inStream = null;
+      // The streams and the AES object are closed even when reading or writing fails, so no
+      // file stays locked.
+      try
       {
-        readValue = inStream.Read(blockBytes, 0, blockBits);
-        cs.Write(blockBytes, 0, readValue);
-      } while (readValue > 0);
-      inStream.Close();
-      inStream?.Dispose();
-      cs.FlushFinalBlock();
-      cs.Close();
-      cs?.Dispose();
-      outStream.Close();
-      outStream?.Dispose();
-      aesYekFek?.Dispose();
+        outStream = new FileStream(outFile, FileMode.Create);
+        outStream.Write(fileAESKeyLength, 0, SIZE_OF_INT);
+        outStream.Write(fileAESIVLength, 0, SIZE_OF_INT);
+        outStream.Write(fileAESKey, 0, fileAESKeyLengthValue);
+        outStream.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
+        cs = new CryptoStream(outStream, encryptor, CryptoStreamMode.Write);
+        blockBits = aesYekFek.BlockSize / 8;
+        blockBytes = new byte[blockBits];
+        inStream = new FileStream(@in, FileMode.Open);
+
+        do
+        {
+          readValue = inStream.Read(blockBytes, 0, blockBits);
+          cs.Write(blockBytes, 0, readValue);
+        } while (readValue > 0);
+        inStream.Close();
+        inStream?.Dispose();
+        cs.FlushFinalBlock();
+        cs.Close();
+        cs?.Dispose();
+        outStream.Close();
+        outStream?.Dispose();
+      }
+      finally
+      {
+        inStream?.Dispose();
+        cs?.Dispose();
+        outStream?.Dispose();
+        aesYekFek?.Dispose();
+      }
     }
 
     /// <summary>

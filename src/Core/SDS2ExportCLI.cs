@@ -27,7 +27,7 @@ namespace Core
             _dataAnalyzed = false;
             _analysis = new SDS2.SDS2AnalysisCLI();
             // The instance subscribes to singleton events, and these references keep it reachable
-            // for as long as the singletons live.
+            // until Dispose removes them.
             SDS2VisualizationCLI.Instance.OnInitialized += _onVisInitialized;
             SettingsManagerCLI.BaseInstance.BaseSettings();
             SDS2SettingsManagerCLI.Instance.RedoAnalysisSavedChanges += _redoAnalysis;
@@ -65,6 +65,9 @@ namespace Core
 
         private void _releaseManaged()
         {
+            SDS2VisualizationCLI.Instance.OnInitialized -= _onVisInitialized;
+            SDS2SettingsManagerCLI.Instance.RedoAnalysisSavedChanges -= _redoAnalysis;
+            SDS2SettingsManagerCLI.Instance.NameFormatChanged -= _nameFormatChanged;
         }
         #endregion
 
@@ -128,7 +131,9 @@ namespace Core
                 _visWorker.RunWorkerCompleted += _visualizationWorkCompleted;
                 _visWorker.RunWorkerAsync();
                 // This is an interval of 60000 ms. AutoReset lets the handler fire again every
-                // minute until the work completes or is cancelled.
+                // minute until the work completes or is cancelled. A timer left by an earlier run
+                // is released first.
+                _cancellationTimer?.Dispose();
                 _cancellationTimer = new Timer(60000);
                 _cancellationTimer.Elapsed += _visualizationWorkCancellationOnElapsed;
                 _cancellationTimer.AutoReset = true;
@@ -222,9 +227,10 @@ namespace Core
         }
         private void _waitForInputFromConsole()
         {
-            // Peek returns -1 while no data has arrived on standard input, so this runs on a pool
-            // thread and polls every 500 ms instead of blocking the UI.
-            if (Console.In.Peek() == -1)
+            // Peek waits for the first data and returns -1 only at the end of standard input, or
+            // when there is none. Input that is not redirected is polled every 500 ms on this pool
+            // thread; redirected input that has ended is read as it is.
+            if (Console.In.Peek() == -1 && !Console.IsInputRedirected)
             {
                 do
                 {
@@ -334,12 +340,15 @@ namespace Core
         /// </summary>
         private void _visualizationWorkCancellationOnElapsed(object sender, ElapsedEventArgs e)
         {
-            if (_cancellationTimer != null && _visWorker != null)
+            // Read once, because the worker's completion on the UI thread may clear both fields.
+            Timer timer = _cancellationTimer;
+            BackgroundWorker worker = _visWorker;
+            if (timer != null && worker != null)
             {
-                _cancellationTimer.Stop();
+                timer.Stop();
                 // With no OnKeepWorking subscriber, raise_OnKeepWorking returns false, so a
                 // still-busy analysis is cancelled after the first minute.
-                if (_visWorker.IsBusy && raise_OnKeepWorking() == false)
+                if (worker.IsBusy && raise_OnKeepWorking() == false)
                 {
                     _cancel = true;
                     // Cancellation is cooperative: the analysis sees this flag, and the worker is
@@ -492,9 +501,11 @@ namespace Core
                 string fileName = data.FileName;
                 // Truncate overwrites an existing file in place, and CreateNew makes a missing
                 // one. A file created between this check and the open makes the constructor throw.
-                FileStream output = new FileStream(fileName, File.Exists(fileName) ? FileMode.Truncate : FileMode.CreateNew);
-                data.Stream.WriteTo(output);
-                output.Close();
+                using (FileStream output = new FileStream(fileName, File.Exists(fileName) ? FileMode.Truncate : FileMode.CreateNew))
+                {
+                    data.Stream.WriteTo(output);
+                    output.Close();
+                }
                 raise_MessageUser("Save successful.");
                 if (SettingsManagerCLI.BaseInstance.BaseSettings().OpenDirectoryOnSuccessfulExport)
                 {
@@ -548,10 +559,12 @@ namespace Core
                         }
                         // CreateNew still throws if another writer takes the name between the
                         // check and the open.
-                        FileStream output = new FileStream(filePath, 
-                            FileMode.CreateNew);
-                        stream.WriteTo(output);
-                        output.Close();
+                        using (FileStream output = new FileStream(filePath, 
+                            FileMode.CreateNew))
+                        {
+                            stream.WriteTo(output);
+                            output.Close();
+                        }
                     }
                 }
                 progress += (int)progressearned;

@@ -180,9 +180,11 @@ namespace Core
 			if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				var filePath = saveFileDialog.FileName;
-				System.IO.StreamWriter file = new System.IO.StreamWriter(filePath);
-				file.Write(SDS2ExportCLI.Data);
-				file.Close();
+				using (System.IO.StreamWriter file = new System.IO.StreamWriter(filePath))
+				{
+					file.Write(SDS2ExportCLI.Data);
+					file.Close();
+				}
 			}
 		}
 	}

@@ -40,6 +40,7 @@ namespace Core
 				ViewInstance* oldInstance = _viewInstance;
 				Module1.DestroyViewInstance(oldInstance);
 				Module1.delete(oldInstance, 48);
+				_viewInstance = null;
 			}
 			
 			ViewInstance* vi = (ViewInstance*)Module1.@new(48);
