@@ -91,13 +91,13 @@ internal partial class Module1
 		return (void*)user;
 	}
 
-	/// <summary>acue under the name the .4 callers use.</summary>
+	/// <summary>acue under the name the Module1.ShapeListsAndArchives callers use.</summary>
 	internal static unsafe void* AllocateAligned(ulong bytes)
 	{
 		return acue(bytes);
 	}
 
-	/// <summary>acue under the name the .8 callers use.</summary>
+	/// <summary>acue under the name the Module1.MaterialAnalysis callers use.</summary>
 	internal static unsafe void* AllocateManuallyVectorAligned(ulong bytes)
 	{
 		return acue(bytes);
@@ -146,7 +146,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same routine as MoveBytes, under the name CopyRangeForward (.7) uses.
+	/// The same routine as MoveBytes, under the name CopyRangeForward uses.
 	/// </summary>
 	internal static unsafe void MoveBytesForward(sbyte* first, sbyte* last, sbyte* dest)
 	{

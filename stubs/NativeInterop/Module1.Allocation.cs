@@ -13,13 +13,13 @@ internal partial class Module1
 		throw new OverflowException("bad array new length");
 	}
 
-	/// <summary>acud under the name the .4 callers use.</summary>
+	/// <summary>acud under the name the Module1.ShapeListsAndArchives callers use.</summary>
 	internal static void ThrowBadArrayLength()
 	{
 		acud();
 	}
 
-	/// <summary>acud under the name the .8 callers use.</summary>
+	/// <summary>acud under the name the Module1.MaterialAnalysis callers use.</summary>
 	internal static void ThrowBadArrayNewLength()
 	{
 		acud();
@@ -33,25 +33,25 @@ internal partial class Module1
 		throw new InvalidOperationException("vector too long");
 	}
 
-	/// <summary>The same routine as akxg, as called from .5.</summary>
+	/// <summary>The same routine as akxg, as called from Module1.Holders.</summary>
 	internal static void aoqn()
 	{
 		akxg();
 	}
 
-	/// <summary>The same routine as akxg, as called from ReserveVertices (.9).</summary>
+	/// <summary>The same routine as akxg, as called from ReserveVertices.</summary>
 	internal static void aeav()
 	{
 		akxg();
 	}
 
-	/// <summary>The same routine as akxg, as called from ReserveWires (.9).</summary>
+	/// <summary>The same routine as akxg, as called from ReserveWires.</summary>
 	internal static void afsq()
 	{
 		akxg();
 	}
 
-	/// <summary>The same routine as akxg, as called from ReserveNativeVector (.10).</summary>
+	/// <summary>The same routine as akxg, as called from ReserveNativeVector.</summary>
 	internal static void adsd()
 	{
 		akxg();
@@ -89,7 +89,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Allocates _Count EDGE elements of 72 bytes, cap 256204778801521550 (as MaxAfxCount). Reached from
-	/// AllocateEdgeNodes (.2:754); the AllocateEdges of .2:63 is the 8-byte-slot one.
+	/// AllocateEdgeNodes; the AllocateEdges of Module1.ShapeContainers is the 8-byte-slot one.
 	/// </summary>
 	internal static unsafe Core.SDS2.hn.__l2.EDGE* AllocateEdges(NativeInterop.EdgeNodeAllocator* _Al, ulong _Count)
 	{
@@ -130,7 +130,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The largest element count the vector ReserveVertices (.9) grows can hold. Its element type (and so
+	/// The largest element count the vector ReserveVertices grows can hold. Its element type (and so
 	/// floor((2^64-1)/size)) cannot be told from the callers.
 	/// </summary>
 	internal static unsafe ulong aeay(NativeInterop.VertexHolderPr* self)
@@ -139,7 +139,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The largest element count the vector ReserveNativeVector (.10) grows can hold. Its element type cannot
+	/// The largest element count the vector ReserveNativeVector grows can hold. Its element type cannot
 	/// be told from the callers.
 	/// </summary>
 	internal static unsafe ulong GetSaMaxCount(NativeInterop.NativeVector* vector)
@@ -147,37 +147,37 @@ internal partial class Module1
 		throw new NotSupportedException("GetSaMaxCount");
 	}
 
-	/// <summary>Deleter of OwnedBuffer (.9:398): frees the buffer; the caller skips zero.</summary>
+	/// <summary>Deleter of OwnedBuffer (Module1.CenterlinesAndLists): frees the buffer; the caller skips zero.</summary>
 	internal static unsafe void adgu(ulong buffer)
 	{
 		StlDeallocate((void*)buffer, 0ul);
 	}
 
-	/// <summary>Deleter of a node guard (.9:843): frees the node; the caller skips zero.</summary>
+	/// <summary>Deleter of a node guard (Module1.CenterlinesAndLists): frees the node; the caller skips zero.</summary>
 	internal static unsafe void afpa(ulong node)
 	{
 		StlDeallocate((void*)node, 0ul);
 	}
 
-	/// <summary>Deleter of Storage (.3:1091): frees the storage block; the caller skips zero.</summary>
+	/// <summary>Deleter of Storage (Module1.CutContainers): frees the storage block; the caller skips zero.</summary>
 	internal static unsafe void akxh(ulong storage)
 	{
 		StlDeallocate((void*)storage, 0ul);
 	}
 
-	/// <summary>Deleter of bce (.6:1373): frees the buffer; the caller skips zero.</summary>
+	/// <summary>Deleter of bce (Module1.TuplesAndImporter): frees the buffer; the caller skips zero.</summary>
 	internal static unsafe void apiw(ulong buffer)
 	{
 		StlDeallocate((void*)buffer, 0ul);
 	}
 
-	/// <summary>Frees a bir buffer (FreeBuffer, .6:869); null is ignored.</summary>
+	/// <summary>Frees a bir buffer (FreeBuffer); null is ignored.</summary>
 	internal static unsafe void acvg(void* buffer)
 	{
 		StlDeallocate(buffer, 0ul);
 	}
 
-	/// <summary>Deleter of NativeBuffer (.10:1362): frees the node; null is ignored.</summary>
+	/// <summary>Deleter of NativeBuffer (Module1.ProfilesAndMeshes): frees the node; null is ignored.</summary>
 	internal static unsafe void adlb(void* node)
 	{
 		StlDeallocate(node, 0ul);

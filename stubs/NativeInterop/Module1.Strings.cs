@@ -26,7 +26,7 @@ internal partial class Module1
 		return (sbyte*)value;
 	}
 
-	/// <summary>acus under the name ComputeSize (.7) uses.</summary>
+	/// <summary>acus under the name ComputeSize uses.</summary>
 	internal static unsafe sbyte* GetBufferStart(NativeInterop.NyPointer* value)
 	{
 		return acus(value);
@@ -64,7 +64,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Hash of a string key (GetKeyHash, .8): 64-bit FNV-1a over the string's bytes.
+	/// Hash of a string key (GetKeyHash): 64-bit FNV-1a over the string's bytes.
 	/// </summary>
 	internal static unsafe ulong HashKey(NativeInterop.KeyValue* _Keyval)
 	{
@@ -80,7 +80,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Replaces an owned char buffer (SetStringBuffer, .6): stores the new buffer and frees the previous one.
+	/// Replaces an owned char buffer (SetStringBuffer): stores the new buffer and frees the previous one.
 	/// </summary>
 	internal static unsafe void apks(NativeInterop.atx* text, sbyte* _Val)
 	{
@@ -93,7 +93,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destroys an owned char buffer (ClearStringBuffer, .6): frees the buffer and leaves null.
+	/// Destroys an owned char buffer (ClearStringBuffer): frees the buffer and leaves null.
 	/// (apiw(ulong) is the deleter of bce.)
 	/// </summary>
 	internal static unsafe void apiw(NativeInterop.atx* text)
@@ -158,7 +158,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Concatenates two paths (ConcatPath, .4): the other path's text is appended to this path's text (a
+	/// Concatenates two paths (ConcatPath): the other path's text is appended to this path's text (a
 	/// path is its wide string), with no separator.
 	/// </summary>
 	internal static unsafe void ConcatNativeBlock(NativeInterop.NativeBlock* self, NativeInterop.NativeBlock* other)
@@ -170,7 +170,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends another path as a further component (AppendPath, .4). Its Windows rules (root names, root
+	/// Appends another path as a further component (AppendPath). Its Windows rules (root names, root
 	/// directories, separators) are not reproduced here.
 	/// </summary>
 	internal static unsafe void AppendNativeBlock(NativeInterop.NativeBlock* self, NativeInterop.NativeBlock* other)
@@ -179,7 +179,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Advances an iterator that reads characters from a stream buffer (ClearKeyIterator, .6): needs the
+	/// Advances an iterator that reads characters from a stream buffer (ClearKeyIterator): needs the
 	/// stream buffer's virtual call that consumes the current character.
 	/// </summary>
 	internal static unsafe void apgj(NativeInterop.ks* iterator)
@@ -189,7 +189,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Whether two stream-buffer character iterators are equal, i.e. both or neither at end of stream
-	/// (KeyEquals, KeyNotEquals; .6): needs the stream buffer's virtual call that peeks the current character.
+	/// (KeyEquals, KeyNotEquals): needs the stream buffer's virtual call that peeks the current character.
 	/// </summary>
 	internal static unsafe bool apgo(NativeInterop.ks* _Left, NativeInterop.ks* _Right)
 	{
@@ -197,8 +197,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sets the stream's format flags under a mask (SetStreamFlags(ios_base*), .10, for fixed-point output):
-	/// the same routine as the three-argument SetStreamFlags of .9. Returns the previous flags.
+	/// Sets the stream's format flags under a mask (SetStreamFlags(ios_base*), for fixed-point output):
+	/// the same routine as the three-argument SetStreamFlags of Module1.CenterlinesAndLists. Returns the previous flags.
 	/// </summary>
 	internal static unsafe int aypp(NativeInterop.ios_base* _Iosbase, int flags, int mask)
 	{
@@ -206,7 +206,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Whether the chars from _First1 to _Last1 equal those from _First2 (RangesEqual with the second end, .7,
+	/// Whether the chars from _First1 to _Last1 equal those from _First2 (RangesEqual with the second end,
 	/// checks the lengths first): byte-wise equality; the predicate object is not read.
 	/// </summary>
 	internal static unsafe bool RangesEqual(sbyte* _First1, sbyte* _Last1, sbyte* _First2, NativeInterop.Blob8Slot04 _Pred)

@@ -73,7 +73,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Finds the node that holds the face in a set ordered by ShapeComparator (FindFaceNode, .2), or the head.
+	/// Finds the node that holds the face in a set ordered by ShapeComparator (FindFaceNode), or the head.
 	/// The call site shows a tree: ShapeNodeSet keeps the head at 0 (CopyNodeIter), a node's value is at +32
 	/// (IterValueOffset).
 	/// </summary>
@@ -83,7 +83,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// find in the map keyed by TopoDS_Edge with ShapeComparator (FindNodeByEdge, FindClassByEdge; .8): the
+	/// find in the map keyed by TopoDS_Edge with ShapeComparator (FindNodeByEdge, FindClassByEdge): the
 	/// node, or the head.
 	/// </summary>
 	internal static unsafe void* FindEntry(NativeInterop.EntryMap* map, TopoDS_Edge* _Keyval)
@@ -92,28 +92,28 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// find in the map keyed by SDS2MaterialAnalysis* (FindMaterialAnalysis, .7): the node, or the head.
+	/// find in the map keyed by SDS2MaterialAnalysis* (FindMaterialAnalysis): the node, or the head.
 	/// </summary>
 	internal static unsafe void* FindInMap(NativeInterop.RangeBase* map, Core.SDS2.SDS2MaterialAnalysis** _Keyval)
 	{
 		return TreeFind(map, _Keyval, &PointerKeyLess);
 	}
 
-	/// <summary>Allocates the head node of the material map (ResetMapRoot, .7): 64-byte nodes.</summary>
+	/// <summary>Allocates the head node of the material map (ResetMapRoot): 64-byte nodes.</summary>
 	internal static unsafe void* CreateMapHead(NativeInterop.NodeAllocator* allocator)
 	{
 		return BuyTreeHead(64ul);
 	}
 
-	/// <summary>Allocates the head node of the edge map (ResetTreeHead, .8): 64-byte nodes.</summary>
+	/// <summary>Allocates the head node of the edge map (ResetTreeHead): 64-byte nodes.</summary>
 	internal static unsafe void* BuyHeadNode(NativeInterop.EntryNodes* allocator)
 	{
 		return BuyTreeHead(64ul);
 	}
 
 	/// <summary>
-	/// Allocates the head node of the .9 "LinkedList" (InitListHead). Its nodes are tree nodes: 64 bytes
-	/// (AllocateNodeBuffer, .9) with the value at +32 (GetListValue, .9), not a list node's +16.
+	/// Allocates the head node of the Module1.CenterlinesAndLists "LinkedList" (InitListHead). Its nodes are tree nodes: 64 bytes
+	/// (AllocateNodeBuffer) with the value at +32 (GetListValue), not a list node's +16.
 	/// </summary>
 	internal static unsafe void* avhi(NativeInterop.NodeAllocator* allocator)
 	{
@@ -121,21 +121,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Allocates the head node of the tree of 88-byte NativeBlock88Layout52 nodes (SetNativeIteratorBase, .10).
+	/// Allocates the head node of the tree of 88-byte NativeBlock88Layout52 nodes (SetNativeIteratorBase).
 	/// </summary>
 	internal static unsafe void* avlh(NativeInterop.NativeIteratorMarker* allocator)
 	{
 		return BuyTreeHead(88ul);
 	}
 
-	/// <summary>Advances a list iterator (IncrementListIterator, .9): the node pointer becomes its link at 0.</summary>
+	/// <summary>Advances a list iterator (IncrementListIterator): the node pointer becomes its link at 0.</summary>
 	internal static unsafe void avgj(NativeInterop.NativeBlock8Layout112* iterator)
 	{
 		*(byte**)iterator = **(byte***)iterator;
 	}
 
 	/// <summary>
-	/// Frees the nodes of the list of 24-byte nodes holding a BooleanPartNode* (FreeNodeListBuffer, .3):
+	/// Frees the nodes of the list of 24-byte nodes holding a BooleanPartNode* (FreeNodeListBuffer):
 	/// every node but the head is freed (the pointer values need no destruction); the caller frees the
 	/// head.
 	/// </summary>
@@ -191,20 +191,20 @@ internal partial class Module1
 		fields[4] = 0ul;
 	}
 
-	/// <summary>Constructs the empty deque of endPt pointers (ResetPointList, .7).</summary>
+	/// <summary>Constructs the empty deque of endPt pointers (ResetPointList).</summary>
 	internal static unsafe void InitPointNodes(NativeInterop.SizeTraits* list)
 	{
 		DequeConstruct(list);
 	}
 
-	/// <summary>Empties the deque of endPt pointers, freeing its blocks and map (FreePointList, .7).</summary>
+	/// <summary>Empties the deque of endPt pointers, freeing its blocks and map (FreePointList).</summary>
 	internal static unsafe void FreePointNodes(NativeInterop.SizeTraits* list)
 	{
 		DequeTidy(list);
 	}
 
 	/// <summary>
-	/// Detaches all iterators of the endPt deque (ClearPointNodes, .7): every iterator registered with the
+	/// Detaches all iterators of the endPt deque (ClearPointNodes): every iterator registered with the
 	/// proxy loses its proxy (an iterator holds its proxy at 0, the next iterator at 8) and the chain is
 	/// emptied.
 	/// </summary>
@@ -225,14 +225,14 @@ internal partial class Module1
 		proxy[1] = null;
 	}
 
-	/// <summary>Constructs the empty stack of NodeInfo, held in a deque (ResetNodeList, .6).</summary>
+	/// <summary>Constructs the empty stack of NodeInfo, held in a deque (ResetNodeList).</summary>
 	internal static unsafe void apii(NativeInterop.ate* list)
 	{
 		DequeConstruct(list);
 	}
 
 	/// <summary>
-	/// Empties the deque of NodeInfo (DestroyNodeHeader, .6); a NodeInfo holds only pointers and a count.
+	/// Empties the deque of NodeInfo (DestroyNodeHeader); a NodeInfo holds only pointers and a count.
 	/// </summary>
 	internal static unsafe void apiv(NativeInterop.ate* header)
 	{
@@ -240,7 +240,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Erase-and-free-head of the material map (ClearMaterialMap, .7); the tree and its allocator are the
+	/// Erase-and-free-head of the material map (ClearMaterialMap); the tree and its allocator are the
 	/// same object. The mapped value's destruction is not known.
 	/// </summary>
 	internal static unsafe void DestroyMapTree(NativeInterop.NativeBlock16Layout132* tree, NativeInterop.NodeAllocator* allocator)
@@ -377,7 +377,7 @@ internal partial class Module1
 		throw new NotSupportedException("aoqm");
 	}
 
-	/// <summary>Destructor of NativeRecord116 (ClearBase, .6).</summary>
+	/// <summary>Destructor of NativeRecord116 (ClearBase).</summary>
 	internal static unsafe void aowm(NativeInterop.NativeRecord116* source)
 	{
 		throw new NotSupportedException("aowm");
@@ -401,19 +401,19 @@ internal partial class Module1
 		throw new NotSupportedException("alwy");
 	}
 
-	/// <summary>Destructor of NativeRecord115 (FreeAllocation, .8).</summary>
+	/// <summary>Destructor of NativeRecord115 (FreeAllocation).</summary>
 	internal static unsafe void DestroyRecordInPlace(NativeInterop.NativeRecord115* block)
 	{
 		throw new NotSupportedException("DestroyRecordInPlace");
 	}
 
-	/// <summary>Destructor of the comparator tree NativeRecord118 (ReleaseComparatorTree, .8).</summary>
+	/// <summary>Destructor of the comparator tree NativeRecord118 (ReleaseComparatorTree).</summary>
 	internal static unsafe void DestroyTreeIterator(NativeInterop.NativeRecord118* tree)
 	{
 		throw new NotSupportedException("DestroyTreeIterator");
 	}
 
-	/// <summary>Destructor of a map node handle (ReleaseNodeHandle, .8).</summary>
+	/// <summary>Destructor of a map node handle (ReleaseNodeHandle).</summary>
 	internal static unsafe void DestroyNodeMapEntry(NativeInterop.NodeHandle* handle)
 	{
 		throw new NotSupportedException("DestroyNodeMapEntry");
@@ -443,7 +443,7 @@ internal partial class Module1
 		throw new NotSupportedException("aooz");
 	}
 
-	/// <summary>Tidy of the .9 LinkedList with its NodeAllocator (TidyList).</summary>
+	/// <summary>Tidy of the Module1.CenterlinesAndLists LinkedList with its NodeAllocator (TidyList).</summary>
 	internal static unsafe void avhb(NativeInterop.NativeBlob16Slot06* self, NativeInterop.NodeAllocator* allocator)
 	{
 		throw new NotSupportedException("avhb");
@@ -470,13 +470,13 @@ internal partial class Module1
 		throw new NotSupportedException("aopb");
 	}
 
-	/// <summary>Map copy-assignment (AssignMapNode, .7).</summary>
+	/// <summary>Map copy-assignment (AssignMapNode).</summary>
 	internal static unsafe void AssignMap(NativeInterop.RangeBase* pair, NativeInterop.RangeBase* _Right)
 	{
 		throw new NotSupportedException("AssignMap");
 	}
 
-	/// <summary>Emplace of a value into the tree of 88-byte nodes (InsertListValue, .9).</summary>
+	/// <summary>Emplace of a value into the tree of 88-byte nodes (InsertListValue).</summary>
 	internal static unsafe NativeInterop.NativeBlock88Layout52* avlx(NativeInterop.NativeIteratorMarker* self, long head, NativeInterop.NativeIterator* value)
 	{
 		throw new NotSupportedException("avlx");
@@ -494,43 +494,43 @@ internal partial class Module1
 		throw new NotSupportedException("becf");
 	}
 
-	/// <summary>Appends an endPt pointer at the back of the endPt deque (InsertPointAtEnd, .7).</summary>
+	/// <summary>Appends an endPt pointer at the back of the endPt deque (InsertPointAtEnd).</summary>
 	internal static unsafe void InsertNodeAtEnd(NativeInterop.SizeTraits* list, PointMerger.endPt** _Val)
 	{
 		throw new NotSupportedException("InsertNodeAtEnd");
 	}
 
-	/// <summary>Inserts an endPt pointer at the front of the endPt deque (InsertPointAtBegin, .7).</summary>
+	/// <summary>Inserts an endPt pointer at the front of the endPt deque (InsertPointAtBegin).</summary>
 	internal static unsafe void InsertNodeAtBegin(NativeInterop.SizeTraits* list, PointMerger.endPt** _Val)
 	{
 		throw new NotSupportedException("InsertNodeAtBegin");
 	}
 
-	/// <summary>Element access of the endPt deque (GetPointListEnd, .7).</summary>
+	/// <summary>Element access of the endPt deque (GetPointListEnd).</summary>
 	internal static unsafe PointMerger.endPt** GetNodeEnd(NativeInterop.SizeTraits* list, ulong offset)
 	{
 		throw new NotSupportedException("GetNodeEnd");
 	}
 
-	/// <summary>Clear of cereal hash-container slot aub (ClearSlotA, .6).</summary>
+	/// <summary>Clear of cereal hash-container slot aub (ClearSlotA).</summary>
 	internal static unsafe void apiy(NativeInterop.aub* slot)
 	{
 		throw new NotSupportedException("apiy");
 	}
 
-	/// <summary>Clear of cereal hash-container slot auc (ClearSlotB, .6).</summary>
+	/// <summary>Clear of cereal hash-container slot auc (ClearSlotB).</summary>
 	internal static unsafe void apiz(NativeInterop.auc* slot)
 	{
 		throw new NotSupportedException("apiz");
 	}
 
-	/// <summary>Clear of cereal hash-container slot aud (ClearSlotC, .6).</summary>
+	/// <summary>Clear of cereal hash-container slot aud (ClearSlotC).</summary>
 	internal static unsafe void apjb(NativeInterop.aud* slot)
 	{
 		throw new NotSupportedException("apjb");
 	}
 
-	/// <summary>Clear of cereal hash-container slot aue (ClearSlotD, .6).</summary>
+	/// <summary>Clear of cereal hash-container slot aue (ClearSlotD).</summary>
 	internal static unsafe void apjc(NativeInterop.aue* slot)
 	{
 		throw new NotSupportedException("apjc");

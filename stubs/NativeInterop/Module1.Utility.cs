@@ -21,7 +21,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Replaces the owned SDS2MergedMaterial (ResetMergedMaterial, .7, passes null): stores the new pointer.
+	/// Replaces the owned SDS2MergedMaterial (ResetMergedMaterial, passes null): stores the new pointer.
 	/// Destroying a previous SDS2MergedMaterial is the program's own destructor, not known here.
 	/// </summary>
 	internal static unsafe void ReplaceMergedMaterial(NativeInterop.BlockPointer* pointer, Core.SDS2.SDS2MergedMaterial* material)
@@ -35,7 +35,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Assignment between two FacetedModelHolder (AssignFacetedModelHolder, .5); whether it moves or copies
+	/// Assignment between two FacetedModelHolder (AssignFacetedModelHolder); whether it moves or copies
 	/// the SDS2FacetedModelData, and how the old one is destroyed, is not known.
 	/// </summary>
 	internal static unsafe void aomm(NativeInterop.FacetedModelBase* self, NativeInterop.FacetedModelBase* _Other)
@@ -44,7 +44,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copy of a MergedMaterialHandle (CopyMergedMaterialHandle, .8); what the handle owns is not known.
+	/// Copy of a MergedMaterialHandle (CopyMergedMaterialHandle); what the handle owns is not known.
 	/// </summary>
 	internal static unsafe void CopyMergedMaterial(NativeInterop.MergedMaterialHandle* target, NativeInterop.MergedMaterialHandle* _Other)
 	{
@@ -52,7 +52,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Constructs a tuple of two bools and a double from the three values (ConstructNativeCallable, .10). The
+	/// Constructs a tuple of two bools and a double from the three values (ConstructNativeCallable). The
 	/// C++ runtime lays a tuple out as its tail first: the double at 0 (as AssignNativeDoubleHolder), the
 	/// second bool at 8, the first bool at 16.
 	/// </summary>
@@ -65,7 +65,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Whether one time point is earlier than another (CompareNativeTimePoints, .10): their 64-bit tick
+	/// Whether one time point is earlier than another (CompareNativeTimePoints): their 64-bit tick
 	/// counts, as IsLessNativeKey compares them.
 	/// </summary>
 	internal static unsafe bool avwi(NativeInterop.chrono.NativeTimePoint* _Left, NativeInterop.chrono.NativeTimePoint* _Right)
@@ -73,14 +73,14 @@ internal partial class Module1
 		return *(long*)_Left < *(long*)_Right;
 	}
 
-	/// <summary>Assignment of the int-sized IndexValue (AssignBxo, .4): copies the int, returns self.</summary>
+	/// <summary>Assignment of the int-sized IndexValue (AssignBxo): copies the int, returns self.</summary>
 	internal static unsafe IndexValue* AssignIndexValue(IndexValue* self, IndexValue* theOther)
 	{
 		*(int*)self = *(int*)theOther;
 		return self;
 	}
 
-	/// <summary>Assignment of the int-sized CountValue (AssignBxs, .4): copies the int, returns self.</summary>
+	/// <summary>Assignment of the int-sized CountValue (AssignBxs): copies the int, returns self.</summary>
 	internal static unsafe CountValue* AssignCountValue(CountValue* self, CountValue* theOther)
 	{
 		*(int*)self = *(int*)theOther;

@@ -159,7 +159,7 @@ internal partial class Module1
 		fields[2] = null;
 	}
 
-	/// <summary>Destroys the 24-byte TopoDS shapes in [first, last), each with DestroyShape (.4).</summary>
+	/// <summary>Destroys the 24-byte TopoDS shapes in [first, last), each with DestroyShape.</summary>
 	private static unsafe void DestroyShapes(byte* first, byte* last)
 	{
 		for (byte* p = first; p < last; p += 24)
@@ -168,7 +168,7 @@ internal partial class Module1
 		}
 	}
 
-	/// <summary>Appends a copy of a 24-byte TopoDS shape (copy-constructed by ConstructShape, .4).</summary>
+	/// <summary>Appends a copy of a 24-byte TopoDS shape (copy-constructed by ConstructShape).</summary>
 	private static unsafe void PushShape(void* vector, int head, ulong maxCount, TopoDS_Shape* value)
 	{
 		byte* newBuffer;
@@ -267,7 +267,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends a shape moved into the shape vector: constructed through MoveShapeInto (.4), which copies.
+	/// Appends a shape moved into the shape vector: constructed through MoveShapeInto, which copies.
 	/// </summary>
 	internal static unsafe void PushShapeMove(NativeInterop.ShapeVector* self, TopoDS_Shape* _Val)
 	{
@@ -289,7 +289,7 @@ internal partial class Module1
 
 	// Vector of TopoDS_Shell (ShellList)
 
-	/// <summary>Appends a copy of a shell, constructed through AssignShell (.2).</summary>
+	/// <summary>Appends a copy of a shell, constructed through AssignShell.</summary>
 	internal static unsafe void afpw(NativeInterop.ShellList* list, TopoDS_Shell* _Val)
 	{
 		byte* newBuffer;
@@ -300,7 +300,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Frees the shell vector (ClearShells): shells destroyed through DestroyShellNode (.2), buffer freed,
+	/// Frees the shell vector (ClearShells): shells destroyed through DestroyShellNode, buffer freed,
 	/// vector left empty.
 	/// </summary>
 	internal static unsafe void afox(NativeInterop.ShellList* list)
@@ -315,7 +315,7 @@ internal partial class Module1
 
 	// Vector of TopoDS_Wire (WireList)
 
-	/// <summary>Appends a copy of a wire, constructed through AssignWireRange (.2).</summary>
+	/// <summary>Appends a copy of a wire, constructed through AssignWireRange.</summary>
 	internal static unsafe void afpz(NativeInterop.WireList* list, TopoDS_Wire* _Val)
 	{
 		byte* newBuffer;
@@ -326,7 +326,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Frees the wire vector (ClearWires): wires destroyed through DestroyWireNode (.2), buffer freed,
+	/// Frees the wire vector (ClearWires): wires destroyed through DestroyWireNode, buffer freed,
 	/// vector left empty. (afpa(ulong) is the node deleter.)
 	/// </summary>
 	internal static unsafe void afpa(NativeInterop.WireList* list)
@@ -348,7 +348,7 @@ internal partial class Module1
 	// Vector of SDS2CutProfile (CutProfileList, 128-byte elements)
 
 	/// <summary>
-	/// Appends a copy of a cut profile, constructed through AssignCutProfile (.2, afnh).
+	/// Appends a copy of a cut profile, constructed through AssignCutProfile (afnh).
 	/// </summary>
 	internal static unsafe void afpt(NativeInterop.CutProfileList* list, Core.SDS2.SDS2CutProfile* _Val)
 	{
@@ -361,7 +361,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Frees the cut-profile vector (ClearCutProfiles): profiles destroyed through DestroyCutProfile
-	/// (.2, afni), buffer freed, vector left empty.
+	/// (afni), buffer freed, vector left empty.
 	/// </summary>
 	internal static unsafe void afow(NativeInterop.CutProfileList* list)
 	{
@@ -393,20 +393,20 @@ internal partial class Module1
 	// Vectors of gp_Pnt (NativeHandle / PointVectorStorage) and of gp_Vec (VectorListStorage): 24-byte
 	// trivially copyable elements.
 
-	/// <summary>Appends a copy of a point to the point vector (PushPoint, .4).</summary>
+	/// <summary>Appends a copy of a point to the point vector (PushPoint).</summary>
 	internal static unsafe void EmplacePoint(NativeInterop.NativeHandle* self, gp_Pnt* _Val)
 	{
 		VectorPushBytes(self, VectorPlain, 24ul, MaxCount24, _Val);
 	}
 
-	/// <summary>Appends a copy of a gp_Vec to the gp_Vec vector (AddVectorToVector, .7).</summary>
+	/// <summary>Appends a copy of a gp_Vec to the gp_Vec vector (AddVectorToVector).</summary>
 	internal static unsafe void PushVector(NativeInterop.VectorListStorage* vector, gp_Vec* _Right)
 	{
 		VectorPushBytes(vector, VectorPlain, 24ul, MaxCount24, _Right);
 	}
 
 	/// <summary>
-	/// Copy-constructs a 24-byte point vector (ConstructSegment .3, ConstructHandle .9): target gets its own
+	/// Copy-constructs a 24-byte point vector (ConstructSegment, ConstructHandle): target gets its own
 	/// buffer of exactly source's size holding a copy of the points.
 	/// </summary>
 	internal static unsafe void adbl(NativeInterop.NativeHandle* target, NativeInterop.NativeHandle* source)
@@ -424,7 +424,7 @@ internal partial class Module1
 		to[2] = buffer + bytes;
 	}
 
-	/// <summary>The same routine as adbl, as AssignNativeHandle (.10) calls it: builds target as a copy.</summary>
+	/// <summary>The same routine as adbl, as AssignNativeHandle calls it: builds target as a copy.</summary>
 	internal static unsafe void bdtm(NativeInterop.NativeHandle* target, NativeInterop.NativeHandle* source)
 	{
 		adbl(target, source);
@@ -573,7 +573,7 @@ internal partial class Module1
 		DestroyExportMembers((Core.SDS2.SDS2ExportData*)self);
 	}
 
-	/// <summary>Destroys the SDS2Member vector (ReleaseMemberVector) as called from ReplaceExportData (.6).</summary>
+	/// <summary>Destroys the SDS2Member vector (ReleaseMemberVector) as called from ReplaceExportData.</summary>
 	internal static unsafe void amrr(NativeInterop.btv* self)
 	{
 		ReleaseMemberVector((NativeInterop.MemberVector*)self);
@@ -626,13 +626,13 @@ internal partial class Module1
 		VectorFreeStorage(list, VectorPlain);
 	}
 
-	/// <summary>Exact-capacity reallocation of the vector ReserveVertices (.9) grows; element size not known.</summary>
+	/// <summary>Exact-capacity reallocation of the vector ReserveVertices grows; element size not known.</summary>
 	internal static unsafe void avcy(NativeInterop.VertexHolderPr* self, ulong _Newcapacity)
 	{
 		throw new NotSupportedException("avcy");
 	}
 
-	/// <summary>Exact-capacity reallocation of the vector ReserveNativeVector (.10) grows; element size not known.</summary>
+	/// <summary>Exact-capacity reallocation of the vector ReserveNativeVector grows; element size not known.</summary>
 	internal static unsafe void adse(NativeInterop.NativeVector* vector, ulong _Newcapacity)
 	{
 		throw new NotSupportedException("adse");

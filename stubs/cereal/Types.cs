@@ -1,6 +1,6 @@
 // Stand-in declarations of cereal (XML archive) types the native part uses; opaque, used through pointers.
 
-// Module1.6's cfq and the NamedValue that Module1.7 names are the same type, so both must be one type.
+// The cfq of Module1.TuplesAndImporter and the NamedValue that Module1.ArchivesAndPointLists names are the same type, so both must be one type.
 global using cfq = cereal.NamedValue;
 
 namespace cereal
