@@ -19,7 +19,7 @@ namespace Core
 			IsEnabled = isEnabled;
 		}
 
-		public bool op_Inequality(NameComponent toCompare)
+		public bool IsDifferentFrom(NameComponent toCompare)
 		{
 			return Type != toCompare.Type || IsEnabled != toCompare.IsEnabled;
 		}

@@ -64,7 +64,7 @@ namespace Core
             OnPropertyChanged(string.Empty);
         }
 
-        protected PartVM op_Assign(PartVM rhs) { return this; }
+        protected PartVM CopyFrom(PartVM rhs) { return this; }
 
 
         protected virtual void Dispose(bool disposing) { }

@@ -39,23 +39,23 @@ namespace Core
 		}
 		
 		/// <summary>
-		/// Defined through op_Inequality so the two can never disagree.
+		/// Defined through IsDifferentFrom so the two can never disagree.
 		/// </summary>
-		public bool op_Equality(SDS2SettingsCLI toCompare) {
-			return !(this.op_Inequality(toCompare));
+		public bool IsEqualTo(SDS2SettingsCLI toCompare) {
+			return !(this.IsDifferentFrom(toCompare));
 		}
 		
-		public bool op_Inequality(SDS2SettingsCLI toCompare) {
-			// A field left out of this comparison or of op_Assign goes unseen by Changes, Cancel
+		public bool IsDifferentFrom(SDS2SettingsCLI toCompare) {
+			// A field left out of this comparison or of CopyFrom goes unseen by Changes, Cancel
 			// and Save. CustomToleranceMultiplier is compared exactly.
-			return (base.op_Inequality(toCompare) || ((this.WriteErrorsAsGeometry != toCompare.WriteErrorsAsGeometry) || ((this.StraightPartsOnly != toCompare.StraightPartsOnly) || ((this.WritePieceMark != toCompare.WritePieceMark) || ((this.WritePartsIndividually != toCompare.WritePartsIndividually) || ((this.WritePieceMarksOnlyOnce != toCompare.WritePieceMarksOnlyOnce) || ((this.WriteSolidBar != toCompare.WriteSolidBar) || ((this.UseCustomTolerance != toCompare.UseCustomTolerance) || (this.CustomToleranceMultiplier != toCompare.CustomToleranceMultiplier)))))))));
+			return (base.IsDifferentFrom(toCompare) || ((this.WriteErrorsAsGeometry != toCompare.WriteErrorsAsGeometry) || ((this.StraightPartsOnly != toCompare.StraightPartsOnly) || ((this.WritePieceMark != toCompare.WritePieceMark) || ((this.WritePartsIndividually != toCompare.WritePartsIndividually) || ((this.WritePieceMarksOnlyOnce != toCompare.WritePieceMarksOnlyOnce) || ((this.WriteSolidBar != toCompare.WriteSolidBar) || ((this.UseCustomTolerance != toCompare.UseCustomTolerance) || (this.CustomToleranceMultiplier != toCompare.CustomToleranceMultiplier)))))))));
 		}
 		
 		/// <summary>
 		/// Copies field by field, so the manager's two slots stay separate objects.
 		/// </summary>
-		public void op_Assign(SDS2SettingsCLI toCopy) {
-			base.op_Assign(toCopy);
+		public void CopyFrom(SDS2SettingsCLI toCopy) {
+			base.CopyFrom(toCopy);
 			this.WriteErrorsAsGeometry = toCopy.WriteErrorsAsGeometry;
 			this.StraightPartsOnly = toCopy.StraightPartsOnly;
 			this.WritePieceMark = toCopy.WritePieceMark;

@@ -28,11 +28,11 @@ namespace Core
 		}
 		
 		public override void Cancel() {
-			((SDS2SettingsCLI)_state[1]).op_Assign(((SDS2SettingsCLI)_state[0]));
+			((SDS2SettingsCLI)_state[1]).CopyFrom(((SDS2SettingsCLI)_state[0]));
 		}
 		
 		public override bool Changes() {
-			return ((SDS2SettingsCLI)_state[1]).op_Inequality(((SDS2SettingsCLI)_state[0]));
+			return ((SDS2SettingsCLI)_state[1]).IsDifferentFrom(((SDS2SettingsCLI)_state[0]));
 		}
 		
 		public override unsafe bool Save() {
@@ -52,12 +52,12 @@ namespace Core
 			// is reverted, nothing is written and false is returned.
 			if (analysisChange && !this._onVerifyRedoAnaylsis())
 			{
-				((SDS2SettingsCLI)_state[1]).op_Assign(((SDS2SettingsCLI)_state[0]));
+				((SDS2SettingsCLI)_state[1]).CopyFrom(((SDS2SettingsCLI)_state[0]));
 				Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx3");
 				return false;
 			}
 			
-			((SDS2SettingsCLI)_state[0]).op_Assign(((SDS2SettingsCLI)_state[1]));
+			((SDS2SettingsCLI)_state[0]).CopyFrom(((SDS2SettingsCLI)_state[1]));
 			bool saved = SerializationCLI.Serialize(outFile, ((SDS2SettingsCLI)_state[0]));
 			
 			// The native name formatter follows the new setting even when serialization fails.
@@ -136,14 +136,14 @@ namespace Core
 			if ((SDS2SettingsCLIX != null))
 			{
 				Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx9");
-				((SDS2SettingsCLI)this._state[0]).op_Assign(SDS2SettingsCLIX);
-				((SDS2SettingsCLI)this._state[1]).op_Assign(SDS2SettingsCLIX);
+				((SDS2SettingsCLI)this._state[0]).CopyFrom(SDS2SettingsCLIX);
+				((SDS2SettingsCLI)this._state[1]).CopyFrom(SDS2SettingsCLIX);
 			}
 			else
 			{
 				Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx10");
 				this._state[0] = new SDS2SettingsCLI();
-				((SDS2SettingsCLI)this._state[1]).op_Assign(((SDS2SettingsCLI)this._state[0]));
+				((SDS2SettingsCLI)this._state[1]).CopyFrom(((SDS2SettingsCLI)this._state[0]));
 			}
 			
 			Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx11");

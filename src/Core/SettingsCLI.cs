@@ -39,7 +39,7 @@ namespace Core
 			OpenDirectoryOnSuccessfulExport = false;
 		}
 
-		public bool op_Inequality(SettingsCLI toCompare)
+		public bool IsDifferentFrom(SettingsCLI toCompare)
 		{
 			return DiscardCutRemnants != toCompare.DiscardCutRemnants
 				|| PartGroupingMethod != toCompare.PartGroupingMethod
@@ -53,7 +53,7 @@ namespace Core
 				|| OpenDirectoryOnSuccessfulExport != toCompare.OpenDirectoryOnSuccessfulExport;
 		}
 
-		public void op_Assign(SettingsCLI toCopy)
+		public void CopyFrom(SettingsCLI toCopy)
 		{
 			DiscardCutRemnants = toCopy.DiscardCutRemnants;
 			PartGroupingMethod = toCopy.PartGroupingMethod;

@@ -185,7 +185,7 @@ namespace Core
 		{
 			bool result = true;
 
-			uint num = 0;
+			uint selectedCount = 0;
 
 			FixTypeCLI type = FixTypeCLI.None;
 
@@ -195,9 +195,9 @@ namespace Core
 			{
 				if (part.IsSelected)
 				{
-					++num;
+					++selectedCount;
 
-					if (num == 1)
+					if (selectedCount == 1)
 					{
 						type = part.Status.Fix;
 					}
@@ -212,7 +212,7 @@ namespace Core
 
 			typeOut = type;
 
-			return ((num > 0) && result) ? true : false;
+			return (selectedCount > 0) && result;
 		}
 
 		private void

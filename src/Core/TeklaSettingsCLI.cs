@@ -46,11 +46,11 @@ namespace Core
 		/// still checked, but the else-if chain stops at the first local difference.
 		/// </summary>
 		public bool
-		op_Equality(TeklaSettingsCLI toCompare)
+		IsEqualTo(TeklaSettingsCLI toCompare)
 		{
 			bool result = true;
 
-			if (base.op_Inequality(toCompare))
+			if (base.IsDifferentFrom(toCompare))
 			{
 				result = false;
 			}
@@ -96,15 +96,15 @@ namespace Core
 		}
 
 		public bool
-		op_Inequality(TeklaSettingsCLI toCompare)
+		IsDifferentFrom(TeklaSettingsCLI toCompare)
 		{
-			return !op_Equality(toCompare);
+			return !IsEqualTo(toCompare);
 		}
 
 		public void
-		op_Assign(TeklaSettingsCLI toCopy)
+		CopyFrom(TeklaSettingsCLI toCopy)
 		{
-			base.op_Assign(toCopy);
+			base.CopyFrom(toCopy);
 			
 			DiscardCutRemnants = toCopy.DiscardCutRemnants;
 			ApplyBoltTolerance = toCopy.ApplyBoltTolerance;
@@ -154,7 +154,7 @@ namespace Core
 			{
 				for (int i = 0; i < toCompare.Count; ++i)
 				{
-					if (PartNameConfig[i].op_Inequality(toCompare[i]))
+					if (PartNameConfig[i].IsDifferentFrom(toCompare[i]))
 					{
 						result = false;
 

@@ -79,7 +79,7 @@ namespace Core
 		{
 			TeklaSettingsCLI currentSettings = _state[0] as TeklaSettingsCLI;
 			TeklaSettingsCLI tempSettings = _state[1] as TeklaSettingsCLI;
-			tempSettings.op_Assign(currentSettings);
+			tempSettings.CopyFrom(currentSettings);
 
 			if (!_validNamingConfiguration(tempSettings)) tempSettings.SetDefaultPartNameConfig();
 		}
@@ -88,7 +88,7 @@ namespace Core
 		/// True when the editable copy differs from the working settings, meaning there are unsaved
 		/// edits.
 		/// </summary>
-		public override bool Changes() => (_state[1] as TeklaSettingsCLI).op_Inequality(_state[0] as TeklaSettingsCLI);
+		public override bool Changes() => (_state[1] as TeklaSettingsCLI).IsDifferentFrom(_state[0] as TeklaSettingsCLI);
 
 		public override bool Save()
 		{
@@ -99,7 +99,7 @@ namespace Core
 			// This is the working slot itself, not a new object, so the edits become live before
 			// serialization is attempted.
 			TeklaSettingsCLI modifiedSettingsCopy = _state[0] as TeklaSettingsCLI;
-			modifiedSettingsCopy.op_Assign(_state[1] as TeklaSettingsCLI);
+			modifiedSettingsCopy.CopyFrom(_state[1] as TeklaSettingsCLI);
 			// Ensure valid settings for naming convention.
 			if (!_validNamingConfiguration(modifiedSettingsCopy)) modifiedSettingsCopy.SetDefaultPartNameConfig();
 			if (!_validNamingConfiguration(_state[1] as TeklaSettingsCLI)) (_state[1] as TeklaSettingsCLI).SetDefaultPartNameConfig();
@@ -143,7 +143,7 @@ namespace Core
 
 		private void _copy(TeklaSettingsCLI toOverwrite, TeklaSettingsCLI toCopy)
 		{
-			toOverwrite.op_Assign(toCopy);
+			toOverwrite.CopyFrom(toCopy);
 			if (!_validNamingConfiguration(toOverwrite)) toOverwrite.SetDefaultPartNameConfig();
 		}
 
@@ -161,10 +161,10 @@ namespace Core
 			if (deserializedObject != null)
             {
 				TeklaSettingsCLI workingSettings = _state[0] as TeklaSettingsCLI;
-				workingSettings.op_Assign(deserializedObject);
+				workingSettings.CopyFrom(deserializedObject);
 				if (!_validNamingConfiguration(workingSettings)) workingSettings.SetDefaultPartNameConfig();
 				TeklaSettingsCLI copySettings = _state[1] as TeklaSettingsCLI;
-				copySettings.op_Assign(deserializedObject);
+				copySettings.CopyFrom(deserializedObject);
 				if (!_validNamingConfiguration(copySettings)) copySettings.SetDefaultPartNameConfig();
 			}
 			else
@@ -172,7 +172,7 @@ namespace Core
 				_state[0] = new TeklaSettingsCLI();
 				(_state[0] as TeklaSettingsCLI).SetDefaultPartNameConfig();
 				TeklaSettingsCLI copySettings = _state[1] as TeklaSettingsCLI;
-				copySettings.op_Assign(_state[0] as TeklaSettingsCLI);
+				copySettings.CopyFrom(_state[0] as TeklaSettingsCLI);
 				if (!_validNamingConfiguration(copySettings)) copySettings.SetDefaultPartNameConfig();
 			}
 		}

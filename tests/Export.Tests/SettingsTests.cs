@@ -159,7 +159,7 @@ namespace Export.Tests
             Assert.Equal(defaults.PartNameConfig.Count, loaded.PartNameConfig.Count);
             for (int i = 0; i < defaults.PartNameConfig.Count; i++)
             {
-                Assert.False(loaded.PartNameConfig[i].op_Inequality(defaults.PartNameConfig[i]));
+                Assert.False(loaded.PartNameConfig[i].IsDifferentFrom(defaults.PartNameConfig[i]));
             }
         }
     }

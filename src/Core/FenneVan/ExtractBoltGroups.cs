@@ -171,15 +171,15 @@ namespace Core.FenneVan
 
             if (rotateSlots != Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_PARALLEL)
             {
-                int num = _penetratedWallCount(order);
+                int wallCount = _penetratedWallCount(order);
 
                 if (rotateSlots == Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_EVEN)
                 {
-                    val = (num % 2 == 0);
+                    val = (wallCount % 2 == 0);
                 }
                 else
                 {
-                    val = (num % 2 != 0);
+                    val = (wallCount % 2 != 0);
                 }
             }
 

@@ -105,8 +105,8 @@ namespace Core.FenneVan
 			}
 			TeklaPartVM result = (TeklaPartVM)e.Result;
 			_parts.Add(result);
-			int num = --_workerCount;
-			if (num == 0)
+			int remaining = --_workerCount;
+			if (remaining == 0)
 			{
 				Core.Delegates.NotifyDelegate progressComplete = this.ProgressComplete;
 				if (progressComplete != null)
@@ -121,7 +121,7 @@ namespace Core.FenneVan
 				{
 					double partCount = _partCount;
 					// With 8 parts and 2 remaining, this reports (8 - 2) / 8 * 100 = 75%.
-					progressChanged((int)((partCount - num) / partCount * 100.0), "Modeling...");
+					progressChanged((int)((partCount - remaining) / partCount * 100.0), "Modeling...");
 				}
 			}
 		}
