@@ -221,10 +221,9 @@ internal partial class Module1 {
         return _Left;
     }
     /// <summary>
-    /// The iterator's single 8-byte slot receives the start of the source buffer. Nothing is
-    /// counted here, despite the name.
+    /// The iterator's single 8-byte slot receives the start of the source buffer.
     /// </summary>
-    internal static unsafe NativeInterop.CharIterator* ComputeSize(NativeInterop.KeyValue* source, NativeInterop.CharIterator* result) {
+    internal static unsafe NativeInterop.CharIterator* KeyBegin(NativeInterop.KeyValue* source, NativeInterop.CharIterator* result) {
         *(long*)result = (long)GetBufferStart((NativeInterop.NyPointer*)source);
         return result;
     }

@@ -1155,7 +1155,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the bitwise AND of the two values, so only the flags set in both are kept.
 	/// </summary>
-	internal static Core.SDS2.SDS2SolidMaterialAnalysisWarning CombineWarnings(Core.SDS2.SDS2SolidMaterialAnalysisWarning warnings, Core.SDS2.SDS2SolidMaterialAnalysisWarning flag)
+	internal static Core.SDS2.SDS2SolidMaterialAnalysisWarning IntersectWarnings(Core.SDS2.SDS2SolidMaterialAnalysisWarning warnings, Core.SDS2.SDS2SolidMaterialAnalysisWarning flag)
 	{
 		return warnings & flag;
 	}

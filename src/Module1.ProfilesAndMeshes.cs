@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 
                 case Core.PelroRix.ProfileType.TUBE:
                 case Core.PelroRix.ProfileType.FLAT_BAR:
-                    vector = QuadFaceLongestEdge(face);
+                    vector = QuadFaceShortestEdge(face);
 
                     break;
 
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
     /// smaller of the other two is kept. Example: for a 100 x 10 face with p1 at 10, p2 at about
     /// 100.5 and p3 at 100, p2 is the diagonal and p1 (length 10) is returned.
     /// </summary>
-    internal static Tekla.Structures.Geometry3d.Vector QuadFaceLongestEdge(Tekla.Structures.Solid.Face face)
+    internal static Tekla.Structures.Geometry3d.Vector QuadFaceShortestEdge(Tekla.Structures.Solid.Face face)
     {
         System.Collections.Generic.List<Tekla.Structures.Geometry3d.Point> points = Core.FenneVan.SolidToolsCLI.Points(face, true);
         Tekla.Structures.Geometry3d.Vector vector = null;
@@ -557,12 +557,12 @@ internal unsafe partial class Module1
         avly((NativeInterop.NativeRecord124*)proxy);
     }
 
-    internal static unsafe ulong NativeHashSeed(NativeInterop.NativeIteratorBase* iterator)
+    internal static unsafe ulong MaxNativeNodeCount(NativeInterop.NativeIteratorBase* iterator)
     {
         return 209622091746699450UL;
     }
 
-    internal static unsafe ulong NativeHashSeedMarker(NativeInterop.NativeIteratorMarker* marker)
+    internal static unsafe ulong MaxNativeNodeCountMarker(NativeInterop.NativeIteratorMarker* marker)
     {
         return 209622091746699450UL;
     }
@@ -892,17 +892,17 @@ internal unsafe partial class Module1
         ayiw((Standard_Failure*)failure);
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshResult()
+    internal static unsafe opencascade.NativeHandle126* VectorFailureType()
     {
         return avyu();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateDefaultMeshResult()
+    internal static unsafe opencascade.NativeHandle126* VectorFailureTypeAlt()
     {
         return avyu();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshResultFromVector(gp_VectorWithNullMagnitude* failure)
+    internal static unsafe opencascade.NativeHandle126* VectorFailureDynamicType(gp_VectorWithNullMagnitude* failure)
     {
         return avyu();
     }
@@ -912,32 +912,32 @@ internal unsafe partial class Module1
         aytr(proximity, 0.0);
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshDataPlaceholder()
+    internal static unsafe opencascade.NativeHandle126* MeshShapeType()
     {
         return awed();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshDataForShape(IMeshData_Shape* shape)
+    internal static unsafe opencascade.NativeHandle126* MeshShapeDynamicType(IMeshData_Shape* shape)
     {
         return awed();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshToolsResult()
+    internal static unsafe opencascade.NativeHandle126* MeshBuilderType()
     {
         return awee();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshResultForBuilder(IMeshTools_ModelBuilder* builder)
+    internal static unsafe opencascade.NativeHandle126* MeshBuilderDynamicType(IMeshTools_ModelBuilder* builder)
     {
         return awee();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshParamsResult()
+    internal static unsafe opencascade.NativeHandle126* MeshParametersType()
     {
         return awef();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshResultForParameters(IMeshData_ParametersList* parameters)
+    internal static unsafe opencascade.NativeHandle126* MeshParametersDynamicType(IMeshData_ParametersList* parameters)
     {
         return awef();
     }
@@ -950,32 +950,32 @@ internal unsafe partial class Module1
         aytn(allocator, 24600UL);
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshModelResult()
+    internal static unsafe opencascade.NativeHandle126* MeshModelType()
     {
         return aweg();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshResultForModel(IMeshData_Model* model)
+    internal static unsafe opencascade.NativeHandle126* MeshModelDynamicType(IMeshData_Model* model)
     {
         return aweg();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshAlgoResult()
+    internal static unsafe opencascade.NativeHandle126* MeshAlgoType()
     {
         return aweh();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshResultForAlgo(IMeshTools_ModelAlgo* algo)
+    internal static unsafe opencascade.NativeHandle126* MeshAlgoDynamicType(IMeshTools_ModelAlgo* algo)
     {
         return aweh();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshContextResult()
+    internal static unsafe opencascade.NativeHandle126* MeshContextType()
     {
         return awei();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshResultForContext(IMeshTools_Context* context)
+    internal static unsafe opencascade.NativeHandle126* MeshContextDynamicType(IMeshTools_Context* context)
     {
         return awei();
     }
@@ -1263,32 +1263,32 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshPlaceholderResult()
+    internal static unsafe opencascade.NativeHandle126* MeshShapeTypeAlt()
     {
         return awed();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateEmptyMeshDataResult()
+    internal static unsafe opencascade.NativeHandle126* MeshBuilderTypeAlt()
     {
         return awee();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshParamsPlaceholder()
+    internal static unsafe opencascade.NativeHandle126* MeshParametersTypeAlt()
     {
         return awef();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshModelPlaceholder()
+    internal static unsafe opencascade.NativeHandle126* MeshModelTypeAlt()
     {
         return aweg();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshAlgoPlaceholder()
+    internal static unsafe opencascade.NativeHandle126* MeshAlgoTypeAlt()
     {
         return aweh();
     }
 
-    internal static unsafe opencascade.NativeHandle126* CreateMeshContextPlaceholder()
+    internal static unsafe opencascade.NativeHandle126* MeshContextTypeAlt()
     {
         return awei();
     }

@@ -26,7 +26,7 @@ internal partial class Module1
 		return (sbyte*)value;
 	}
 
-	/// <summary>acus under the name ComputeSize uses.</summary>
+	/// <summary>acus under the name KeyBegin uses.</summary>
 	internal static unsafe sbyte* GetBufferStart(NativeInterop.NyPointer* value)
 	{
 		return acus(value);
