@@ -26,14 +26,14 @@ namespace Core
       {
         _initialize();
       }
-      MemoryStream encryptedStream2;
+      MemoryStream encryptedStream;
       RijndaelManaged aesYekFek;
       byte[] fileAESKey;
       byte[] fileAESKeyLength;
       byte[] fileAESIVLength;
-      int blockBits;
-      byte[] blockBytes;
-      int readValue;
+      int blockSizeBytes;
+      byte[] buffer;
+      int bytesRead;
       CryptoStream cs;
       int SIZE_OF_INT = 4;
       // A fresh random 256-bit (32-byte) key and IV are generated for each call. With the default
@@ -42,42 +42,41 @@ namespace Core
       aesYekFek.KeySize = 256;
       aesYekFek.Mode = CipherMode.CBC;
       ICryptoTransform encryptor = aesYekFek.CreateEncryptor();
-      byte[] AESValue = aesYekFek.Key;
       // false selects PKCS#1 v1.5 padding, so decryption must use the same padding.
-      fileAESKey = _rsa.Encrypt(AESValue, false);
+      fileAESKey = _rsa.Encrypt(aesYekFek.Key, false);
       fileAESKeyLength = new byte[SIZE_OF_INT];
       fileAESIVLength = new byte[SIZE_OF_INT];
       int fileAESKeyLengthValue = fileAESKey.Length;    
       fileAESKeyLength = BitConverter.GetBytes(fileAESKeyLengthValue);
       int fileAESIVLengthValue = aesYekFek.IV.Length;
       fileAESIVLength = BitConverter.GetBytes(fileAESIVLengthValue);
-      encryptedStream2 = new MemoryStream();
-      encryptedStream2.Write(fileAESKeyLength, 0, SIZE_OF_INT);
-      encryptedStream2.Write(fileAESIVLength, 0, SIZE_OF_INT);
-      encryptedStream2.Write(fileAESKey, 0, fileAESKeyLengthValue);
-      encryptedStream2.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
-      cs = new CryptoStream(encryptedStream2, encryptor, CryptoStreamMode.Write);
+      encryptedStream = new MemoryStream();
+      encryptedStream.Write(fileAESKeyLength, 0, SIZE_OF_INT);
+      encryptedStream.Write(fileAESIVLength, 0, SIZE_OF_INT);
+      encryptedStream.Write(fileAESKey, 0, fileAESKeyLengthValue);
+      encryptedStream.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
+      cs = new CryptoStream(encryptedStream, encryptor, CryptoStreamMode.Write);
       // 128-bit block / 8 = 16 bytes read per pass.
-      blockBits = aesYekFek.BlockSize / 8;
-      blockBytes = new byte[blockBits];
+      blockSizeBytes = aesYekFek.BlockSize / 8;
+      buffer = new byte[blockSizeBytes];
       stream.Seek(0, SeekOrigin.Begin);
 
       // The last Read returns 0, and writing 0 bytes is a no-op, so the loop ends without extra
       // data.
       do
       {
-        readValue = stream.Read(blockBytes, 0, blockBits);
-        cs.Write(blockBytes, 0, readValue);
-      } while (readValue > 0);
+        bytesRead = stream.Read(buffer, 0, blockSizeBytes);
+        cs.Write(buffer, 0, bytesRead);
+      } while (bytesRead > 0);
       // Writes the final padded block. Without it the last partial block is lost.
       cs.FlushFinalBlock();
-      encryptedStream2.Seek(0, SeekOrigin.Begin);
+      encryptedStream.Seek(0, SeekOrigin.Begin);
       // The source is truncated only after all plaintext has been read and encrypted.
       stream.SetLength(0);
-      encryptedStream2.CopyTo(stream);
+      encryptedStream.CopyTo(stream);
       cs.Close();
       cs?.Dispose();
-      encryptedStream2?.Dispose();
+      encryptedStream?.Dispose();
       aesYekFek?.Dispose();
     }
 
@@ -94,18 +93,16 @@ namespace Core
       byte[] fileAESKey;
       byte[] fileAESKeyLength;
       byte[] fileAESIVLength;
-      int blockBits;
-      byte[] blockBytes;
-      int readValue;
+      int blockSizeBytes;
+      byte[] buffer;
+      int bytesRead;
       int SIZE_OF_INT = 4;
-      string fileNameNoEncoding = Path.GetFileNameWithoutExtension(@in);
-      string outFile = Path.Combine(@out, fileNameNoEncoding + _encodedExtension);
+      string outFile = Path.Combine(@out, Path.GetFileNameWithoutExtension(@in) + _encodedExtension);
       aesYekFek = new RijndaelManaged();
       aesYekFek.KeySize = 256;
       aesYekFek.Mode = CipherMode.CBC;
       ICryptoTransform encryptor = aesYekFek.CreateEncryptor();
-      byte[] AESValue = aesYekFek.Key;
-      fileAESKey = _rsa.Encrypt(AESValue, false);
+      fileAESKey = _rsa.Encrypt(aesYekFek.Key, false);
       fileAESKeyLength = new byte[SIZE_OF_INT];
       fileAESIVLength = new byte[SIZE_OF_INT];
       int fileAESKeyLengthValue = fileAESKey.Length;
@@ -125,15 +122,15 @@ namespace Core
         outStream.Write(fileAESKey, 0, fileAESKeyLengthValue);
         outStream.Write(aesYekFek.IV, 0, fileAESIVLengthValue);
         cs = new CryptoStream(outStream, encryptor, CryptoStreamMode.Write);
-        blockBits = aesYekFek.BlockSize / 8;
-        blockBytes = new byte[blockBits];
+        blockSizeBytes = aesYekFek.BlockSize / 8;
+        buffer = new byte[blockSizeBytes];
         inStream = new FileStream(@in, FileMode.Open);
 
         do
         {
-          readValue = inStream.Read(blockBytes, 0, blockBits);
-          cs.Write(blockBytes, 0, readValue);
-        } while (readValue > 0);
+          bytesRead = inStream.Read(buffer, 0, blockSizeBytes);
+          cs.Write(buffer, 0, bytesRead);
+        } while (bytesRead > 0);
         inStream.Close();
         inStream?.Dispose();
         cs.FlushFinalBlock();

@@ -143,19 +143,19 @@ namespace Core
 		}
 		
 		private void
-		_onProgressChanged(int value, string message)
+		_onProgressChanged(int percent, string message)
 		{
 			if (_progressBarVM != null)
 			{
 				// Clearing Message on each progress report means a status text left from an
 				// earlier run is never shown alongside the bar.
 				Message = string.Empty;
-				_progressBarVM.Percent = value;
+				_progressBarVM.Percent = percent;
 				_progressBarVM.Description = message;
 				_progressBarVM.Visible = true;
 				// The percentage is hidden at exactly 100, leaving only the description on screen
 				// while the bar stays visible until _onProgressComplete.
-				_progressBarVM.PercentageVisible = value != 100;
+				_progressBarVM.PercentageVisible = percent != 100;
 			}
 		}
 
@@ -188,7 +188,7 @@ namespace Core
 		#region Methods
 
 		private bool
-		_save_CanExecute(object A_0)
+		_save_CanExecute(object parameter)
 		{
 			return _exportViewModel.BaseExporter.SaveReady();
 		}
@@ -200,7 +200,7 @@ namespace Core
 		}
 
 		private bool
-		_visualize_CanExecute(object A_0)
+		_visualize_CanExecute(object parameter)
 		{
 			return true;
 		}

@@ -17,11 +17,11 @@ namespace Core
         protected bool _owning = false;
         protected abstract string _name();
         protected abstract int _id();
-        public string Name { get { string _result = _name(); return _result; } }
-        public int ID { get { int _result = _id(); return _result; } }
+        public string Name { get { return _name(); } }
+        public int ID { get { return _id(); } }
 
-        public StatusVM Status { get { StatusVM _result = _status; return _result; } }
-        public ProfileVM Profile { get { ProfileVM _result = _profile; return _result; } }
+        public StatusVM Status { get { return _status; } }
+        public ProfileVM Profile { get { return _profile; } }
         /// <summary>
         /// KeepAlive holds this object reachable until the stopwatch has been read, so it cannot be
         /// finalized partway through the call.
@@ -31,7 +31,7 @@ namespace Core
 
         protected bool _isSelected = false;
         public bool IsSelected {
-            get { bool _result = _isSelected; return _result; }
+            get { return _isSelected; }
             set {
                 if (_isSelected != value)
                 {
@@ -43,7 +43,7 @@ namespace Core
 
         protected int _quantity = 0;
         public int Quantity {
-            get { int _result = _quantity; return _result; }
+            get { return _quantity; }
             // Unlike IsSelected, this raises the notification even when the value has not changed.
             set { _quantity = value; OnPropertyChanged(nameof(Quantity)); }
         }

@@ -7,9 +7,9 @@ namespace Core
     /// </summary>
     unsafe public ProgressReporterCLI()
     {
-      _onrep = new ReportEventHandler2(_onReport);
+      _reportCallback = new ReportEventHandler2(_onReport);
       NotifyingProgressReporter * reporter = (NotifyingProgressReporter *)Module1.@new((ulong)sizeof(NotifyingProgressReporter));
-      _reporter = Module1.ConstructReporter(reporter, _onrep);
+      _reporter = Module1.ConstructReporter(reporter, _reportCallback);
     }
 
     /// <summary>

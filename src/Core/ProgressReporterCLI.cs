@@ -10,7 +10,7 @@ namespace Core
     /// </summary>
     unsafe private NotifyingProgressReporter * _reporter;
 
-    private ReportEventHandler2 _onrep;
+    private ReportEventHandler2 _reportCallback;
 
     /// <summary>
     /// KeepAlive stops the finalizer from freeing the native reporter while the native call is
@@ -35,11 +35,11 @@ namespace Core
     /// <summary>
     /// Forwards only the percentage. The text is always "Analyzing...".
     /// </summary>
-    unsafe private void _onReport(int perc)
+    unsafe private void _onReport(int percent)
     {
       if (this.OnReport != null)
       {
-        this.OnReport(perc, "Analyzing...");
+        this.OnReport(percent, "Analyzing...");
       }
       GC.KeepAlive(this);
     }

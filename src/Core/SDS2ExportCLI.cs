@@ -183,8 +183,7 @@ namespace Core
                 StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open));
 
                 string data = sr.ReadToEnd();
-                var action = new MessageDelegate(_setData);
-                Application.Current.Dispatcher.Invoke(action, data);
+                Application.Current.Dispatcher.Invoke(new MessageDelegate(_setData), data);
 
                 sr.Close();
             }
@@ -241,8 +240,7 @@ namespace Core
             // Reads until standard input is closed, so the sender must close the stream before the
             // data reaches _setData.
             string data = Console.In.ReadToEnd();
-            var action = new MessageDelegate(_setData);
-            Application.Current.Dispatcher.Invoke(action, data);
+            Application.Current.Dispatcher.Invoke(new MessageDelegate(_setData), data);
             GC.KeepAlive(this);
         }
 
@@ -278,8 +276,7 @@ namespace Core
             OnPropertyChanged("Parts");
             foreach (SDS2PartVM part in Parts)
             {
-                PelroRix.Part* pPart = part.Part();
-                SDS2VisualizationCLI.Instance.Display((SDS2.SDS2Part*)pPart);
+                SDS2VisualizationCLI.Instance.Display((SDS2.SDS2Part*)part.Part());
             }
             _onModelingComplete();
             SDS2VisualizationCLI.Instance.Redraw();
@@ -374,8 +371,7 @@ namespace Core
         {
             foreach (SDS2PartVM part in Parts)
             {
-                PelroRix.Part* pPart = part.Part();
-                SDS2VisualizationCLI.Instance.Display((SDS2.SDS2Part*)pPart);
+                SDS2VisualizationCLI.Instance.Display((SDS2.SDS2Part*)part.Part());
             }
             GC.KeepAlive(this);
         }
@@ -439,9 +435,8 @@ namespace Core
             sfd.Filter = "Encrypted Files (*.enc)|*.enc";
             sfd.DefaultExt = ".enc";
             sfd.InitialDirectory = SettingsManagerCLI.BaseInstance.BaseSettings().ExportDirectory;
-            System.Windows.Forms.DialogResult result = sfd.ShowDialog();
 
-            if (result == System.Windows.Forms.DialogResult.OK)
+            if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 Saving.saveDatum data = new Saving.saveDatum();
                 data.FileName = sfd.FileName;
@@ -467,9 +462,8 @@ namespace Core
             ofd.CheckPathExists = true;
             ofd.FileName = "Folder Selection";
             ofd.InitialDirectory = SettingsManagerCLI.BaseInstance.BaseSettings().ExportDirectory;
-            System.Windows.Forms.DialogResult result = ofd.ShowDialog();
 
-            if (result == System.Windows.Forms.DialogResult.OK)
+            if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += _saveIndividualWork;
@@ -546,16 +540,14 @@ namespace Core
                     if (stream.Length != 0)
                     {
                         string name = ConstantsCLI.InvalidFilenameCharacters.Replace(part.Name, "");
-                        string fileName = name + ".enc";
-                        string filePath = Path.Combine(directory, fileName);
+                        string filePath = Path.Combine(directory, name + ".enc");
                         int index = 0;
                         // Adds a suffix instead of overwriting. For example, "B1.enc" that already
                         // exists becomes "B1_1.enc", then "B1_2.enc", and so on.
                         while (File.Exists(filePath))
                         {
                             index++;
-                            string n = name + "_" + index.ToString() + ".enc";
-                            filePath = Path.Combine(directory, n);
+                            filePath = Path.Combine(directory, name + "_" + index.ToString() + ".enc");
                         }
                         // CreateNew still throws if another writer takes the name between the
                         // check and the open.

@@ -126,18 +126,17 @@ namespace Core
 			Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx7");
 			
 			// Load settings from the data file.
-			SDS2SettingsCLI SDS2SettingsCLIX;
-			string settings = ConstantsCLI.SettingsFileName;
-			string location = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings);
+			SDS2SettingsCLI loadedSettings;
+			string location = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConstantsCLI.SettingsFileName);
 			
 			Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx8");
-			SDS2SettingsCLIX = (SDS2SettingsCLI)SerializationCLI.Deserialize(location, this._state[0].GetType());
+			loadedSettings = (SDS2SettingsCLI)SerializationCLI.Deserialize(location, this._state[0].GetType());
 			// When deserialization returns null, both slots start from constructor defaults.
-			if ((SDS2SettingsCLIX != null))
+			if ((loadedSettings != null))
 			{
 				Tracer.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 0, "SDS2SMCLIx9");
-				((SDS2SettingsCLI)this._state[0]).CopyFrom(SDS2SettingsCLIX);
-				((SDS2SettingsCLI)this._state[1]).CopyFrom(SDS2SettingsCLIX);
+				((SDS2SettingsCLI)this._state[0]).CopyFrom(loadedSettings);
+				((SDS2SettingsCLI)this._state[1]).CopyFrom(loadedSettings);
 			}
 			else
 			{

@@ -165,8 +165,7 @@ namespace Core
 		/// Export is offered only once SDS2ExportCLI.Data is non-null.
 		/// </summary>
 		private bool _saveDataFile_CanExecute(object parameter) {
-			var result = SDS2ExportCLI.Data != null;
-			return result;
+			return SDS2ExportCLI.Data != null;
 		}
 		
 		private void _saveDataFile_Executed() {
@@ -179,8 +178,7 @@ namespace Core
 			
 			if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				var filePath = saveFileDialog.FileName;
-				using (System.IO.StreamWriter file = new System.IO.StreamWriter(filePath))
+				using (System.IO.StreamWriter file = new System.IO.StreamWriter(saveFileDialog.FileName))
 				{
 					file.Write(SDS2ExportCLI.Data);
 					file.Close();

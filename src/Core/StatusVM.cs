@@ -25,19 +25,18 @@ namespace Core
         /// </summary>
         public unsafe override string ToString()
         {
-            string type;
-            int t = _status->Type();
-            if(t == 0)
+            string typeName;
+            int typeCode = _status->Type();
+            if(typeCode == (int)Status.StatusType.Normal)
             {
-                type = "Note";
+                typeName = "Note";
             }
             else 
             {
-                ExportStatusTypeCLI iii = (ExportStatusTypeCLI)t;
-                type = iii.ToString();
+                typeName = ((ExportStatusTypeCLI)typeCode).ToString();
             }
 
-            return type + ": " + Description;
+            return typeName + ": " + Description;
         }
 
         #endregion

@@ -7,15 +7,15 @@ namespace fo
 /// </summary>
 internal class CollectionAdder<Coll, Item> where Coll: Collection<Item>{
     private Coll _collection;
-    private Item _i;
+    private Item _item;
 
-    public CollectionAdder(Coll col, Item i){
-        _collection = col;
-        _i = i;
+    public CollectionAdder(Coll collection, Item item){
+        _collection = collection;
+        _item = item;
     }
 
     public void Perform(){
-        _collection.Add(_i);
+        _collection.Add(_item);
     }
 }
 }

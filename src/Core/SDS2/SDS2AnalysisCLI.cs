@@ -63,29 +63,29 @@ namespace Core.SDS2
     unsafe internal void InitData(SDS2ExportData * data)
     {
       SDS2Analysis * tempAnalysis = (SDS2Analysis *)Module1.@new(112ul);
-      bool _havePointer = false;
-      SDS2Analysis * beforeMove;
+      bool constructed = false;
+      SDS2Analysis * constructedAnalysis;
       try
       {
         if (tempAnalysis != null)
         {
-          beforeMove = Module1.AnalysisConstructor(tempAnalysis, data);
-          _havePointer = true;
+          constructedAnalysis = Module1.AnalysisConstructor(tempAnalysis, data);
+          constructed = true;
         }
         else
         {
-          beforeMove = null;
-          _havePointer = true;
+          constructedAnalysis = null;
+          constructed = true;
         }
       }
       finally
       {
-        if (!_havePointer)
+        if (!constructed)
         {
           Module1.delete((void*)tempAnalysis, 112u);
         }
       }
-      this._analysis = beforeMove;
+      this._analysis = constructedAnalysis;
       GC.KeepAlive(this);
     }
 
@@ -164,11 +164,10 @@ namespace Core.SDS2
       }
       if (e.Cancelled || e.Error != null)
       {
-        string message = "There was an error merging a material.";
         // Serializes user messages raised from worker completions.
         lock (this)
         {
-          this.raise_MessageUser(message);
+          this.raise_MessageUser("There was an error merging a material.");
         }
       }
     }

@@ -111,12 +111,12 @@ namespace Core.SDS2
     {
       if (this._owning)
       {
-        Core.PelroRix.Part * _partLocal = this._part;
-        SDS2Part * value = (SDS2Part *)_partLocal;
-        if (_partLocal != null)
+        Core.PelroRix.Part * part = this._part;
+        SDS2Part * sds2Part = (SDS2Part *)part;
+        if (part != null)
         {
-          Module1.SDS2PartDestructor((void*)value);
-          Module1.delete((void*)value, 336ul);
+          Module1.SDS2PartDestructor((void*)sds2Part);
+          Module1.delete((void*)sds2Part, 336ul);
         }
       }
       GC.KeepAlive(this);
