@@ -183,7 +183,7 @@ namespace Core
 		private bool
 		_validFixSelection(ref FixTypeCLI typeOut)
 		{
-			bool result = true;
+			bool sameFixType = true;
 
 			uint selectedCount = 0;
 
@@ -203,7 +203,7 @@ namespace Core
 					}
 					else if (part.Status.Fix != type)
 					{
-						result = false;
+						sameFixType = false;
 
 						break;
 					}
@@ -212,7 +212,7 @@ namespace Core
 
 			typeOut = type;
 
-			return (selectedCount > 0) && result;
+			return (selectedCount > 0) && sameFixType;
 		}
 
 		private void
@@ -267,7 +267,7 @@ namespace Core
 		}
 
 		private bool
-		_back_CanExecute(object A_0)
+		_back_CanExecute(object parameter)
 		{
 			return true;
 		}
@@ -295,7 +295,7 @@ namespace Core
 		}
 
 		private bool
-		_trash_CanExecute(object A_0)
+		_trash_CanExecute(object parameter)
 		{
 			return true;
 		}
@@ -330,7 +330,7 @@ namespace Core
 		}
 
 		private bool
-		_view_CanExecute(object A_0)
+		_view_CanExecute(object parameter)
 		{
 			return true;
 		}
@@ -344,7 +344,7 @@ namespace Core
 		}
 
 		private bool
-		_fix_CanExecute(object A_0)
+		_fix_CanExecute(object parameter)
 		{
 			return true;
 		}

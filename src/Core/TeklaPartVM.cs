@@ -107,7 +107,7 @@ namespace Core
 
                 if(counter != null)
                 {
-                    return (ushort)counter.Total();
+                    return counter.Total();
                 }
 
                 return 0;
@@ -190,13 +190,13 @@ namespace Core
 
         private void _destroy()
         {
-            fix();
+            _release();
         }
 
         /// <summary>
         /// For some reason, the delete operator does not call the destructor correctly, must call explicitly
         /// </summary>
-        unsafe private void fix()
+        unsafe private void _release()
         {
             if (_owning)
             {
@@ -266,7 +266,7 @@ namespace Core
             {
                 try
                 {
-                    fix();
+                    _release();
                 }
                 finally
                 {

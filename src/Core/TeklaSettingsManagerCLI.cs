@@ -10,13 +10,13 @@ namespace Core
 		/// <summary>
 		/// Writes the settings to path; false when the file cannot be written.
 		/// </summary>
-		public static bool Serialize(string path, SettingsCLI obj)
+		public static bool Serialize(string path, SettingsCLI settings)
 		{
 			try
 			{
 				using (FileStream stream = new FileStream(path, FileMode.Create))
 				{
-					new XmlSerializer(obj.GetType()).Serialize(stream, obj);
+					new XmlSerializer(settings.GetType()).Serialize(stream, settings);
 				}
 				return true;
 			}
@@ -98,18 +98,15 @@ namespace Core
 
 			// This is the working slot itself, not a new object, so the edits become live before
 			// serialization is attempted.
-			TeklaSettingsCLI modifiedSettingsCopy = _state[0] as TeklaSettingsCLI;
-			modifiedSettingsCopy.CopyFrom(_state[1] as TeklaSettingsCLI);
+			TeklaSettingsCLI workingSettings = _state[0] as TeklaSettingsCLI;
+			workingSettings.CopyFrom(_state[1] as TeklaSettingsCLI);
 			// Ensure valid settings for naming convention.
-			if (!_validNamingConfiguration(modifiedSettingsCopy)) modifiedSettingsCopy.SetDefaultPartNameConfig();
+			if (!_validNamingConfiguration(workingSettings)) workingSettings.SetDefaultPartNameConfig();
 			if (!_validNamingConfiguration(_state[1] as TeklaSettingsCLI)) (_state[1] as TeklaSettingsCLI).SetDefaultPartNameConfig();
 
-			TeklaSettingsCLI modifiedSettings = _state[0] as TeklaSettingsCLI;
 			// Serializes the working slot, which now holds the saved edits with a valid naming
 			// configuration.
-			bool toReturn = SerializationCLI.Serialize(settingsFilepath, modifiedSettings);
-
-			return toReturn;
+			return SerializationCLI.Serialize(settingsFilepath, _state[0] as TeklaSettingsCLI);
 		}
 
 		public override string LocalVersion
@@ -119,9 +116,7 @@ namespace Core
 				// The version is fixed in code, so this yields "1.7".
 				ushort major = 1;
 				ushort minor = 7;
-				string toReturn = $"{major}.{minor}";
-
-				return toReturn;
+				return $"{major}.{minor}";
 			}
 		}
 

@@ -21,10 +21,10 @@ namespace Core
         {
             if (toZoomOn != null)
             {
-                List<TeklaPartVM> ToZoomOn = new List<TeklaPartVM>();
-                ToZoomOn.Add(toZoomOn);
+                List<TeklaPartVM> parts = new List<TeklaPartVM>();
+                parts.Add(toZoomOn);
 
-                ZoomToParts(ToZoomOn);
+                ZoomToParts(parts);
             }
         }
 

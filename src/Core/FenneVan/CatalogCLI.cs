@@ -33,14 +33,14 @@ namespace Core.FenneVan
 		{
 			if (_parametricProfiles.Count > 0)
 			{
-				var temp = new SortedSet<string>();
+				var prefixes = new SortedSet<string>();
 				foreach (var profile in _parametricProfiles)
 				{
-					if (profile.Key.Length > 0) temp.Add(profile.Key);
+					if (profile.Key.Length > 0) prefixes.Add(profile.Key);
 				}
 
 				string combined = "";
-				foreach (var name in temp.Reverse())
+				foreach (var name in prefixes.Reverse())
 				{
 					if (name.Length > 0) combined += name + "|";
 				}
@@ -48,10 +48,9 @@ namespace Core.FenneVan
 				if (combined.Length > 0) combined = combined.Remove(combined.Length - 1, 1);
 				string prefix = @"^(";
 				string postfix = @")";
-				string expression = prefix + combined + postfix;
 				// With prefixes "HE" and "HEA" this gives "^(HEA|HE)". Prefixes are not escaped,
 				// so regex characters in a prefix change the pattern.
-				_isParmetricPrefix = new Regex(expression);
+				_isParmetricPrefix = new Regex(prefix + combined + postfix);
 			}
 			else
 			{
@@ -59,10 +58,10 @@ namespace Core.FenneVan
 			}
 		}
 
-		private unsafe List<ProfileItemParameter> _getProfileParameters(ProfileItem libraryProfile)
+		private unsafe List<ProfileItemParameter> _getProfileParameters(ProfileItem profileItem)
 		{
 			var toReturn = new List<ProfileItemParameter>();
-			foreach (ProfileItemParameter profileParameter in libraryProfile.aProfileItemParameters)
+			foreach (ProfileItemParameter profileParameter in profileItem.aProfileItemParameters)
 			{
 				toReturn.Add(profileParameter);
 			}
@@ -239,20 +238,20 @@ namespace Core.FenneVan
 						// Integer division; the last worker takes the remainder. For example, a
 						// size of 10 across 4 threads gives ranges 0-2, 2-4, 4-6 and 6-10.
 						int portionSize = size / threadCount;
-						int i = 0, j = 0;
+						int i = 0, start = 0;
 						while (i < _threadCount)
 						{
-							int to = i == _threadCount - 1 ? _catalogSize : j + portionSize;
+							int to = i == _threadCount - 1 ? _catalogSize : start + portionSize;
 							BackgroundWorker bgw = new BackgroundWorker();
 							bgw.DoWork += new DoWorkEventHandler(_profileCatalogPopulate);
 							bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_profileCatalogCompleted);
 							// The count is raised before each start, so completions counting down
 							// reach zero only after all workers have finished.
 							_profileWorkersCount++;
-							bgw.RunWorkerAsync(new Tuple<int, int>(j, to));
+							bgw.RunWorkerAsync(new Tuple<int, int>(start, to));
 
 							i++;
-							j += portionSize;
+							start += portionSize;
 						}
 					}
 					else _populateCatalogFallback();
@@ -266,8 +265,7 @@ namespace Core.FenneVan
 
 		public unsafe LibraryProfileItem FixedProfile(string toFind)
 		{
-			LibraryProfileItem toReturn = _fixedProfiles.ContainsKey(toFind) ? _fixedProfiles[toFind] : null;
-			return toReturn;
+			return _fixedProfiles.ContainsKey(toFind) ? _fixedProfiles[toFind] : null;
 		}
 
 		/// <summary>
@@ -277,10 +275,10 @@ namespace Core.FenneVan
 		public unsafe ParametricProfileItem ParametricProfile(string toFind)
 		{
 			ParametricProfileItem toReturn = null;
-			Regex _isParametricPrefix = this._isParmetricPrefix;
-			if (_isParametricPrefix != null)
+			Regex prefixRegex = this._isParmetricPrefix;
+			if (prefixRegex != null)
 			{
-				Match match = _isParametricPrefix.Match(toFind);
+				Match match = prefixRegex.Match(toFind);
 				if (match.Success && match.Groups.Count == 2)
 				{
 					string key = match.Groups[1].Value;

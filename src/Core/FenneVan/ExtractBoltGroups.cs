@@ -103,16 +103,16 @@ namespace Core.FenneVan
         /// </summary>
         List<BoltedPartData> _partOrderAtFirstBoltPosition(OBB boltSolidBoundingBox)
         {
-            LineSegment boltSpine, boltMinimumTheoreticalSpine;
+            LineSegment boltSpine, boltTheoreticalSpine;
             Point boltPosition;
             List<Tekla.Structures.Model.Part> parts = _getAllUniqueBoltedParts();
             boltPosition = new Point((Point)_boltGroup.BoltPositions[0]);
             boltSpine = _boltSpine(boltPosition, boltSolidBoundingBox);
-            boltMinimumTheoreticalSpine = _boltMaxTheoreticalSpine(boltPosition);
+            boltTheoreticalSpine = _boltMaxTheoreticalSpine(boltPosition);
 
-            if (boltSpine != null && boltMinimumTheoreticalSpine != null)
+            if (boltSpine != null && boltTheoreticalSpine != null)
             {
-                return _boltedPartOrder(parts, boltMinimumTheoreticalSpine, boltSpine);
+                return _boltedPartOrder(parts, boltTheoreticalSpine, boltSpine);
             }
             else
             {
@@ -142,12 +142,12 @@ namespace Core.FenneVan
         /// </summary>
         LineSegment _boltSpine(Point boltPosition, OBB boltSolidBoundingBox)
         {
-            Point translateVector;
+            Point pointAlongBolt;
             Vector boltOri = _boltOri;
             Point[] intersections;
-            translateVector = new Point(boltPosition);
-            translateVector.Translate(boltOri.X, boltOri.Y, boltOri.Z);
-            intersections = boltSolidBoundingBox.IntersectionPointsWith(new Line(boltPosition, translateVector));
+            pointAlongBolt = new Point(boltPosition);
+            pointAlongBolt.Translate(boltOri.X, boltOri.Y, boltOri.Z);
+            intersections = boltSolidBoundingBox.IntersectionPointsWith(new Line(boltPosition, pointAlongBolt));
             return new LineSegment(intersections[0], intersections[1]);
         }
 
@@ -167,7 +167,7 @@ namespace Core.FenneVan
         bool _isFirstSlotRotated(List<BoltedPartData> order,
                                  Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum rotateSlots)
         {
-            bool val = false;
+            bool isRotated = false;
 
             if (rotateSlots != Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_PARALLEL)
             {
@@ -175,15 +175,15 @@ namespace Core.FenneVan
 
                 if (rotateSlots == Tekla.Structures.Model.BoltGroup.BoltRotateSlotsEnum.ROTATE_SLOTS_EVEN)
                 {
-                    val = (wallCount % 2 == 0);
+                    isRotated = (wallCount % 2 == 0);
                 }
                 else
                 {
-                    val = (wallCount % 2 != 0);
+                    isRotated = (wallCount % 2 != 0);
                 }
             }
 
-            return val;
+            return isRotated;
         }
 
         #endregion Private Methods

@@ -70,22 +70,22 @@ namespace Core.FenneVan
         /// </summary>
         public static Point GetCenterPoint(Point min, Point max)
         {
-            double x, y, z, xHalf, yHalf, zHalf;
+            double x, y, z, centerX, centerY, centerZ;
             Point result = null;
 
             if (min != null &&
                 max != null)
             {
                 x = min.X;
-                 xHalf = (max.X - x) * 0.5 + x;
+                 centerX = (max.X - x) * 0.5 + x;
 
                 y = min.Y;
-                 yHalf = (max.Y - y) * 0.5 + y;
+                 centerY = (max.Y - y) * 0.5 + y;
 
                 z = min.Z;
-                 zHalf = (max.Z - z) * 0.5 + z;
+                 centerZ = (max.Z - z) * 0.5 + z;
 
-                 result = new Point(xHalf, yHalf, zHalf);
+                 result = new Point(centerX, centerY, centerZ);
             }
 
             return result;

@@ -103,8 +103,7 @@ namespace Core.FenneVan
 				}
 				return;
 			}
-			TeklaPartVM result = (TeklaPartVM)e.Result;
-			_parts.Add(result);
+			_parts.Add((TeklaPartVM)e.Result);
 			int remaining = --_workerCount;
 			if (remaining == 0)
 			{

@@ -81,9 +81,9 @@ namespace Core.FenneVan
         /// </summary>
         static bool _isPartMarkNameComponentSelected()
         {
-            foreach (NameComponent mask in TeklaSettingsManagerCLI.Instance.Settings().PartNameConfig)
+            foreach (NameComponent component in TeklaSettingsManagerCLI.Instance.Settings().PartNameConfig)
             {
-                if (mask.Type == NameComponentType.PartMark && mask.IsEnabled)
+                if (component.Type == NameComponentType.PartMark && component.IsEnabled)
                 {
                     return true;
                 }

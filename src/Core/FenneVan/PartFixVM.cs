@@ -128,7 +128,7 @@ namespace Core.FenneVan
             return sandboxedParts;
         }
 
-        bool _submit_CanExecute(object foo)
+        bool _submit_CanExecute(object parameter)
         {
             return true;
         }
@@ -142,7 +142,7 @@ namespace Core.FenneVan
             _exporter.ModelFixes(_sandBoxedParts);
         }
 
-        bool _setAll_CanExecute(object foo)
+        bool _setAll_CanExecute(object parameter)
         {
             return true;
         }

@@ -29,14 +29,14 @@ namespace Core.FenneVan {
 		/// </summary>
 		public void SettingsWindowClosing(object sender, System.ComponentModel.CancelEventArgs e) {
 			if (_settingsManager.Changes()) {
-				System.Windows.MessageBoxResult MessageBoxResultLocal = System.Windows.MessageBox.Show("Do you want to save your changes before you exit?", "Save Changes", System.Windows.MessageBoxButton.YesNoCancel);
-				if ((MessageBoxResultLocal == System.Windows.MessageBoxResult.Cancel)) {
+				System.Windows.MessageBoxResult answer = System.Windows.MessageBox.Show("Do you want to save your changes before you exit?", "Save Changes", System.Windows.MessageBoxButton.YesNoCancel);
+				if ((answer == System.Windows.MessageBoxResult.Cancel)) {
 					e.Cancel = true;
 				}
-				else if ((MessageBoxResultLocal == System.Windows.MessageBoxResult.Yes)) {
+				else if ((answer == System.Windows.MessageBoxResult.Yes)) {
 					_settingsManager.Save();
 				}
-				else if ((MessageBoxResultLocal == System.Windows.MessageBoxResult.No)) {
+				else if ((answer == System.Windows.MessageBoxResult.No)) {
 					_settingsManager.Cancel();
 				}
 			}
@@ -66,67 +66,55 @@ namespace Core.FenneVan {
 		/// </summary>
 		public bool ApplyBoltTolerance {
 			get {
-				var Settings = this._settings as TeklaSettingsCLI;
-				return Settings.ApplyBoltTolerance;
+				return (this._settings as TeklaSettingsCLI).ApplyBoltTolerance;
 			}
 			set {
-				var Settings = this._settings as TeklaSettingsCLI;
-				Settings.ApplyBoltTolerance = value;
+				(this._settings as TeklaSettingsCLI).ApplyBoltTolerance = value;
 			}
 		}
 		
 		public bool CutHollowBooleanPartsAsSolids {
 			get {
-				var Settings = this._settings as TeklaSettingsCLI;
-				return Settings.CutHollowBooleanPartsAsSolids;
+				return (this._settings as TeklaSettingsCLI).CutHollowBooleanPartsAsSolids;
 			}
 			set {
-				var Settings = this._settings as TeklaSettingsCLI;
-				Settings.CutHollowBooleanPartsAsSolids = value;
+				(this._settings as TeklaSettingsCLI).CutHollowBooleanPartsAsSolids = value;
 			}
 		}
 		
 		public bool WeepHoleFix {
 			get {
-				var Settings = this._settings as TeklaSettingsCLI;
-				return Settings.WeepHoleFix;
+				return (this._settings as TeklaSettingsCLI).WeepHoleFix;
 			}
 			set {
-				var Settings = this._settings as TeklaSettingsCLI;
-				Settings.WeepHoleFix = value;
+				(this._settings as TeklaSettingsCLI).WeepHoleFix = value;
 			}
 		}
 		
 		public bool LogCutCount {
 			get {
-				var Settings = this._settings as TeklaSettingsCLI;
-				return Settings.LogCutCount;
+				return (this._settings as TeklaSettingsCLI).LogCutCount;
 			}
 			set {
-				var Settings = this._settings as TeklaSettingsCLI;
-				Settings.LogCutCount = value;
+				(this._settings as TeklaSettingsCLI).LogCutCount = value;
 			}
 		}
 		
 		public bool IsNumberingEnabled {
 			get {
-				var Settings = this._settings as TeklaSettingsCLI;
-				return Settings.IsNumberingEnabled;
+				return (this._settings as TeklaSettingsCLI).IsNumberingEnabled;
 			}
 			set {
-				var Settings = this._settings as TeklaSettingsCLI;
-				Settings.IsNumberingEnabled = value;
+				(this._settings as TeklaSettingsCLI).IsNumberingEnabled = value;
 			}
 		}
 		
 		public bool PromptBeforeNumbering {
 			get {
-				var Settings = this._settings as TeklaSettingsCLI;
-				return Settings.PromptBeforeNumbering;
+				return (this._settings as TeklaSettingsCLI).PromptBeforeNumbering;
 			}
 			set {
-				var Settings = this._settings as TeklaSettingsCLI;
-				Settings.PromptBeforeNumbering = value;
+				(this._settings as TeklaSettingsCLI).PromptBeforeNumbering = value;
 			}
 		}
 		
