@@ -484,19 +484,19 @@ internal partial class Module1
 		}
 		// Example: 100 cuts give 4800 bytes, which is at least 4096 and goes to acue. 10 cuts give
 		// 480 bytes and go to @new.
-		ulong num = count * 48UL;
+		ulong byteCount = count * 48UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (PolygonCut*)result;
 	}
@@ -512,19 +512,19 @@ internal partial class Module1
 			acud();
 		}
 		// Example: 28 fittings give 4032 bytes and go to @new. 29 give 4176 bytes and go to acue.
-		ulong num = count * 144UL;
+		ulong byteCount = count * 144UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (Fitting*)result;
 	}
@@ -539,19 +539,19 @@ internal partial class Module1
 		{
 			acud();
 		}
-		ulong num = count * 96UL;
+		ulong byteCount = count * 96UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (CuttingPlane*)result;
 	}
@@ -568,19 +568,19 @@ internal partial class Module1
 		}
 		// Example: 64 contours give exactly 4096 bytes, and the test is at least 4096, so they go
 		// to acue. 63 contours give 4032 bytes and go to @new.
-		ulong num = count * 64UL;
+		ulong byteCount = count * 64UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (Contour*)result;
 	}
@@ -766,19 +766,19 @@ internal partial class Module1
 		{
 			acud();
 		}
-		ulong num = count * 24UL;
+		ulong byteCount = count * 24UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (NativeHandle*)result;
 	}
@@ -798,19 +798,19 @@ internal partial class Module1
 		{
 			acud();
 		}
-		ulong num = count * 56UL;
+		ulong byteCount = count * 56UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (TreeNode*)result;
 	}
@@ -826,19 +826,19 @@ internal partial class Module1
 			acud();
 		}
 		// Example: 4 big nodes give 3520 bytes and go to @new. 5 give 4400 bytes and go to acue.
-		ulong num = count * 880UL;
+		ulong byteCount = count * 880UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (BigNode*)result;
 	}
@@ -850,8 +850,8 @@ internal partial class Module1
 	internal unsafe static void FreeNodeListBuffer(NodeList* list)
 	{
 		alav((NodeListAllocator*)list, *(ulong*)list);
-		ulong num = 24UL;
-		delete((void*)(*(ulong*)list), num);
+		ulong byteCount = 24UL;
+		delete((void*)(*(ulong*)list), byteCount);
 	}
 
 	internal unsafe static PolygonCut* IdentityPolygonCutArg(PolygonCut* value)
@@ -1084,10 +1084,10 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseStorage(Storage* storage)
 	{
-		ulong num = (ulong)(*(long*)storage);
-		if (num != 0UL)
+		ulong address = (ulong)(*(long*)storage);
+		if (address != 0UL)
 		{
-			akxh(num);
+			akxh(address);
 		}
 	}
 
@@ -1120,19 +1120,19 @@ internal partial class Module1
 		{
 			acud();
 		}
-		ulong num = count * 24UL;
+		ulong byteCount = count * 24UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (NodeListNode*)result;
 	}
@@ -1440,19 +1440,19 @@ internal partial class Module1
 		{
 			acud();
 		}
-		ulong num = count * 16UL;
+		ulong byteCount = count * 16UL;
 		void* result;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			result = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			result = acue(num);
+			result = acue(byteCount);
 		}
 		else
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		return (MapValueIterator*)result;
 	}

@@ -101,10 +101,10 @@ internal partial class Module1
 	internal unsafe static void DestroyCutAnalysisHolder(NativeInterop.CutAnalysisHolder* self)
 	{
 		Core.SDS2.SDS2FacetedCutAnalysis* ptr;
-		ulong num = (ulong)(*(long*)self);
-		if (num != 0UL)
+		ulong address = (ulong)(*(long*)self);
+		if (address != 0UL)
 		{
-			ptr = (Core.SDS2.SDS2FacetedCutAnalysis*)num;
+			ptr = (Core.SDS2.SDS2FacetedCutAnalysis*)address;
 			// aoma must run before delete, because delete releases the block aoma still reads.
 			aoma(ptr);
 			delete((void*)ptr, 144UL);
@@ -138,10 +138,10 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseProfileHolder(NativeInterop.ProfileHolder* self)
 	{
-		ulong num = (ulong)(*(long*)self);
-		if (num != 0UL)
+		ulong address = (ulong)(*(long*)self);
+		if (address != 0UL)
 		{
-			delete((void*)num, 144UL);
+			delete((void*)address, 144UL);
 		}
 	}
 
@@ -182,10 +182,10 @@ internal partial class Module1
 	internal unsafe static void DestroyClassifierHolder(NativeInterop.ClassifierHolder* self)
 	{
 		Core.SDS2.SDS2ModelClassifier* ptr;
-		ulong num = (ulong)(*(long*)self);
-		if (num != 0UL)
+		ulong address = (ulong)(*(long*)self);
+		if (address != 0UL)
 		{
-			ptr = (Core.SDS2.SDS2ModelClassifier*)num;
+			ptr = (Core.SDS2.SDS2ModelClassifier*)address;
 			// aomb must clear the classifier's contents before its 80 bytes are freed.
 			aomb(ptr);
 			delete((void*)ptr, 80UL);
@@ -675,10 +675,10 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseEntryHolder(NativeInterop.EntryHolder* self)
 	{
-		ulong num = (ulong)(*(long*)self);
-		if (num != 0UL)
+		ulong address = (ulong)(*(long*)self);
+		if (address != 0UL)
 		{
-			aolb((NativeInterop.EntryPool*)num);
+			aolb((NativeInterop.EntryPool*)address);
 		}
 	}
 
@@ -705,16 +705,16 @@ internal partial class Module1
 
 	internal unsafe static Core.PelroRix.StandardBentCenterline* TakeBentCenterline(NativeInterop.BentCenterlineHolder* self)
 	{
-		long num = *(long*)self;
+		long previous = *(long*)self;
 		*(long*)self = 0;
-		return (Core.PelroRix.StandardBentCenterline*)num;
+		return (Core.PelroRix.StandardBentCenterline*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.StandardStraightCenterline* TakeStraightCenterline(NativeInterop.StraightCenterlineHolder* self)
 	{
-		long num = *(long*)self;
+		long previous = *(long*)self;
 		*(long*)self = 0;
-		return (Core.PelroRix.StandardStraightCenterline*)num;
+		return (Core.PelroRix.StandardStraightCenterline*)previous;
 	}
 
 	internal unsafe static NativeInterop.NativeBlock64Layout48* AllocateItemBuffer(NativeInterop.ItemBuffer* _Al, ulong _Count)
@@ -727,21 +727,21 @@ internal partial class Module1
 		}
 		// Each element is 64 bytes, so a count of 3 asks for 192 bytes and a count of 64 asks for
 		// exactly 4096.
-		ulong num = _Count * 64UL;
+		ulong byteCount = _Count * 64UL;
 		void* ptr;
 		// A zero count gives a null buffer with no allocation, and a later dealloc of that null
 		// must be tolerated.
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			ptr = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			ptr = acue(num);
+			ptr = acue(byteCount);
 		}
 		else
 		{
-			ptr = (void*)@new(num);
+			ptr = (void*)@new(byteCount);
 		}
 		return (NativeInterop.NativeBlock64Layout48*)ptr;
 	}
@@ -761,19 +761,19 @@ internal partial class Module1
 			acud();
 		}
 		// Facet nodes are also 64 bytes each; 10 nodes take 640 bytes and use the small path.
-		ulong num = _Count * 64UL;
+		ulong byteCount = _Count * 64UL;
 		void* ptr;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			ptr = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
-			ptr = acue(num);
+			ptr = acue(byteCount);
 		}
 		else
 		{
-			ptr = (void*)@new(num);
+			ptr = (void*)@new(byteCount);
 		}
 		return (NativeInterop.NativeBlock64Layout44*)ptr;
 	}
@@ -795,16 +795,16 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.SDS2.SDS2FacetedCutAnalysis* TakeCutAnalysis(NativeInterop.CutAnalysisHolder* self)
 	{
-		long num = *(long*)self;
+		long previous = *(long*)self;
 		*(long*)self = 0;
-		return (Core.SDS2.SDS2FacetedCutAnalysis*)num;
+		return (Core.SDS2.SDS2FacetedCutAnalysis*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.Profile* TakeProfile(NativeInterop.ProfileHolder* self)
 	{
-		long num = *(long*)self;
+		long previous = *(long*)self;
 		*(long*)self = 0;
-		return (Core.PelroRix.Profile*)num;
+		return (Core.PelroRix.Profile*)previous;
 	}
 
 	/// <summary>
@@ -825,9 +825,9 @@ internal partial class Module1
 
 	internal unsafe static Core.PelroRix.StandardCenterline* TakeStandardCenterline(NativeInterop.CenterlineHolder* self)
 	{
-		long num = *(long*)self;
+		long previous = *(long*)self;
 		*(long*)self = 0;
-		return (Core.PelroRix.StandardCenterline*)num;
+		return (Core.PelroRix.StandardCenterline*)previous;
 	}
 
 	internal unsafe static NativeInterop.CenterlineStoragePointer* StandardCenterlineCast(NativeInterop.CenterlineHolder* self)
@@ -848,9 +848,9 @@ internal partial class Module1
 
 	internal unsafe static Core.SDS2.SDS2ModelClassifier* TakeClassifier(NativeInterop.ClassifierHolder* self)
 	{
-		long num = *(long*)self;
+		long previous = *(long*)self;
 		*(long*)self = 0;
-		return (Core.SDS2.SDS2ModelClassifier*)num;
+		return (Core.SDS2.SDS2ModelClassifier*)previous;
 	}
 
 	internal unsafe static NativeInterop.NativeBlock64Layout45* AllocateFacetEntries(NativeInterop.FacetBuffer* _Al, ulong _Count)
@@ -860,20 +860,20 @@ internal partial class Module1
 		{
 			acud();
 		}
-		ulong num = _Count * 64UL;
+		ulong byteCount = _Count * 64UL;
 		void* ptr;
-		if (num == 0UL)
+		if (byteCount == 0UL)
 		{
 			ptr = null;
 		}
-		else if (num >= 4096UL)
+		else if (byteCount >= 4096UL)
 		{
 			// A request of 64 entries is exactly 4096 bytes and already takes the acue path.
-			ptr = acue(num);
+			ptr = acue(byteCount);
 		}
 		else
 		{
-			ptr = (void*)@new(num);
+			ptr = (void*)@new(byteCount);
 		}
 		return (NativeInterop.NativeBlock64Layout45*)ptr;
 	}
@@ -1233,9 +1233,9 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.NativeBlock64Layout45* ExchangeFacetEntryPointer(NativeInterop.NativeBlock64Layout45** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (NativeInterop.NativeBlock64Layout45*)num;
+		return (NativeInterop.NativeBlock64Layout45*)previous;
 	}
 
 	internal unsafe static void ClearItemBufferPointer(NativeInterop.NativeBlock64Layout48** _Obj)
@@ -1254,79 +1254,79 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.NativeBlock64Layout48* ExchangeItemBufferPointer(NativeInterop.NativeBlock64Layout48** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (NativeInterop.NativeBlock64Layout48*)num;
+		return (NativeInterop.NativeBlock64Layout48*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.StandardBentCenterline* ExchangeBentCenterlinePointer(Core.PelroRix.StandardBentCenterline** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (Core.PelroRix.StandardBentCenterline*)num;
+		return (Core.PelroRix.StandardBentCenterline*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.StandardStraightCenterline* ExchangeStraightCenterlinePointer(Core.PelroRix.StandardStraightCenterline** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (Core.PelroRix.StandardStraightCenterline*)num;
+		return (Core.PelroRix.StandardStraightCenterline*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.StandardCenterlineItem* ExchangeCenterlineItemPointer(Core.PelroRix.StandardCenterlineItem** _Val, Core.PelroRix.StandardCenterlineItem** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (Core.PelroRix.StandardCenterlineItem*)num;
+		return (Core.PelroRix.StandardCenterlineItem*)previous;
 	}
 
 	internal unsafe static Core.SDS2.SDS2FacetedCutAnalysis* ExchangeCutAnalysisPointer(Core.SDS2.SDS2FacetedCutAnalysis** _Val, Core.SDS2.SDS2FacetedCutAnalysis** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (Core.SDS2.SDS2FacetedCutAnalysis*)num;
+		return (Core.SDS2.SDS2FacetedCutAnalysis*)previous;
 	}
 
 	internal unsafe static Core.SDS2.SDS2FacetedCutAnalysis* ExchangeCutAnalysisPointerRaw(Core.SDS2.SDS2FacetedCutAnalysis** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (Core.SDS2.SDS2FacetedCutAnalysis*)num;
+		return (Core.SDS2.SDS2FacetedCutAnalysis*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.Profile* ExchangeProfilePointerRaw(Core.PelroRix.Profile** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (Core.PelroRix.Profile*)num;
+		return (Core.PelroRix.Profile*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.StandardCenterline* ExchangeStandardCenterlinePointer(Core.PelroRix.StandardCenterline** _Val, Core.PelroRix.StandardCenterline** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (Core.PelroRix.StandardCenterline*)num;
+		return (Core.PelroRix.StandardCenterline*)previous;
 	}
 
 	internal unsafe static Core.PelroRix.StandardCenterline* ExchangeStandardCenterlinePointerRaw(Core.PelroRix.StandardCenterline** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (Core.PelroRix.StandardCenterline*)num;
+		return (Core.PelroRix.StandardCenterline*)previous;
 	}
 
 	internal unsafe static Core.SDS2.SDS2ModelClassifier* ExchangeClassifierPointer(Core.SDS2.SDS2ModelClassifier** _Val, Core.SDS2.SDS2ModelClassifier** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (Core.SDS2.SDS2ModelClassifier*)num;
+		return (Core.SDS2.SDS2ModelClassifier*)previous;
 	}
 
 	internal unsafe static Core.SDS2.SDS2ModelClassifier* ExchangeClassifierPointerRaw(Core.SDS2.SDS2ModelClassifier** _Val, void** _New_val)
 	{
-		long num = *(long*)_Val;
+		long previous = *(long*)_Val;
 		*(long*)_Val = (long)(*_New_val);
-		return (Core.SDS2.SDS2ModelClassifier*)num;
+		return (Core.SDS2.SDS2ModelClassifier*)previous;
 	}
 
 	/// <summary>

@@ -862,10 +862,10 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void FreeBuffer(bir* buffer)
 	{
-		var num = (ulong)(*(long*)buffer);
-		if (num != 0uL)
+		var address = (ulong)(*(long*)buffer);
+		if (address != 0uL)
 		{
-			acvg((void*)num);
+			acvg((void*)address);
 		}
 	}
 
@@ -1366,10 +1366,10 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void FreeBce(bce* buffer)
 	{
-		var num = (ulong)(*(long*)buffer);
-		if (num != 0uL)
+		var address = (ulong)(*(long*)buffer);
+		if (address != 0uL)
 		{
-			apiw(num);
+			apiw(address);
 		}
 	}
 
