@@ -4,10 +4,8 @@ internal partial class Module1 {
         if (_Last1 - _First1 != _Last2 - _First2) {
             return false;
         }
-        NativeInterop.Blob8Slot04 pred = _Pred;
-        // The predicate is copied into a local before the call; the byte-wise comparison is left
-        // to the overload.
-        return RangesEqual(_First1, _Last1, _First2, pred);
+        // The byte-wise comparison is left to the overload.
+        return RangesEqual(_First1, _Last1, _First2, _Pred);
     }
     internal static unsafe NativeInterop._Node_base** AsNodeBasePointer(NativeInterop._Node_base** _Arg) {
         return _Arg;

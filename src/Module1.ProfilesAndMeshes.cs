@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Tekla.Structures.Geometry3d.Vector FaceNormalByProfile(Core.PelroRix.ProfileType profileType, Tekla.Structures.Solid.Face face)
     {
-        Tekla.Structures.Geometry3d.Vector vector = null;
+        Tekla.Structures.Geometry3d.Vector referenceDirection = null;
 
         if (face != null)
         {
@@ -71,28 +71,28 @@ internal unsafe partial class Module1
             {
                 case Core.PelroRix.ProfileType.PIPE:
                 case Core.PelroRix.ProfileType.ROUND_BAR:
-                    vector = FirstEdgeVector(face);
+                    referenceDirection = FirstEdgeVector(face);
 
                     break;
 
                 case Core.PelroRix.ProfileType.TUBE:
                 case Core.PelroRix.ProfileType.FLAT_BAR:
-                    vector = QuadFaceShortestEdge(face);
+                    referenceDirection = QuadFaceShortestEdge(face);
 
                     break;
 
                 case Core.PelroRix.ProfileType.L:
-                    vector = HexFaceAxis(face);
+                    referenceDirection = HexFaceAxis(face);
 
                     break;
 
                 case Core.PelroRix.ProfileType.U:
-                    vector = OctFaceAxis(face);
+                    referenceDirection = OctFaceAxis(face);
 
                     break;
             }
         }
-        return vector;
+        return referenceDirection;
     }
 
     internal static Tekla.Structures.Geometry3d.Vector FirstEdgeVector(Tekla.Structures.Solid.Face face)
@@ -101,9 +101,9 @@ internal unsafe partial class Module1
 
         if (points != null && points.Count > 2)
         {
-            Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector((points[0] - points[1]));
+            Tekla.Structures.Geometry3d.Vector firstEdge = new Tekla.Structures.Geometry3d.Vector((points[0] - points[1]));
 
-            return vector;
+            return firstEdge;
         }
         return null;
     }
@@ -117,40 +117,40 @@ internal unsafe partial class Module1
     internal static Tekla.Structures.Geometry3d.Vector QuadFaceShortestEdge(Tekla.Structures.Solid.Face face)
     {
         System.Collections.Generic.List<Tekla.Structures.Geometry3d.Point> points = Core.FenneVan.SolidToolsCLI.Points(face, true);
-        Tekla.Structures.Geometry3d.Vector vector = null;
+        Tekla.Structures.Geometry3d.Vector shorterEdge = null;
 
         // A tube or flat bar end face is expected to have exactly four corners in loop order. Any
         // other count gives null.
         if (points.Count == 4)
         {
-            Tekla.Structures.Geometry3d.Vector vector2 = new Tekla.Structures.Geometry3d.Vector((points[0] - points[1]));
-            System.Double num = vector2.GetLength();
+            Tekla.Structures.Geometry3d.Vector toCorner1 = new Tekla.Structures.Geometry3d.Vector((points[0] - points[1]));
+            System.Double distance1 = toCorner1.GetLength();
 
-            Tekla.Structures.Geometry3d.Vector vector3 = new Tekla.Structures.Geometry3d.Vector((points[0] - points[2]));
-            System.Double num2 = vector3.GetLength();
+            Tekla.Structures.Geometry3d.Vector toCorner2 = new Tekla.Structures.Geometry3d.Vector((points[0] - points[2]));
+            System.Double distance2 = toCorner2.GetLength();
 
-            Tekla.Structures.Geometry3d.Vector vector4 = new Tekla.Structures.Geometry3d.Vector((points[0] - points[3]));
-            System.Double num3 = vector4.GetLength();
+            Tekla.Structures.Geometry3d.Vector toCorner3 = new Tekla.Structures.Geometry3d.Vector((points[0] - points[3]));
+            System.Double distance3 = toCorner3.GetLength();
 
             // If any corner coincides with corner 0, a distance is zero and no direction can be
             // taken, so the result stays null.
-            if (num > 0 && num2 > 0 && num3 > 0)
+            if (distance1 > 0 && distance2 > 0 && distance3 > 0)
             {
-                if (num >= num2 && num >= num3)
+                if (distance1 >= distance2 && distance1 >= distance3)
                 {
-                    vector = ((num2 >= num3) ? vector4 : vector3);
+                    shorterEdge = ((distance2 >= distance3) ? toCorner3 : toCorner2);
                 }
-                else if (num2 >= num && num2 >= num3)
+                else if (distance2 >= distance1 && distance2 >= distance3)
                 {
-                    vector = ((num >= num3) ? vector4 : vector2);
+                    shorterEdge = ((distance1 >= distance3) ? toCorner3 : toCorner1);
                 }
                 else
                 {
-                    vector = ((num >= num2) ? vector3 : vector2);
+                    shorterEdge = ((distance1 >= distance2) ? toCorner2 : toCorner1);
                 }
             }
         }
-        return vector;
+        return shorterEdge;
     }
 
     /// <summary>
@@ -160,19 +160,19 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Tekla.Structures.Geometry3d.Vector HexFaceAxis(Tekla.Structures.Solid.Face face)
     {
-        Core.FenneVan.EdgeCLI edgeCLI;
-        Core.FenneVan.EdgeCLI edgeCLI2;
-        Core.FenneVan.EdgeCLI edgeCLI3;
-        Core.FenneVan.EdgeCLI edgeCLI4;
+        Core.FenneVan.EdgeCLI firstEdge;
+        Core.FenneVan.EdgeCLI partnerEdge;
+        Core.FenneVan.EdgeCLI firstLeg;
+        Core.FenneVan.EdgeCLI partnerLeg;
         System.Collections.Generic.List<Core.FenneVan.EdgeCLI> edges;
-        Tekla.Structures.Geometry3d.Point point;
-        Tekla.Structures.Geometry3d.Vector vector;
-        Tekla.Structures.Geometry3d.Vector vector3 = null;
-        Tekla.Structures.Geometry3d.Vector vector4;
-        Tekla.Structures.Geometry3d.Vector vector5;
-        Tekla.Structures.Geometry3d.Vector vector6;
-        Tekla.Structures.Geometry3d.Vector vector7;
-        Tekla.Structures.Geometry3d.Vector vector8;
+        Tekla.Structures.Geometry3d.Point sharedCorner;
+        Tekla.Structures.Geometry3d.Vector secondEdgeDirection;
+        Tekla.Structures.Geometry3d.Vector axis = null;
+        Tekla.Structures.Geometry3d.Vector rotatedPartnerLeg;
+        Tekla.Structures.Geometry3d.Vector rotatedFirstLeg;
+        Tekla.Structures.Geometry3d.Vector partnerLegDirection;
+        Tekla.Structures.Geometry3d.Vector firstLegDirection;
+        Tekla.Structures.Geometry3d.Vector firstEdgeDirection;
 
         System.Collections.Generic.List<Tekla.Structures.Geometry3d.Point> points = Core.FenneVan.SolidToolsCLI.Points(face, false);
 
@@ -184,68 +184,68 @@ internal unsafe partial class Module1
 
             if (edges.Count == 6)
             {
-                edgeCLI = edges[0];
+                firstEdge = edges[0];
 
-                vector8 = new Tekla.Structures.Geometry3d.Vector((edgeCLI.Start - edgeCLI.End));
+                firstEdgeDirection = new Tekla.Structures.Geometry3d.Vector((firstEdge.Start - firstEdge.End));
 
-                vector = new Tekla.Structures.Geometry3d.Vector((edges[1].Start - edges[1].End));
+                secondEdgeDirection = new Tekla.Structures.Geometry3d.Vector((edges[1].Start - edges[1].End));
 
-                vector8.Normalize();
+                firstEdgeDirection.Normalize();
 
-                vector.Normalize();
+                secondEdgeDirection.Normalize();
 
-                System.Double num = vector8.Dot(vector);
+                System.Double dotProduct = firstEdgeDirection.Dot(secondEdgeDirection);
 
                 // If edges[1] is not perpendicular to edges[0], edges[2] is used as the partner
                 // without checking it. A tolerance of 1E-08 applies to the dot product of the two
                 // unit vectors.
-                if (Core.BTPrecision.Equal(num, 0, 1E-08))
+                if (Core.BTPrecision.Equal(dotProduct, 0, 1E-08))
                 {
-                    edgeCLI2 = edges[1];
+                    partnerEdge = edges[1];
                 }
                 else
                 {
-                    edgeCLI2 = edges[2];
+                    partnerEdge = edges[2];
                 }
                 // Both edges are re-oriented so that each starts at their shared corner. The point
                 // comparison requires an exact shared corner; edges that do not share one give
                 // null.
-                if (edgeCLI.End == edgeCLI2.Start)
+                if (firstEdge.End == partnerEdge.Start)
                 {
-                    edgeCLI3 = new Core.FenneVan.EdgeCLI(edgeCLI.End, edgeCLI.Start);
-                    edgeCLI4 = new Core.FenneVan.EdgeCLI(edgeCLI2.Start, edgeCLI2.End);
+                    firstLeg = new Core.FenneVan.EdgeCLI(firstEdge.End, firstEdge.Start);
+                    partnerLeg = new Core.FenneVan.EdgeCLI(partnerEdge.Start, partnerEdge.End);
                 }
-                else if (edgeCLI.Start == edgeCLI2.End)
+                else if (firstEdge.Start == partnerEdge.End)
                 {
-                    edgeCLI3 = new Core.FenneVan.EdgeCLI(edgeCLI.Start, edgeCLI.End);
-                    edgeCLI4 = new Core.FenneVan.EdgeCLI(edgeCLI2.End, edgeCLI2.Start);
+                    firstLeg = new Core.FenneVan.EdgeCLI(firstEdge.Start, firstEdge.End);
+                    partnerLeg = new Core.FenneVan.EdgeCLI(partnerEdge.End, partnerEdge.Start);
                 }
-                else if (edgeCLI.Start == edgeCLI2.Start)
+                else if (firstEdge.Start == partnerEdge.Start)
                 {
-                    edgeCLI3 = new Core.FenneVan.EdgeCLI(edgeCLI.Start, edgeCLI.End);
-                    edgeCLI4 = new Core.FenneVan.EdgeCLI(edgeCLI2.Start, edgeCLI2.End);
+                    firstLeg = new Core.FenneVan.EdgeCLI(firstEdge.Start, firstEdge.End);
+                    partnerLeg = new Core.FenneVan.EdgeCLI(partnerEdge.Start, partnerEdge.End);
                 }
-                else if (edgeCLI.End == edgeCLI2.End)
+                else if (firstEdge.End == partnerEdge.End)
                 {
-                    edgeCLI3 = new Core.FenneVan.EdgeCLI(edgeCLI.End, edgeCLI.Start);
-                    edgeCLI4 = new Core.FenneVan.EdgeCLI(edgeCLI2.End, edgeCLI2.Start);
+                    firstLeg = new Core.FenneVan.EdgeCLI(firstEdge.End, firstEdge.Start);
+                    partnerLeg = new Core.FenneVan.EdgeCLI(partnerEdge.End, partnerEdge.Start);
                 }
                 else
                 {
-                    edgeCLI3 = null;
-                    edgeCLI4 = null;
+                    firstLeg = null;
+                    partnerLeg = null;
                 }
-                if (edgeCLI3 != null && edgeCLI4 != null && edgeCLI3.Start == edgeCLI4.Start)
+                if (firstLeg != null && partnerLeg != null && firstLeg.Start == partnerLeg.Start)
                 {
-                    point = edgeCLI3.Start;
+                    sharedCorner = firstLeg.Start;
 
-                    vector7 = new Tekla.Structures.Geometry3d.Vector((edgeCLI3.End - point));
+                    firstLegDirection = new Tekla.Structures.Geometry3d.Vector((firstLeg.End - sharedCorner));
 
-                    vector6 = new Tekla.Structures.Geometry3d.Vector((edgeCLI4.End - point));
+                    partnerLegDirection = new Tekla.Structures.Geometry3d.Vector((partnerLeg.End - sharedCorner));
 
-                    vector7.Normalize();
+                    firstLegDirection.Normalize();
 
-                    vector6.Normalize();
+                    partnerLegDirection.Normalize();
 
                     Tekla.Structures.Geometry3d.Vector normal = face.Normal;
 
@@ -253,25 +253,25 @@ internal unsafe partial class Module1
                     // the shared corner. When a rotated unit leg equals the other unit leg, the
                     // two legs are a quarter turn apart in that sense, which fixes which leg is
                     // returned.
-                    vector5 = new Tekla.Structures.Geometry3d.Vector(Core.FenneVan.GeomtryToolsCLI.RotateAtOrigin(edgeCLI3.End, point, normal, -1.5707963267948966));
+                    rotatedFirstLeg = new Tekla.Structures.Geometry3d.Vector(Core.FenneVan.GeomtryToolsCLI.RotateAtOrigin(firstLeg.End, sharedCorner, normal, -1.5707963267948966));
 
-                    vector4 = new Tekla.Structures.Geometry3d.Vector(Core.FenneVan.GeomtryToolsCLI.RotateAtOrigin(edgeCLI4.End, point, normal, -1.5707963267948966));
+                    rotatedPartnerLeg = new Tekla.Structures.Geometry3d.Vector(Core.FenneVan.GeomtryToolsCLI.RotateAtOrigin(partnerLeg.End, sharedCorner, normal, -1.5707963267948966));
 
-                    vector5.Normalize();
+                    rotatedFirstLeg.Normalize();
 
-                    vector4.Normalize();
-                    if ((Tekla.Structures.Geometry3d.Point)vector5 == (Tekla.Structures.Geometry3d.Point)vector6)
+                    rotatedPartnerLeg.Normalize();
+                    if ((Tekla.Structures.Geometry3d.Point)rotatedFirstLeg == (Tekla.Structures.Geometry3d.Point)partnerLegDirection)
                     {
-                        vector3 = vector7;
+                        axis = firstLegDirection;
                     }
-                    else if ((Tekla.Structures.Geometry3d.Point)vector4 == (Tekla.Structures.Geometry3d.Point)vector7)
+                    else if ((Tekla.Structures.Geometry3d.Point)rotatedPartnerLeg == (Tekla.Structures.Geometry3d.Point)firstLegDirection)
                     {
-                        vector3 = vector6;
+                        axis = partnerLegDirection;
                     }
                 }
             }
         }
-        return vector3;
+        return axis;
     }
 
     /// <summary>
@@ -280,16 +280,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Tekla.Structures.Geometry3d.Vector OctFaceAxis(Tekla.Structures.Solid.Face face)
     {
-        Core.FenneVan.EdgeCLI edgeCLI;
+        Core.FenneVan.EdgeCLI perpendicularEdge;
         int i;
         System.Collections.Generic.List<Core.FenneVan.EdgeCLI> edges;
-        Core.FenneVan.EdgeCLI edgeCLI3;
-        Tekla.Structures.Geometry3d.Vector vector;
-        Tekla.Structures.Geometry3d.Vector vector2;
-        Tekla.Structures.Geometry3d.Vector vector3;
+        Core.FenneVan.EdgeCLI firstEdge;
+        Tekla.Structures.Geometry3d.Vector perpendicularDirection;
+        Tekla.Structures.Geometry3d.Vector edgeDirection;
+        Tekla.Structures.Geometry3d.Vector firstEdgeDirection;
         System.Collections.Generic.List<Tekla.Structures.Geometry3d.Point> points;
 
-        Tekla.Structures.Geometry3d.Vector vector4 = null;
+        Tekla.Structures.Geometry3d.Vector axis = null;
 
         points = Core.FenneVan.SolidToolsCLI.Points(face, false);
 
@@ -297,52 +297,52 @@ internal unsafe partial class Module1
         {
             edges = BuildSortedEdges(points);
 
-            edgeCLI3 = edges[0];
+            firstEdge = edges[0];
 
-            edgeCLI = null;
+            perpendicularEdge = null;
 
-            vector3 = new Tekla.Structures.Geometry3d.Vector((edgeCLI3.Start - edgeCLI3.End));
+            firstEdgeDirection = new Tekla.Structures.Geometry3d.Vector((firstEdge.Start - firstEdge.End));
 
-            vector3.Normalize();
+            firstEdgeDirection.Normalize();
 
             // Only the first perpendicular edge in sort order is used. If none is within the 1E-08
             // dot tolerance, the result is null.
             for (i = 1; i < edges.Count; i++)
             {
-                vector2 = new Tekla.Structures.Geometry3d.Vector((edges[i].Start - edges[i].End));
+                edgeDirection = new Tekla.Structures.Geometry3d.Vector((edges[i].Start - edges[i].End));
 
-                vector2.Normalize();
+                edgeDirection.Normalize();
 
-                System.Double num = vector2.Dot(vector3);
+                System.Double dotProduct = edgeDirection.Dot(firstEdgeDirection);
 
-                if (Core.BTPrecision.Equal(System.Math.Abs(num), 0, 1E-08))
+                if (Core.BTPrecision.Equal(System.Math.Abs(dotProduct), 0, 1E-08))
                 {
-                    edgeCLI = edges[i];
+                    perpendicularEdge = edges[i];
 
                     break;
                 }
             }
-            if (edgeCLI != null)
+            if (perpendicularEdge != null)
             {
                 // If the two edges touch at the found edge's start, the vector runs start to end;
                 // otherwise it runs end to start. Edges that do not touch at all also fall into
                 // the second branch.
-                if (edgeCLI3.Start == edgeCLI.Start || edgeCLI3.End == edgeCLI.Start)
+                if (firstEdge.Start == perpendicularEdge.Start || firstEdge.End == perpendicularEdge.Start)
                 {
-                    vector = new Tekla.Structures.Geometry3d.Vector((edgeCLI.End - edgeCLI.Start));
+                    perpendicularDirection = new Tekla.Structures.Geometry3d.Vector((perpendicularEdge.End - perpendicularEdge.Start));
                 }
                 else
                 {
-                    vector = new Tekla.Structures.Geometry3d.Vector((edgeCLI.Start - edgeCLI.End));
+                    perpendicularDirection = new Tekla.Structures.Geometry3d.Vector((perpendicularEdge.Start - perpendicularEdge.End));
                 }
-                // vector4 refers to the same object as vector, so the Normalize call on the next
+                // axis refers to the same object as perpendicularDirection, so the Normalize call on the next
                 // line also normalizes the returned value.
-                vector4 = vector;
+                axis = perpendicularDirection;
 
-                vector.Normalize();
+                perpendicularDirection.Normalize();
             }
         }
-        return vector4;
+        return axis;
     }
 
     /// <summary>
@@ -352,40 +352,40 @@ internal unsafe partial class Module1
     /// </summary>
     internal static System.Collections.Generic.List<Core.FenneVan.EdgeCLI> BuildSortedEdges(System.Collections.Generic.List<Tekla.Structures.Geometry3d.Point> points)
     {
-        System.Int32 num;
-        Core.FenneVan.EdgeCLI edgeCLI;
-        System.Collections.Generic.List<Core.FenneVan.EdgeCLI> list = new System.Collections.Generic.List<Core.FenneVan.EdgeCLI>();
+        System.Int32 start;
+        Core.FenneVan.EdgeCLI edge;
+        System.Collections.Generic.List<Core.FenneVan.EdgeCLI> edges = new System.Collections.Generic.List<Core.FenneVan.EdgeCLI>();
         System.Int32 end;
         System.Int32 count = points.Count - 1;
 
-        num = 0;
+        start = 0;
 
-        if (num < points.Count)
+        if (start < points.Count)
         {
             do
             {
                 // The last index wraps round to 0 so that the outline is closed. Example: with 4
                 // points the edges are 0-1, 1-2, 2-3 and 3-0.
-                if (num != count)
+                if (start != count)
                 {
-                    end = num + 1;
+                    end = start + 1;
                 }
                 else
                 {
                     end = 0;
                 }
-                edgeCLI = new Core.FenneVan.EdgeCLI(points[num], points[end]);
+                edge = new Core.FenneVan.EdgeCLI(points[start], points[end]);
 
-                edgeCLI.Length = Tekla.Structures.Geometry3d.Distance.PointToPoint(edgeCLI.Start, edgeCLI.End);
+                edge.Length = Tekla.Structures.Geometry3d.Distance.PointToPoint(edge.Start, edge.End);
 
-                list.Add(edgeCLI);
-                num++;
+                edges.Add(edge);
+                start++;
             }
-            while (num < points.Count);
+            while (start < points.Count);
         }
-        list.Sort();
+        edges.Sort();
 
-        return list;
+        return edges;
     }
 
     internal static unsafe void SetExtremaTolerances(Extrema_ExtCC* extrema)
@@ -434,40 +434,40 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe bool IsSuccessStatus(Core.StatusResult* status)
     {
-        bool flag;
+        bool isSuccess;
         switch (*(int*)status)
         {
             case 0:
             case 2:
-                flag = true;
+                isSuccess = true;
 
                 break;
 
             default:
-                flag = false;
+                isSuccess = false;
 
                 break;
         }
-        return flag;
+        return isSuccess;
     }
 
     internal static unsafe bool IsOkStatus(Core.StatusResult* status)
     {
-        bool flag;
+        bool isOk;
         switch (*(int*)status)
         {
             case 0:
             case 2:
-                flag = true;
+                isOk = true;
 
                 break;
 
             default:
-                flag = false;
+                isOk = false;
 
                 break;
         }
-        return flag;
+        return isOk;
     }
 
     internal static unsafe Core.Status* CastToStatus(Core.StatusResult* status)
@@ -639,42 +639,42 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe bool IsOpenProfileType(Core.PelroRix.Profile* profile)
     {
-        bool flag;
+        bool isOpen;
         switch (*(int*)profile)
         {
             case (int)Core.PelroRix.ProfileType.PIPE:
             case (int)Core.PelroRix.ProfileType.TUBE:
             case (int)Core.PelroRix.ProfileType.L:
             case (int)Core.PelroRix.ProfileType.U:
-                flag = true;
+                isOpen = true;
 
                 break;
 
             default:
-                flag = false;
+                isOpen = false;
 
                 break;
         }
-        return flag;
+        return isOpen;
     }
 
     internal static unsafe bool IsClosedProfileType(Core.PelroRix.Profile* profile)
     {
-        bool flag;
+        bool isClosed;
         switch (*(int*)profile)
         {
             case (int)Core.PelroRix.ProfileType.PIPE:
             case (int)Core.PelroRix.ProfileType.TUBE:
-                flag = true;
+                isClosed = true;
 
                 break;
 
             default:
-                flag = false;
+                isClosed = false;
 
                 break;
         }
-        return flag;
+        return isClosed;
     }
 
     internal static bool IsPositiveWidth(System.Double width)
@@ -697,32 +697,32 @@ internal unsafe partial class Module1
     /// </summary>
     internal static bool IsValidRoundedRectangle(System.Double width, System.Double height, System.Double cornerRadius)
     {
-        System.Double num;
-        System.Double num2;
-        System.Boolean flag;
-        System.Boolean flag2;
+        System.Double halfWidthMargin;
+        System.Double halfHeightMargin;
+        System.Boolean dimensionsPositive;
+        System.Boolean radiusFits;
 
-        num2 = (height * 0.5 - cornerRadius);
+        halfHeightMargin = (height * 0.5 - cornerRadius);
 
-        num = (width * 0.5 - cornerRadius);
+        halfWidthMargin = (width * 0.5 - cornerRadius);
 
         if (cornerRadius >= 0 && width > 0 && height > 0)
         {
-            flag = true;
+            dimensionsPositive = true;
         }
         else
         {
-            flag = false;
+            dimensionsPositive = false;
         }
-        if (num >= 0 && num2 >= 0)
+        if (halfWidthMargin >= 0 && halfHeightMargin >= 0)
         {
-            flag2 = true;
+            radiusFits = true;
         }
         else
         {
-            flag2 = false;
+            radiusFits = false;
         }
-        return flag && flag2;
+        return dimensionsPositive && radiusFits;
     }
 
     /// <summary>
@@ -733,45 +733,45 @@ internal unsafe partial class Module1
     /// </summary>
     internal static bool IsValidSectionDimensions(System.Double width, System.Double height, System.Double thickness1, System.Double thickness2, System.Double radius1, System.Double radius2)
     {
-        System.Double num;
-        System.Boolean flag;
-        System.Boolean flag2;
-        System.Boolean flag3;
+        System.Double minExtent;
+        System.Boolean radius2Valid;
+        System.Boolean heightValid;
+        System.Boolean widthValid;
         // When the basic sign checks fail, the result is the front-end flag: true only when the
         // front end is SDS2, otherwise false.
-        System.Boolean flag4 = Core.ConstantsCLI.FrontEnd == Core.FrontEndTypeCLI.SDS2;
+        System.Boolean isSds2 = Core.ConstantsCLI.FrontEnd == Core.FrontEndTypeCLI.SDS2;
 
         if (height > 0 && width > 0 && thickness1 > 0 && thickness2 > 0 && radius1 >= 0 && radius2 >= 0)
         {
-            num = (radius2 * 2 + radius1);
+            minExtent = (radius2 * 2 + radius1);
 
             if (radius2 == 0 || (radius2 >= thickness1 && radius2 >= thickness2))
             {
-                flag = true;
+                radius2Valid = true;
             }
             else
             {
-                flag = false;
+                radius2Valid = false;
             }
-            if (height > num)
+            if (height > minExtent)
             {
-                flag2 = true;
+                heightValid = true;
             }
             else
             {
-                flag2 = false;
+                heightValid = false;
             }
-            if (width > num)
+            if (width > minExtent)
             {
-                flag3 = true;
+                widthValid = true;
             }
             else
             {
-                flag3 = false;
+                widthValid = false;
             }
-            return flag && flag2 && flag3;
+            return radius2Valid && heightValid && widthValid;
         }
-        return flag4;
+        return isSds2;
     }
 
     /// <summary>
@@ -781,39 +781,39 @@ internal unsafe partial class Module1
     /// </summary>
     internal static bool IsValidFlangeSection(System.Double width, System.Double height, System.Double thickness1, System.Double thickness2, System.Double radius1, System.Double radius2, System.Double flangeSlopeRatio)
     {
-        System.Boolean flag = false;
-        System.Double num;
-        System.Double num2;
-        System.Boolean flag2;
-        System.Boolean flag3;
+        System.Boolean isValid = false;
+        System.Double effectiveThickness2;
+        System.Double minWidth;
+        System.Boolean heightValid;
+        System.Boolean widthValid;
 
         // A thickness2 that is zero or negative falls back to thickness1, so a single-thickness
         // section still passes the positivity check.
-        num = ((!(thickness2 > 0)) ? thickness1 : thickness2);
+        effectiveThickness2 = ((!(thickness2 > 0)) ? thickness1 : thickness2);
 
-        num2 = (thickness1 + radius1 + radius2);
+        minWidth = (thickness1 + radius1 + radius2);
 
-        if (height > 0 && width > 0 && thickness1 > 0 && num > 0 && radius1 >= 0 && radius2 >= 0 && flangeSlopeRatio >= 0)
+        if (height > 0 && width > 0 && thickness1 > 0 && effectiveThickness2 > 0 && radius1 >= 0 && radius2 >= 0 && flangeSlopeRatio >= 0)
         {
             if (height > radius1 * 2 + radius2 * 2)
             {
-                flag2 = true;
+                heightValid = true;
             }
             else
             {
-                flag2 = false;
+                heightValid = false;
             }
-            if (width > num2)
+            if (width > minWidth)
             {
-                flag3 = true;
+                widthValid = true;
             }
             else
             {
-                flag3 = false;
+                widthValid = false;
             }
-            flag = flag2 && flag3;
+            isValid = heightValid && widthValid;
         }
-        return flag;
+        return isValid;
     }
 
     internal static unsafe bool* CastToNativeBoolPointer(NativeInterop.NativeBoolPointer* _Pr)
@@ -838,48 +838,48 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe double ComputeCurvedProfileExtent(double profileMaxDiameter, gp_Vec* centerlineDir, gp_Vec* planeDir)
     {
-        System.Double num;
-        System.Double num2;
-        System.Double num3;
-        System.Double num4;
-        System.Double num5;
+        System.Double angle;
+        System.Double scaledDiameter;
+        System.Double factor;
+        System.Double sine;
+        System.Double foldedAngle;
 
-        System.Double num6 = 0;
+        System.Double extent = 0;
 
-        num = avyz(centerlineDir, planeDir);
+        angle = avyz(centerlineDir, planeDir);
 
         // Angles above pi/2 are folded to pi minus the angle, so 150 degrees behaves like 30
         // degrees and the sine stays in the range 0 to 1.
-        if (num > 1.5707963267948966)
+        if (angle > 1.5707963267948966)
         {
-            num5 = 3.141592653589793 - num;
+            foldedAngle = 3.141592653589793 - angle;
         }
         else
         {
-            num5 = num;
+            foldedAngle = angle;
         }
-        num4 = global::System.Math.Sin(num5);
+        sine = global::System.Math.Sin(foldedAngle);
 
         // Parallel directions give a sine of 0. The division is skipped, and the Max call then
         // returns profileMaxDiameter.
-        if (num4 != 0)
+        if (sine != 0)
         {
-            num3 = 1 / num4;
+            factor = 1 / sine;
 
             // A factor within 1E-07 of 1 (nearly perpendicular directions) is snapped so that the
             // diameter is returned exactly.
-            if (Core.BTPrecision.Equal(num3, 1, 1E-07))
+            if (Core.BTPrecision.Equal(factor, 1, 1E-07))
             {
-                num2 = profileMaxDiameter;
+                scaledDiameter = profileMaxDiameter;
             }
             else
             {
-                num2 = num3 * profileMaxDiameter;
+                scaledDiameter = factor * profileMaxDiameter;
             }
 
-            num6 = num2;
+            extent = scaledDiameter;
         }
-        return global::System.Math.Max(num6, profileMaxDiameter);
+        return global::System.Math.Max(extent, profileMaxDiameter);
     }
 
     internal static unsafe Core.FenneVan.Fitting* GetFittingFromHandle(NativeInterop.FittingAllocatorBase* handle)
