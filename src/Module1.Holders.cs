@@ -505,13 +505,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeInterop.ProfileHolder* MoveAssignProfileHolder(NativeInterop.ProfileHolder* self, NativeInterop.ProfileHolder* _Right)
 	{
-		Core.PelroRix.Profile* ptr = (Core.PelroRix.Profile*)(*(long*)_Right);
+		Core.PelroRix.Profile* moved = (Core.PelroRix.Profile*)(*(long*)_Right);
 		*(long*)_Right = 0;
-		Core.PelroRix.Profile* ptr2 = (Core.PelroRix.Profile*)(*(long*)self);
-		*(long*)self = (long)ptr;
-		if (ptr2 != null)
+		Core.PelroRix.Profile* previous = (Core.PelroRix.Profile*)(*(long*)self);
+		*(long*)self = (long)moved;
+		if (previous != null)
 		{
-			delete((void*)ptr2, 144UL);
+			delete((void*)previous, 144UL);
 		}
 		return self;
 	}
@@ -817,9 +817,8 @@ internal partial class Module1
 		*(long*)self = (long)_Ptr;
 		if (ptr != null)
 		{
-			Core.PelroRix.StandardCenterline* ptr2 = ptr;
-			afbv((NativeInterop.AebVectorAdx*)ptr2);
-			delete((void*)ptr2, 120UL);
+			afbv((NativeInterop.AebVectorAdx*)ptr);
+			delete((void*)ptr, 120UL);
 		}
 	}
 
